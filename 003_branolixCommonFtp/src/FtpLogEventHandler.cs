@@ -1,0 +1,4 @@
+namespace branolix.Common.Ftp
+{
+  public delegate void FtpLogEventHandler(object sender, FtpLogEventArgs e);
+}
