@@ -35,7 +35,7 @@ namespace branolix.FeedParser
 			FeedInfos.StyleSheet.Type = TmpStylesheet.Type;
 
 			// Load the XML Type
-			XmlNode TmpXmlTypeNode = XMLDoc.SelectSingleNode("//rss").FirstChild;
+			XmlNode TmpXmlTypeNode = XMLDoc.FirstChild;
 			XmlDeclaration TmpXMLDeclaration = (XmlDeclaration)TmpXmlTypeNode;
 
 			// Set the XML Type Informations.

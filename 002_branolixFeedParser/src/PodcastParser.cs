@@ -23,7 +23,7 @@ namespace branolix.FeedParser
             FeedInfos.StyleSheet.URL = stylesheet.URL;
             FeedInfos.StyleSheet.Type = stylesheet.Type;
 
-            XmlNode xmlNode = XMLDoc.SelectSingleNode("/processing-instruction('xml')");
+            XmlNode xmlNode = XMLDoc;
             XmlDeclaration xmlDeclaration = (XmlDeclaration)xmlNode.FirstChild;
             FeedInfos.XMLType.Version = xmlDeclaration.Version;
             FeedInfos.XMLType.Encoding = xmlDeclaration.Encoding;

@@ -52,7 +52,7 @@ namespace branolix.FeedParser
       FeedInfos.StyleSheet.Type = mySS.Type;
 
       //load the xml informations
-      mainNode = XMLDoc.SelectSingleNode("/node()[1]").FirstChild; //<?xml version="1.0" encoding="UTF-8" ?>
+      mainNode = XMLDoc.FirstChild; //<?xml version="1.0" encoding="UTF-8" ?>
       decl = (XmlDeclaration)mainNode;
       FeedInfos.XMLType.Version = decl.Version;
       FeedInfos.XMLType.Encoding = decl.Encoding;

@@ -22,7 +22,7 @@ namespace branolix.FeedParser
             FeedInfos.StyleSheet.URL = tmpStyleSheet.URL;
             FeedInfos.StyleSheet.Type = tmpStyleSheet.Type;
 
-            XmlDeclaration xmld = (XmlDeclaration)XMLDoc.SelectSingleNode("/processing-instruction()").FirstChild;
+            XmlDeclaration xmld = (XmlDeclaration)XMLDoc.FirstChild;
             FeedInfos.XMLType.Version = xmld.Version;
             FeedInfos.XMLType.Encoding = xmld.Encoding;
 
