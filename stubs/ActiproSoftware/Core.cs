@@ -18,7 +18,8 @@ namespace ActiproSoftware.SyntaxEditor
         public int Length => EndOffset - StartOffset;
         public int AbsoluteLength => Math.Abs(Length);
         public bool IsZeroLength => StartOffset == EndOffset;
-        public bool Deleted { get; internal set; }
+        /// <summary>A range that stands for no text: both offsets are -1.</summary>
+        public static TextRange Deleted => new TextRange(-1, -1);
         public bool Contains(int offset) => offset >= FirstOffset && offset < LastOffset;
         public bool OverlapsWith(TextRange other) => other != null && FirstOffset < other.LastOffset && other.FirstOffset < LastOffset;
         public TextRange Clone() => new TextRange(StartOffset, EndOffset);

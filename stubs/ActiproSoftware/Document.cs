@@ -287,7 +287,12 @@ namespace ActiproSoftware.SyntaxEditor
         public int Length => EndOffset - StartOffset;
         public int Index => Document.Lines.IndexOf(this);
         public TextRange TextRange => new TextRange(StartOffset, EndOffset);
-        public string Text => Document.GetSubstring(StartOffset, Length);
+        /// <summary>The line's text without its terminator; setting it replaces the line's text in the document.</summary>
+        public string Text
+        {
+            get { return Document.GetSubstring(StartOffset, Length); }
+            set { Document.ReplaceText(DocumentModificationType.Replace, StartOffset, Length, value); }
+        }
         public Color BackColor { get; set; } = Color.Empty;
         public LineIndicatorCollection LineIndicators { get; }
 
@@ -616,7 +621,7 @@ namespace ActiproSoftware.SyntaxEditor
             foreach (SpanIndicator s in items.ToList())
             {
                 var r = new TextRange(map(s.TextRange.StartOffset), map(s.TextRange.EndOffset));
-                if (r.IsZeroLength && !s.TextRange.IsZeroLength) { s.TextRange.Deleted = true; items.Remove(s); }
+                if (r.IsZeroLength && !s.TextRange.IsZeroLength) items.Remove(s);
                 else s.TextRange = r;
             }
         }

@@ -112,7 +112,7 @@ namespace ActiproSoftware.SyntaxEditor
         private int selectedIndex, parameterIndex;
         internal IntelliPromptParameterInfo(SyntaxEditor editor) { this.editor = editor; }
 
-        public List<string> Info { get; } = new List<string>();
+        public System.Collections.Specialized.StringCollection Info { get; } = new System.Collections.Specialized.StringCollection();
         public string Context { get; set; }
         public bool Visible { get; private set; }
         public int ParameterIndex => parameterIndex;
