@@ -198,30 +198,27 @@ namespace ActiproSoftware.SyntaxEditor
             if (!Selection.IsReadOnly) Document.Lines.RemoveAt(Document.Lines.IndexOf(Caret.Offset));
         }
 
-        public void DeleteToLineStart()
+        /// <summary>Deletes first..last (when editable), leaving the caret there.</summary>
+        private void DeleteRange(DocumentModificationType type, int first, int last)
         {
-            int start = CurrentDocumentLine.StartOffset;
-            Selection.Set(start, Caret.Offset, false);
-            DeleteSelectedText(DocumentModificationType.Delete);
+            var range = new TextRange(Math.Max(0, first), Math.Min(last, Document.Length));
+            if (range.Length > 0 && !Document.ReadOnly && !IsReadOnlyRange(range))
+                Edit(type, range.StartOffset, range.Length, "", range.StartOffset, range.StartOffset);
         }
 
-        public void DeleteToLineEnd()
-        {
-            int end = CurrentDocumentLine.EndOffset;
-            Selection.Set(Caret.Offset, end, false);
-            DeleteSelectedText(DocumentModificationType.Delete);
-        }
+        public void DeleteToLineStart() => DeleteRange(DocumentModificationType.Delete, CurrentDocumentLine.StartOffset, Caret.Offset);
+        public void DeleteToLineEnd() => DeleteRange(DocumentModificationType.Delete, Caret.Offset, CurrentDocumentLine.EndOffset);
 
         public void Backspace()
         {
-            if (Selection.IsZeroLength && Caret.Offset > 0) Selection.Set(Caret.Offset, Caret.Offset - 1, false);
-            DeleteSelectedText(DocumentModificationType.DeleteCharacter);
+            if (Selection.IsZeroLength) DeleteRange(DocumentModificationType.DeleteCharacter, Caret.Offset - 1, Caret.Offset);
+            else DeleteSelectedText(DocumentModificationType.DeleteCharacter);
         }
 
         public void Delete()
         {
-            if (Selection.IsZeroLength && Caret.Offset < Document.Length) Selection.Set(Caret.Offset, Caret.Offset + 1, false);
-            DeleteSelectedText(DocumentModificationType.DeleteCharacter);
+            if (Selection.IsZeroLength) DeleteRange(DocumentModificationType.DeleteCharacter, Caret.Offset, Caret.Offset + 1);
+            else DeleteSelectedText(DocumentModificationType.DeleteCharacter);
         }
 
         /// <summary>Changes the casing of the selection, or of the word at the caret.</summary>

@@ -18,6 +18,7 @@ namespace ActiproSoftware.SyntaxEditor
         internal readonly TextBox Box;
         private readonly ToolStrip buttonStrip;
         private readonly ToolTip toolTip = new ToolTip();
+        private readonly Timer parseTimer = new Timer { Interval = 500 };
         private Document document;
         private bool editingFromBox;
         private int updatingBox;
@@ -48,6 +49,7 @@ namespace ActiproSoftware.SyntaxEditor
             Box.MouseHover += BoxMouseHover;
             Box.DragOver += (s, e) => BoxDrag(e, PasteDragDropSource.DragOver);
             Box.DragDrop += (s, e) => BoxDrag(e, PasteDragDropSource.DragDrop);
+            parseTimer.Tick += (s, e) => { parseTimer.Stop(); document.Reparse(); };
             Document = new Document();
         }
 
@@ -187,6 +189,8 @@ namespace ActiproSoftware.SyntaxEditor
             else
                 sel.Set(Shift(sel.StartOffset, m), Shift(sel.EndOffset, m), false);
             if (!editingFromBox) RefreshBox();
+            parseTimer.Stop();
+            parseTimer.Start();
             DocumentTextChanged?.Invoke(this, e);
             OnTextChanged(EventArgs.Empty);
         }
@@ -292,6 +296,8 @@ namespace ActiproSoftware.SyntaxEditor
                 case Keys.Control | Keys.V: case Keys.Shift | Keys.Insert: SelectedView.PasteFromClipboard(); break;
                 case Keys.Control | Keys.X: case Keys.Shift | Keys.Delete: SelectedView.CutToClipboard(); break;
                 case Keys.Control | Keys.A: SelectedView.Selection.SelectAll(); break;
+                case Keys.Control | Keys.Space: case Keys.Control | Keys.J: document.Language.IntelliPromptCompleteWord(this); break;
+                case Keys.Control | Keys.Shift | Keys.Space: document.Language.ShowIntelliPromptParameterInfo(this); break;
                 default: OnKeyDown(e); return;
             }
             e.Handled = e.SuppressKeyPress = true;
@@ -330,7 +336,7 @@ namespace ActiproSoftware.SyntaxEditor
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) toolTip.Dispose();
+            if (disposing) { toolTip.Dispose(); parseTimer.Dispose(); }
             base.Dispose(disposing);
         }
     }
