@@ -429,6 +429,15 @@ namespace ActiproSoftware.SyntaxEditor
             if (applying) return;
             RedoStack.Items.Clear();
             if (group != null) { group.Modifications.Add(m); return; }
+            // Characters typed one after another are undone as one step.
+            UndoableAction last = UndoStack.Count > 0 ? UndoStack.Items[UndoStack.Count - 1] : null;
+            DocumentModification prev = last?.Type == DocumentModificationType.Typing && last.Modifications.Count == 1 ? last.Modifications[0] : null;
+            if (prev != null && m.Type == DocumentModificationType.Typing && m.DeletionLength == 0 && m.Offset == prev.Offset + prev.InsertionLength
+                && !m.InsertedText.Contains("\n"))
+            {
+                last.Modifications[0] = new DocumentModification(m.Type, prev.Offset, prev.DeletedText, prev.InsertedText + m.InsertedText);
+                return;
+            }
             var a = new UndoableAction(m.Type);
             a.Modifications.Add(m);
             UndoStack.Push(a);

@@ -53,6 +53,9 @@ namespace ActiproSoftware.SyntaxEditor
 
         internal virtual IEnumerable<SyntaxLanguage> ChildLanguages() { yield break; }
 
+        /// <summary>The lexical state every token of this language gets.</summary>
+        internal virtual ILexicalState TokenState => DefaultState;
+
         public virtual bool FormattingSupported => false;
         public virtual void FormatTextRange(Document document, TextRange textRange) { }
         public void FormatDocument(Document document) { if (FormattingSupported) FormatTextRange(document, new TextRange(0, document.Length)); }
@@ -202,6 +205,7 @@ namespace ActiproSoftware.SyntaxEditor.Addons.Dynamic
         public Color BackColor { get; set; } = Color.Empty;
         public DynamicLexicalStateCollection LexicalStates { get; }
         public DynamicLexicalState DefaultLexicalState => LexicalStates.Count > 0 ? LexicalStates[0] : DefaultState;
+        internal override ILexicalState TokenState => DefaultLexicalState;
 
         internal override IEnumerable<SyntaxLanguage> ChildLanguages()
         {

@@ -1,7 +1,8 @@
 // Stand-in for the ActiproSoftware SyntaxEditor library (no registry serves it): tokens, token collection, text and token streams.
 // No lexer is rebuilt: the text is cut into one token per word (letters, digits, '_'), per run of
 // spaces/tabs, per line end and per other character, closed by a zero-length document-end token.
-// Every token belongs to the document's language and its default lexical state.
+// Every token belongs to the document's language and its default lexical state (the first state
+// a language definition file names).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -95,7 +96,7 @@ namespace ActiproSoftware.SyntaxEditor
             Version = version;
             string t = document.Text;
             SyntaxLanguage lang = document.Language;
-            ILexicalState state = lang.DefaultState;
+            ILexicalState state = lang.TokenState;
             int i = 0;
             while (i < t.Length)
             {

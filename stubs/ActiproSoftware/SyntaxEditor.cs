@@ -41,7 +41,7 @@ namespace ActiproSoftware.SyntaxEditor
             Box.TextChanged += BoxTextChanged;
             Box.KeyPress += BoxKeyPress;
             Box.KeyDown += BoxKeyDown;
-            Box.KeyUp += (s, e) => { SelectedView.SyncFromBox(); OnKeyUp(e); };
+            Box.KeyUp += (s, e) => { pendingKey = '\0'; SelectedView.SyncFromBox(); OnKeyUp(e); };
             Box.MouseUp += (s, e) => SelectedView.SyncFromBox();
             Box.MouseClick += (s, e) => OnMouseClick(e);
             Box.MouseWheel += (s, e) => OnMouseWheel(e);
