@@ -39,6 +39,5 @@ namespace mshtml
 
     public interface IHTMLElementCollection : IEnumerable
     {
-        int length { get; }
     }
 }
