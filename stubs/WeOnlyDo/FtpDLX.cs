@@ -1,6 +1,7 @@
 // Stand-in for WeOnlyDo wodFtpDLX (no registry serves it): an FTP/FTPS/SFTP client component that hands the protocol work on to FluentFTP and SSH.NET.
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 
 namespace WeOnlyDo.Client
@@ -10,17 +11,23 @@ namespace WeOnlyDo.Client
     /// Blocking says) and throws when the server refuses it; the events are raised on the
     /// calling thread.
     /// </summary>
-    public class FtpDLX : IDisposable
+    public class FtpDLX : Component
     {
         public delegate void ConnectedDelegate(object sender, FtpConnectedArgs args);
         public delegate void DisconnectedDelegate(object sender, FtpConnectedArgs args);
         public delegate void StateChangeDelegate(object sender, FtpStateChangeArgs args);
+        public delegate void ListItemsDelegate(object sender, FtpListItemsArgs args);
+        public delegate void DoneDelegate(object sender, FtpDoneArgs args);
 
         /// <summary>Raised after Connect: Error is null on success, else why it failed.</summary>
         public event ConnectedDelegate ConnectedEvent;
         /// <summary>Raised when the session ends, by Disconnect (Error null) or because it dropped.</summary>
         public event DisconnectedDelegate DisconnectedEvent;
         public event StateChangeDelegate StateChangeEvent;
+        /// <summary>Raised when ListDir has filled DirItems.</summary>
+        public event ListItemsDelegate ListItemsEvent;
+        /// <summary>Raised when a command (anything but Connect and Disconnect) has finished: Error is null on success; on failure the call then throws it.</summary>
+        public event DoneDelegate DoneEvent;
 
         private readonly object sync = new object();
         private IRemoteSession session;
@@ -41,6 +48,10 @@ namespace WeOnlyDo.Client
         public TimezonesEnum Timezone { get; set; } = TimezonesEnum.LOCAL_TIME;
         /// <summary>Kept for the callers that save and restore it: calls always complete before they return.</summary>
         public bool Blocking { get; set; } = true;
+
+        public FtpDLX() { }
+
+        public FtpDLX(IContainer container) { container.Add(this); }
 
         public States State => state;
 
@@ -95,7 +106,11 @@ namespace WeOnlyDo.Client
         /// <summary>Lists a remote folder into DirItems ("." and ".." left out).</summary>
         public void ListDir(string path)
         {
-            Run(() => dirItems = new DirItemsCollection(session.List(path)));
+            Run(() =>
+            {
+                dirItems = new DirItemsCollection(session.List(path));
+                ListItemsEvent?.Invoke(this, new FtpListItemsArgs(path, dirItems));
+            });
         }
 
         /// <summary>Throws unless the path is an existing remote folder.</summary>
@@ -110,6 +125,18 @@ namespace WeOnlyDo.Client
 
         /// <summary>Creates one remote folder; its parent must exist.</summary>
         public void MakeDir(string path) => Run(() => session.MakeDir(path));
+
+        /// <summary>Creates a remote folder and any missing folders above it.</summary>
+        public void CreateDirectory(string path) => Run(() =>
+        {
+            string built = path.StartsWith("/") ? "" : null;
+            foreach (string part in path.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                built = built == null ? part : built + "/" + part;
+                if (!session.DirExists(built))
+                    session.MakeDir(built);
+            }
+        });
 
         /// <summary>Deletes a remote folder with everything in it.</summary>
         public void DeleteDirectory(string path) => Run(() => DeleteTree(path));
@@ -136,7 +163,12 @@ namespace WeOnlyDo.Client
         /// <summary>Downloads a remote folder's content into the local folder.</summary>
         public void GetFolder(string localPath, string remotePath) => Run(() => DownloadTree(localPath, remotePath));
 
-        public void Dispose() => Disconnect();
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                Disconnect();
+            base.Dispose(disposing);
+        }
 
         private void Run(Action work)
         {
@@ -152,9 +184,11 @@ namespace WeOnlyDo.Client
                 {
                     if (!session.IsConnected)
                         Drop(ex);
+                    DoneEvent?.Invoke(this, new FtpDoneArgs(ex));
                     throw;
                 }
             }
+            DoneEvent?.Invoke(this, new FtpDoneArgs(null));
         }
 
         private void Drop(Exception reason)

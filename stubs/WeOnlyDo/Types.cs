@@ -71,6 +71,22 @@ namespace WeOnlyDo.Client
         public Exception Error { get; }
     }
 
+    public class FtpListItemsArgs : EventArgs
+    {
+        public FtpListItemsArgs(string path, DirItemsCollection items) { Path = path; Items = items; }
+
+        public string Path { get; }
+        public DirItemsCollection Items { get; }
+    }
+
+    public class FtpDoneArgs : EventArgs
+    {
+        public FtpDoneArgs(Exception error) { Error = error; }
+
+        /// <summary>Why the command failed; null on success.</summary>
+        public Exception Error { get; }
+    }
+
     public class FtpStateChangeArgs : EventArgs
     {
         public FtpStateChangeArgs(States oldState, States newState) { OldState = oldState; NewState = newState; }
