@@ -25,6 +25,8 @@ namespace FlexCell
         private readonly DataGridView view = new DataGridView();
         private readonly List<Rectangle> merges = new List<Rectangle>();
         private bool displayRowNumber;
+        // The data rows wanted; a DataGridView holds rows only while it has columns.
+        private int dataRows;
 
         public Grid()
         {
@@ -65,16 +67,12 @@ namespace FlexCell
         /// <summary>Row count, the header row included.</summary>
         public int Rows
         {
-            get { return view.RowCount + 1; }
+            get { return dataRows + 1; }
             set
             {
-                int count = Math.Max(value - 1, 0);
-                if (count > view.RowCount)
-                    view.Rows.Add(count - view.RowCount);
-                while (view.RowCount > count)
-                    view.Rows.RemoveAt(view.RowCount - 1);
+                dataRows = Math.Max(value - 1, 0);
+                SyncRows();
                 merges.RemoveAll(m => m.Bottom > Rows);
-                NumberRows();
             }
         }
 
@@ -89,6 +87,7 @@ namespace FlexCell
                     view.Columns.Add(NewColumn());
                 while (view.ColumnCount > count)
                     view.Columns.RemoveAt(view.ColumnCount - 1);
+                SyncRows();
                 merges.RemoveAll(m => m.Right > Cols);
             }
         }
@@ -219,8 +218,9 @@ namespace FlexCell
 
         internal void InsertRows(int at, int count)
         {
-            for (int i = 0; i < count; i++)
-                view.Rows.Insert(at - 1, 1);
+            dataRows += count;
+            if (view.ColumnCount > 0)
+                view.Rows.Insert(at - 1, count);
             Shift(true, at, count);
             NumberRows();
         }
@@ -229,11 +229,16 @@ namespace FlexCell
         {
             for (int i = 0; i < count; i++)
                 view.Columns.Insert(at - 1, NewColumn());
+            SyncRows();
             Shift(false, at, count);
         }
 
         internal void DeleteRows(int first, int last)
         {
+            last = Math.Min(last, dataRows);
+            if (last < first)
+                return;
+            dataRows -= last - first + 1;
             for (int r = last; r >= first; r--)
                 view.Rows.RemoveAt(r - 1);
             Shift(true, first, -(last - first + 1));
@@ -242,8 +247,12 @@ namespace FlexCell
 
         internal void DeleteCols(int first, int last)
         {
+            last = Math.Min(last, view.ColumnCount);
+            if (last < first)
+                return;
             for (int c = last; c >= first; c--)
                 view.Columns.RemoveAt(c - 1);
+            SyncRows();
             Shift(false, first, -(last - first + 1));
         }
 
@@ -266,6 +275,17 @@ namespace FlexCell
                 else if (stop > index)
                     merges.RemoveAt(i);
             }
+        }
+
+        private void SyncRows()
+        {
+            if (view.ColumnCount == 0)
+                return;
+            if (dataRows > view.RowCount)
+                view.Rows.Add(dataRows - view.RowCount);
+            while (view.RowCount > dataRows)
+                view.Rows.RemoveAt(view.RowCount - 1);
+            NumberRows();
         }
 
         private void NumberRows()

@@ -66,7 +66,7 @@ namespace Jam.Shell
 
         internal void TreeSelected(string path)
         {
-            if (Enabled && List != null && path != null)
+            if (Enabled && List != null && path != null && path != List.Path)
                 List.Path = path;
         }
 

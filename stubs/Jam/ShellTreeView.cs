@@ -187,6 +187,8 @@ namespace Jam.Shell
             {
                 node.EnsureVisible();
                 SelectedNode = node;
+                // Without a window handle the selection raises no AfterSelect.
+                connector?.TreeSelected(SelectedPath);
             }
         }
 
