@@ -1,0 +1,47 @@
+using System.Drawing;
+using App.Resources;
+using Xunit;
+using Settings = branolix.Webarchitect.Properties.Settings;
+
+namespace App.Tests
+{
+    public class ResourcesTests
+    {
+        [Fact]
+        public void ImageResourcesReadsStringsAndImagesByPlainName()
+        {
+            // A format string keeps the placeholder its caller fills (ToggleState's line count label).
+            Assert.Equal("Lines: 12", string.Format(ImageResources.strLineNumberLabel, 12));
+            using (Bitmap image = ImageResources.add21)
+                Assert.Equal(new Size(16, 16), image.Size);
+            using (Icon icon = ImageResources.application_icon)
+                Assert.Equal(16, icon.Width);
+        }
+
+        [Fact]
+        public void SettingsSurviveSaveAndReload()
+        {
+            Settings settings = Settings.Default;
+            settings.SelectedDictionary = "en_US";
+            settings.EditorFont = new Font(FontFamily.GenericMonospace, 12f);
+            settings.MergeLangBgCss = Color.FromArgb(250, 240, 230);
+            settings.FileExtSyntaxSchemes.Add(".tpl:Html");
+            settings.Save();
+
+            settings.SelectedDictionary = "changed";
+            settings.FileExtSyntaxSchemes.Clear();
+            settings.Reload();
+            try
+            {
+                Assert.Equal("en_US", settings.SelectedDictionary);
+                Assert.Equal(12f, settings.EditorFont.Size);
+                Assert.Equal(Color.FromArgb(250, 240, 230).ToArgb(), settings.MergeLangBgCss.ToArgb());
+                Assert.Equal(new[] { ".tpl:Html" }, System.Linq.Enumerable.Cast<string>(settings.FileExtSyntaxSchemes));
+            }
+            finally
+            {
+                settings.Reset();
+            }
+        }
+    }
+}
