@@ -405,6 +405,7 @@ namespace branolix.Webarchitect.Properties {
 
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("_")]
         public string DefaultUrlWhitespaceReplacement {
             get {
                 return ((string)(this["DefaultUrlWhitespaceReplacement"]));
