@@ -12,7 +12,6 @@ using branolix.Common;
 using branolix.Common.Gui;
 using branolix.Common.Ftp;
 using branolix.Common.OnlineFeedback;
-using branolix.Common.DataProtection;
 using branolix.LicenseManager;
 using LicenseManager = branolix.LicenseManager.LicenseManager;
 using TaskDialog = branolix.Common.Gui.TaskDialog;

@@ -8,7 +8,8 @@ using ActiproSoftware.WinUICore;
 using ActiproSoftware.SyntaxEditor;
 using branolix.Webarchitect;
 using branolix.Webarchitect.Properties;
-using branolix.Common.Html.AgilityPack;
+using HtmlAgilityPack;
+using HtmlDocument = HtmlAgilityPack.HtmlDocument;
 
 namespace App.Resources
 {

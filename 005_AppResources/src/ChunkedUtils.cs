@@ -36,9 +36,9 @@ namespace App.Resources
             resolver.OutputDirectory = outputDirectory;
 
             //Fetch Node-Possitions And Its Values
-            branolix.Common.Html.AgilityPack.HtmlDocument document = new branolix.Common.Html.AgilityPack.HtmlDocument();
+            HtmlAgilityPack.HtmlDocument document = new HtmlAgilityPack.HtmlDocument();
             document.LoadHtml(html);
-            branolix.Common.Html.AgilityPack.HtmlNodeCollection nodes = document.DocumentNode.SelectNodes("[@href=\"\"] | //[@href=\"\"]");
+            HtmlAgilityPack.HtmlNodeCollection nodes = document.DocumentNode.SelectNodes("[@href=\"\"] | //[@href=\"\"]");
             // SelectNodes gives null rather than an empty collection when nothing matches, so the
             // input is returned unchanged.
             if (nodes == null)
@@ -47,7 +47,7 @@ namespace App.Resources
             }
             //Fetch Attribute Positions And Values##
             Dictionary<int, string> positions = new Dictionary<int, string>();
-            foreach (branolix.Common.Html.AgilityPack.HtmlNode node in nodes)
+            foreach (HtmlAgilityPack.HtmlNode node in nodes)
             {
                 // Only the first of href, src, class or template-url found on a node is recorded;
                 // the others on that node are ignored.

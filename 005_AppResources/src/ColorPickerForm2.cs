@@ -67,7 +67,7 @@ namespace App.Resources
             branolix.Common.Gui.FormFont.SetGuiFont(this);
 
             // Set drop down width for the insert format combobox to its maximum needed
-            cboInsertColorValuesAs.DropDownWidth = branolix.Common.Gui.Helper.CalcComboBoxDropDownWidth(cboInsertColorValuesAs);
+            cboInsertColorValuesAs.DropDownWidth = branolix.Common.Helper.CalcComboBoxDropDownWidth(cboInsertColorValuesAs);
 
             // set selected index of InsertColorValue combobox to last used entry
             cboInsertColorValuesAs.SelectedIndex = Settings.Default.InsertColorValuesAs;

@@ -500,7 +500,7 @@ namespace App.Resources
                 // selected, the click does nothing.
                 if (pageList.SelectedItems.Count == 1)
                 {
-                    branolix.Common.Gui.Helper.MoveListViewItem(ref this.pageList, true);
+                    branolix.Common.Helper.MoveListViewItem(ref this.pageList, true);
                 }
             }
             catch (Exception error)
@@ -517,7 +517,7 @@ namespace App.Resources
                 // The same single-selection rule applies when moving down.
                 if (pageList.SelectedItems.Count == 1)
                 {
-                    branolix.Common.Gui.Helper.MoveListViewItem(ref this.pageList, false);
+                    branolix.Common.Helper.MoveListViewItem(ref this.pageList, false);
                 }
             }
             catch (Exception error)

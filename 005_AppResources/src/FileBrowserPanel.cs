@@ -270,7 +270,7 @@ namespace App.Resources
             DevComponents.AdvTree.Node nodNewParentNode = null;
             SourceEditorForm rtfEditorForm = null;
             bool blnUseLocalPath = false;
-            branolix.Common.Html.AgilityPack.HtmlDocument htmlDocument = null;
+            HtmlAgilityPack.HtmlDocument htmlDocument = null;
 
             try
             {
@@ -473,7 +473,7 @@ namespace App.Resources
                 {
                     if (rtfEditorForm.CaseMode != Phase.Two)
                     {
-                        htmlDocument = new branolix.Common.Html.AgilityPack.HtmlDocument();
+                        htmlDocument = new HtmlAgilityPack.HtmlDocument();
                         htmlDocument.LoadHtml(strFileContent);
                         htmlDocument.OptionOutputUpperCase = true;
                         rtfEditorForm.Editor.Text = htmlDocument.DocumentNode.OuterHtml.Trim();

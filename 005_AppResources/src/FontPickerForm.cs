@@ -72,7 +72,7 @@ namespace App.Resources
       if ( comComboBoxItemFonts.Items.Count > 0 )
         comComboBoxItemFonts.SelectedIndex = 0;
       cCmbTagCase.SelectedItem = comboItem16;
-      branolix.Common.Gui.Helper.CalcComboBoxDropDownWidth( cCmbTagCase );
+      branolix.Common.Helper.CalcComboBoxDropDownWidth( cCmbTagCase );
       m_oSourceEditor = oSourceEditor;
 
       // Each character of 9787 acts as a separator, and empty entries are dropped, so an empty

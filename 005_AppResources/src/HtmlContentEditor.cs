@@ -4,7 +4,7 @@ using branolix.Webarchitect;
 using ActiproSoftware.SyntaxEditor;
 using branolix.Common.Gui.WysiwygEditor;
 using branolix.Common.Html;
-using branolix.Common.Html.AgilityPack;
+using HtmlAgilityPack;
 using TreeGX = DevComponents.AdvTree;
 
 namespace App.Resources
@@ -90,7 +90,7 @@ namespace App.Resources
             string strReturn = null;
             string strDelimiter = null;
             string strClassAttribute = null;
-            branolix.Common.Html.AgilityPack.HtmlDocument htmlDOM = null;
+            HtmlAgilityPack.HtmlDocument htmlDOM = null;
             HtmlNodeCollection listLinks = null;
             HtmlNode node = null;
             string href = null;
@@ -116,7 +116,7 @@ namespace App.Resources
                     }
                 }
 
-                htmlDOM = new branolix.Common.Html.AgilityPack.HtmlDocument();
+                htmlDOM = new HtmlAgilityPack.HtmlDocument();
                 htmlDOM.LoadHtml(ContentElement.GetProperty("htmldisplay"));
                 // SelectNodes returns null rather than an empty collection when nothing matches,
                 // so the null check covers content without links.

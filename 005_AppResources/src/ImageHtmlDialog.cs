@@ -60,9 +60,9 @@ namespace App.Resources
         private void fillCss()
         {
             // Local Decalarations
-            branolix.Common.Html.AgilityPack.HtmlDocument document;
+            HtmlAgilityPack.HtmlDocument document;
             string cssContent;
-            branolix.Common.Html.AgilityPack.HtmlNodeCollection nodes;
+            HtmlAgilityPack.HtmlNodeCollection nodes;
             System.Text.RegularExpressions.MatchCollection cssClasses;
             string cssClass;
 
@@ -70,7 +70,7 @@ namespace App.Resources
             this.comboBoxClasses.Items.Clear();
 
             //Load in the HtmlDocument
-            document = new branolix.Common.Html.AgilityPack.HtmlDocument();
+            document = new HtmlAgilityPack.HtmlDocument();
             // Items were cleared before this try, so any failure while reading or parsing leaves
             // the drop-down empty or partly filled.
             try
@@ -84,7 +84,7 @@ namespace App.Resources
                 nodes = document.DocumentNode.SelectNodes("//style");
 
                 //Concatenate all InnerText to one document
-                foreach (branolix.Common.Html.AgilityPack.HtmlNode node2 in nodes)
+                foreach (HtmlAgilityPack.HtmlNode node2 in nodes)
                 {
                     // Style blocks are joined with no separator; the pattern below works per
                     // selector, so block borders do not matter.

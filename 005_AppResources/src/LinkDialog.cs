@@ -11,7 +11,7 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 using branolix.Common;
 using branolix.Common.Gui;
-using branolix.Common.Html.AgilityPack;
+using HtmlAgilityPack;
 using branolix.Webarchitect.Properties;
 
 namespace App.Resources
@@ -276,7 +276,7 @@ namespace App.Resources
             string strHref = null;
             string strTarget = null;
             bool bExistingLink = false;
-            branolix.Common.Html.AgilityPack.HtmlDocument htmlDoc = null;
+            HtmlAgilityPack.HtmlDocument htmlDoc = null;
             HtmlNodeCollection nodes = null;
             HtmlNode node = null;
             ComboItem anchorItem = null;
@@ -285,7 +285,7 @@ namespace App.Resources
             int nSelectionStart = 0;
             int nSelectionEnd = 0;
             TextStream stream = null;
-            branolix.Common.Html.AgilityPack.HtmlDocument linkDoc = null;
+            HtmlAgilityPack.HtmlDocument linkDoc = null;
             HtmlNode linkNode = null;
             string strOpenTag = null;
             string strCloseTag = null;
@@ -301,7 +301,7 @@ namespace App.Resources
                 // anchor list stays empty or partial, and the dialog still opens.
                 try
                 {
-                    htmlDoc = new branolix.Common.Html.AgilityPack.HtmlDocument();
+                    htmlDoc = new HtmlAgilityPack.HtmlDocument();
                     htmlDoc.LoadHtml(editorForm.Editor.Text);
                     nodes = htmlDoc.DocumentNode.SelectNodes(StringTable.ReadString(27464));
 
@@ -365,7 +365,7 @@ namespace App.Resources
 
                 if (bExistingLink)
                 {
-                    linkDoc = new branolix.Common.Html.AgilityPack.HtmlDocument();
+                    linkDoc = new HtmlAgilityPack.HtmlDocument();
                     linkDoc.LoadHtml(editorForm.Editor.Document.GetSubstring(new TextRange(nLinkStart, nLinkEnd)));
                     linkNode = linkDoc.DocumentNode.SelectSingleNode(StringTable.ReadString(70962));
 

@@ -14,7 +14,7 @@ namespace App.Resources {
                 this.bottomPanel = new DevComponents.DotNetBar.PanelEx();
                 this.okButton = new DevComponents.DotNetBar.ButtonX();
                 this.cancelButton = new DevComponents.DotNetBar.ButtonX();
-                this.tabbedPanel = new branolix.Common.Gui.TabbedPanel();
+                this.tabbedPanel = new branolix.Common.Gui.TabbedPanel.TabbedPanel();
                 this.elementTab = new branolix.Common.Gui.TabbedPanelTab();
                 this.elementPanel = new System.Windows.Forms.Panel();
                 this.elementValues = new System.Windows.Forms.ListBox();

@@ -27,7 +27,7 @@ namespace App.Resources
 		private PanelEx bottomPanel;
 		private ButtonX okButton;
 		private ButtonX cancelButton;
-		private branolix.Common.Gui.TabbedPanel tabbedPanel;
+		private branolix.Common.Gui.TabbedPanel.TabbedPanel tabbedPanel;
 		private branolix.Common.Gui.TabbedPanelTab elementTab;
 		private branolix.Common.Gui.TabbedPanelTab idTab;
 		private branolix.Common.Gui.TabbedPanelTab classTab;

@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using NHunspell;
-using branolix.Common.Html.AgilityPack;
+using HtmlAgilityPack;
 using ActiproSoftware.SyntaxEditor;
 using DevComponents.DotNetBar;
 using branolix.Common.Gui;

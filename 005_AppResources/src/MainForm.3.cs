@@ -175,7 +175,7 @@ namespace App.Resources
                     CopySubItems(viewSourceButton, snapshotButton);
 
                     //RibbonControl Stuff
-                    branolix.Common.Gui.Helper.CalcDefaultRibbonHeight(Ribbon);
+                    branolix.Common.Helper.CalcDefaultRibbonHeight(Ribbon);
                     Ribbon.SelectedRibbonTabItem = DefaultTab;
                     // Captured before the saved layout is applied further down, so this holds the
                     // designer layout rather than the user's.

@@ -209,7 +209,7 @@ namespace App.Resources {
 			System.ComponentModel.ComponentResourceManager resources = null;
 			try {
 			resources = new System.ComponentModel.ComponentResourceManager(typeof(OptionsPanel));
-			this.tabPanel = new branolix.Common.Gui.TabbedPanel();
+			this.tabPanel = new branolix.Common.Gui.TabbedPanel.TabbedPanel();
 			this.xxxrotateTab = new branolix.Common.Gui.TabbedPanelTab();
 			this.numRotationDegrees = new DevComponents.Editors.IntegerInput();
 			this.comboRotation = new DevComponents.DotNetBar.Controls.ComboBoxEx();
@@ -656,7 +656,7 @@ namespace App.Resources {
 		}
 
 		private System.ComponentModel.IContainer components = null;
-		private branolix.Common.Gui.TabbedPanel tabPanel;
+		private branolix.Common.Gui.TabbedPanel.TabbedPanel tabPanel;
 		private branolix.Common.Gui.TabbedPanelTab xxxrotateTab;
 		private DevComponents.Editors.IntegerInput numRotationDegrees;
 		private DevComponents.DotNetBar.Controls.ComboBoxEx comboRotation;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
-using branolix.Common.Html.AgilityPack;
+using HtmlAgilityPack;
 
 namespace App.Resources
 {

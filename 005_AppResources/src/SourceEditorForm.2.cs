@@ -2,13 +2,13 @@ using ActiproSoftware.SyntaxEditor;
 using DevComponents.AdvTree;
 using branolix.Common.Ftp;
 using branolix.Common.Gui;
-using branolix.Common.Html.AgilityPack;
+using HtmlAgilityPack;
 using branolix.Webarchitect.SyntaxLanguages;
 using System;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using HtmlDocument = branolix.Common.Html.AgilityPack.HtmlDocument;
+using HtmlDocument = HtmlAgilityPack.HtmlDocument;
 
 namespace App.Resources
 {

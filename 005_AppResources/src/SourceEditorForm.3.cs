@@ -4,7 +4,7 @@ namespace App.Resources
     using ActiproSoftware.SyntaxEditor;
     using branolix.Common.Ftp;
     using branolix.LicenseManager;
-    using branolix.TabbedPanel;
+    using branolix.Common.Gui.TabbedPanel;
     using branolix.Webarchitect;
     using branolix.Webarchitect.Properties;
     using System;

@@ -616,11 +616,11 @@ namespace App.Resources
 		/// </summary>
 		/// <param name="n">The HTML node to process.</param>
 		/// <param name="wn">The tree node that receives the child nodes.</param>
-		private void BuildOutlineTree(branolix.Common.Html.AgilityPack.HtmlNode n, DevComponents.AdvTree.Node wn)
+		private void BuildOutlineTree(HtmlAgilityPack.HtmlNode n, DevComponents.AdvTree.Node wn)
 		{
-			branolix.Common.Html.AgilityPack.HtmlNode nc = null;
+			HtmlAgilityPack.HtmlNode nc = null;
 			DevComponents.AdvTree.Node wn2 = null;
-			branolix.Common.Html.AgilityPack.HtmlNodeCollection htmlNodeColl = null;
+			HtmlAgilityPack.HtmlNodeCollection htmlNodeColl = null;
 			int i = default(int);
 			ActiproSoftware.SyntaxEditor.DocumentPosition position = default(ActiproSoftware.SyntaxEditor.DocumentPosition);
 			int startOffset = default(int), endOffset = default(int);

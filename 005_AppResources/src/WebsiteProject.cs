@@ -1187,14 +1187,14 @@ namespace App.Resources {
             bool isScript = false;
             int[] range = null;
             string descriptionTag = null;
-            branolix.Common.Html.AgilityPack.HtmlDocument descriptionDocument = null;
-            branolix.Common.Html.AgilityPack.HtmlNode descriptionNode = null;
+            HtmlAgilityPack.HtmlDocument descriptionDocument = null;
+            HtmlAgilityPack.HtmlNode descriptionNode = null;
             int headIndex = 0;
             string keywordsMarkup = null, headMarkup = null;
             List<string> prePageCode = null, headCode = null;
             ResourceEntry entry = null;
-            branolix.Common.Html.AgilityPack.HtmlDocument containerDocument = null;
-            branolix.Common.Html.AgilityPack.HtmlNode containerNode = null;
+            HtmlAgilityPack.HtmlDocument containerDocument = null;
+            HtmlAgilityPack.HtmlNode containerNode = null;
             int[] containerRange = null;
             string content = null;
             branolix.Webarchitect.Content.ContentElement element = null;
@@ -1273,7 +1273,7 @@ namespace App.Resources {
                 if (source.Description != string.Empty) {
                     range = new int[2];
                     descriptionTag = StringTable.ReadString(205226) + source.Description + StringTable.ReadString(205241);
-                    descriptionDocument = new branolix.Common.Html.AgilityPack.HtmlDocument();
+                    descriptionDocument = new HtmlAgilityPack.HtmlDocument();
                     descriptionDocument.LoadHtml(html);
                     descriptionNode = descriptionDocument.DocumentNode.SelectSingleNode(StringTable.ReadString(197493));
                     // An existing description element is replaced in place, because the range
@@ -1317,7 +1317,7 @@ namespace App.Resources {
                     entry = resourceEntry;
                     // The html is parsed again for every container, because each earlier
                     // replacement shifts the positions of later elements.
-                    containerDocument = new branolix.Common.Html.AgilityPack.HtmlDocument();
+                    containerDocument = new HtmlAgilityPack.HtmlDocument();
                     containerDocument.LoadHtml(html);
                     // An empty selector, a selector that matches nothing or an unusable element
                     // range throws and aborts the whole page. The generation worker logs that and

@@ -13,7 +13,7 @@ using branolix.Common.OnlineFeedback;
 using Microsoft.Win32;
 
 using ActiproSoftware.SyntaxEditor;
-using branolix.Common.Html.AgilityPack;
+using HtmlAgilityPack;
 
 
 namespace App.Resources
@@ -176,7 +176,7 @@ namespace App.Resources
         private void CheckHyperlinks(object sender, EventArgs e)
         {
             bool _ExternalLinks = false;
-            branolix.Common.Html.AgilityPack.HtmlDocument d = null;
+            HtmlAgilityPack.HtmlDocument d = null;
             HtmlNodeCollection _imgnodes = null;
             HtmlNode _imgnode = null;
             HtmlNodeCollection _anodes = null;
@@ -196,7 +196,7 @@ namespace App.Resources
                 _ExternalLinks  = sender == linksOnlyItem;
                 // Results of an earlier run are cleared so entries do not pile up across checks.
                 this.documents.Clear();
-                d = new branolix.Common.Html.AgilityPack.HtmlDocument();
+                d = new HtmlAgilityPack.HtmlDocument();
                 d.LoadHtml(Editor.Document.Text);
                 _imgnodes = d.DocumentNode.SelectNodes("//img");
                 // SelectNodes gives null rather than an empty collection when nothing matches,

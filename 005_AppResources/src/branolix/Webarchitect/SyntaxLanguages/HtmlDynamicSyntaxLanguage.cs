@@ -8,7 +8,7 @@ using System.IO;
 using ActiproSoftware.SyntaxEditor.Addons.Dynamic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using branolix.Common.Html.AgilityPack;
+using HtmlAgilityPack;
 using App.Resources;
 
 namespace branolix.Webarchitect.SyntaxLanguages
@@ -1047,7 +1047,7 @@ namespace branolix.Webarchitect.SyntaxLanguages
         /// <param name="textRange">The text range.</param>
         public override void FormatTextRange(Document document, TextRange textRange)
         {
-            branolix.Common.Html.AgilityPack.HtmlDocument doc = new branolix.Common.Html.AgilityPack.HtmlDocument();
+            HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
             doc.LoadHtml(document.GetSubstring(textRange));
 
             document.ReplaceText(DocumentModificationType.AutoIndent, textRange, WriteTag(doc.DocumentNode));

@@ -1,0 +1,153 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using branolix.Common.Gui;
+using branolix.Common.Html;
+using HtmlAgilityPack;
+using HtmlDocument = HtmlAgilityPack.HtmlDocument;
+using Xunit;
+
+namespace App.Tests
+{
+    public class CommonGuiTests
+    {
+        /// <summary>
+        /// Once a dialog with the button is open, runs prepare on it and presses the button, as a
+        /// user would.
+        /// </summary>
+        private static void PressWhenShown(string buttonText, Action<Form> prepare = null)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    Button button = FindAll<Button>(form).FirstOrDefault(b => b.Text == buttonText && b.Enabled);
+                    if (button == null)
+                        continue;
+                    timer.Stop();
+                    prepare?.Invoke(form);
+                    button.PerformClick();
+                    return;
+                }
+            };
+            timer.Start();
+        }
+
+        private static T[] FindAll<T>(Control parent) where T : Control
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => (c is T ? new[] { (T)c } : new T[0]).Concat(FindAll<T>(c))).ToArray();
+        }
+
+        [Fact]
+        public void TaskDialogReturnsTheButtonPressed()
+        {
+            PressWhenShown("&Retry");
+            DialogResult result = TaskDialog.MessageBox(null, "App", "Settings could not be read", "Try again?", eTaskDialogButtons.Retry | eTaskDialogButtons.Cancel, eSysIcons.Error);
+            Assert.Equal(DialogResult.Retry, result);
+        }
+
+        [Fact]
+        public void CommandBoxReturnsTheCommandIndexAndTheCheckBox()
+        {
+            PressWhenShown("Skip", form => FindAll<CheckBox>(form).Single().Checked = true);
+            int index = TaskDialog.ShowCommandBox(null, "App", "Import failed", "x.html", "", "", "Skip all errors", "Retry|Skip|Stop", true, eSysIcons.Warning, eSysIcons.Warning);
+            Assert.Equal(1, index);
+            Assert.True(TaskDialog.VerificationChecked);
+
+            PressWhenShown("Cancel");
+            Assert.Equal(-1, TaskDialog.ShowCommandBox(null, "App", "Save changes?", "", "Save|Discard", true));
+            Assert.False(TaskDialog.VerificationChecked);
+        }
+
+        [Fact]
+        public void InputDialogReturnsTheTypedText()
+        {
+            string name = "new";
+            PressWhenShown("OK", form => FindAll<TextBox>(form).Single().Text = "Home page");
+            Assert.True(InputDialog.ShowDialog("Page name:", "Create new page", ref name));
+            Assert.Equal("Home page", name);
+
+            PressWhenShown("Cancel", form => FindAll<TextBox>(form).Single().Text = "changed");
+            Assert.False(InputDialog.ShowDialog(null, "Page name:", "Create new page", ref name));
+            Assert.Equal("Home page", name);
+        }
+
+        [Fact]
+        public void InputDialogWithoutEmptyTextKeepsOkDisabledUntilTyped()
+        {
+            string title = "Old title";
+            bool okEnabledWhenEmpty = true;
+            PressWhenShown("OK", form =>
+            {
+                TextBox box = FindAll<TextBox>(form).Single();
+                box.Text = string.Empty;
+                okEnabledWhenEmpty = FindAll<Button>(form).Single(b => b.Text == "OK").Enabled;
+                box.Text = "New title";
+            });
+            Assert.True(InputDialog.ShowDialog(null, "Display name", "Change display name", false, false, ref title));
+            Assert.False(okEnabledWhenEmpty);
+            Assert.Equal("New title", title);
+        }
+
+        private sealed class MainWindow : Form, ISingleInstanceForm
+        {
+            public string[] Received;
+            public Thread ReceivedOn;
+            public SingleInstance Instance { get; set; }
+
+            public void SecondInstanceStarted(string[] args)
+            {
+                Received = args;
+                ReceivedOn = Thread.CurrentThread;
+            }
+        }
+
+        [Fact]
+        public void SecondStartHandsItsArgumentsToTheFirst()
+        {
+            using (MainWindow first = new MainWindow())
+            using (MainWindow second = new MainWindow())
+            {
+                first.Instance = new SingleInstance(first, new string[0]);
+                try
+                {
+                    second.Instance = new SingleInstance(second, new[] { "/tmp/index.html", "--no-splash" });
+                    Assert.True(first.Instance.First);
+                    Assert.False(second.Instance.First);
+
+                    DateTime end = DateTime.Now.AddSeconds(10);
+                    while (first.Received == null && DateTime.Now < end)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
+                    Assert.Equal(new[] { "/tmp/index.html", "--no-splash" }, first.Received);
+                    Assert.Same(Thread.CurrentThread, first.ReceivedOn);
+                    Assert.Null(second.Received);
+                }
+                finally
+                {
+                    first.Instance.ReleaseMutex();
+                }
+            }
+        }
+
+        [Fact]
+        public void ElementRangeIsTheContainersContentOrTheWholeElement()
+        {
+            string html = "<html><body><div id=\"main\"><p>old</p></div><br></body></html>";
+            HtmlDocument document = new HtmlDocument();
+            document.LoadHtml(html);
+            HtmlNode container = document.GetElementbyId("main");
+
+            int[] inner = HtmlHelper.GetHtmlElementRange(container, document, html, true);
+            int[] outer = HtmlHelper.GetHtmlElementRange(container, document, html, false);
+
+            Assert.Equal("<p>old</p>", html.Substring(inner[0], inner[1] - inner[0]));
+            Assert.Equal("<div id=\"main\"><p>old</p></div>", html.Substring(outer[0], outer[1] - outer[0]));
+            Assert.Empty(HtmlHelper.GetHtmlElementRange(document.DocumentNode.SelectSingleNode("//br"), document, html, true));
+        }
+    }
+}
