@@ -1,9 +1,13 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using branolix.Common.Gui;
 using branolix.Common.Html;
+using branolix.Common.OnlineFeedback;
 using HtmlAgilityPack;
 using HtmlDocument = HtmlAgilityPack.HtmlDocument;
 using Xunit;
@@ -135,6 +139,55 @@ namespace App.Tests
         }
 
         [Fact]
+        public void ErrorReportIsSentWithTheUsersTextAndTheLogFile()
+        {
+            string log = Path.GetTempFileName();
+            File.WriteAllText(log, "stack trace line");
+            HttpListener server = new HttpListener();
+            string url = "http://127.0.0.1:" + FreePort() + "/";
+            server.Prefixes.Add(url);
+            server.Start();
+            string body = null;
+            Thread receiver = new Thread(() =>
+            {
+                HttpListenerContext context = server.GetContext();
+                body = new StreamReader(context.Request.InputStream).ReadToEnd();
+                context.Response.Close();
+            });
+            receiver.Start();
+            try
+            {
+                OnlineFeedbackForm.ServerUrl = url;
+                OnlineFeedbackForm.UserName = "Ann";
+                PressWhenShown("OK");
+                PressWhenShown("Send", form => FindAll<TextBox>(form).Single(t => t.Multiline).Text = "Saved a page");
+                OnlineFeedbackForm.SendErrorDialog("webeditor", "1.2.3", 2, "en", "KEY-1", "NullReferenceException", new[] { log });
+
+                Assert.True(receiver.Join(10000));
+                Assert.Contains("Saved a page", body);
+                Assert.Contains("Ann", body);
+                Assert.Contains("KEY-1", body);
+                Assert.Contains("NullReferenceException", body);
+                Assert.Contains("filename=" + Path.GetFileName(log), body);
+                Assert.Contains("stack trace line", body);
+            }
+            finally
+            {
+                server.Stop();
+                File.Delete(log);
+            }
+        }
+
+        private static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
+        [Fact]
         public void ElementRangeIsTheContainersContentOrTheWholeElement()
         {
             string html = "<html><body><div id=\"main\"><p>old</p></div><br></body></html>";
@@ -148,6 +201,13 @@ namespace App.Tests
             Assert.Equal("<p>old</p>", html.Substring(inner[0], inner[1] - inner[0]));
             Assert.Equal("<div id=\"main\"><p>old</p></div>", html.Substring(outer[0], outer[1] - outer[0]));
             Assert.Empty(HtmlHelper.GetHtmlElementRange(document.DocumentNode.SelectSingleNode("//br"), document, html, true));
+        }
+
+        [Fact]
+        public void CleanedHtmlIsLowerCaseAndClosesEmptyElementsOnlyForXhtml()
+        {
+            Assert.Equal("<p class=\"x\">a<br />b</p>", HtmlHelper.CleanHtmlCode("<P CLASS=x>a<BR>b</P>", true));
+            Assert.Equal("<p class=x>a<br>b</p>", HtmlHelper.CleanHtmlCode("<P CLASS=x>a<BR>b</P>", false));
         }
     }
 }

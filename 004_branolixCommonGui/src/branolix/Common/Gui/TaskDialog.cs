@@ -123,10 +123,11 @@ namespace branolix.Common.Gui
                 content.Padding = new Padding(8);
 
                 PictureBox picture = new PictureBox();
-                picture.Image = GetIcon(mainIcon).ToBitmap();
+                picture.Image = new Bitmap(56, 56);
+                using (Graphics graphics = Graphics.FromImage(picture.Image))
+                    graphics.DrawIcon(GetIcon(mainIcon), 12, 12);
                 picture.SizeMode = PictureBoxSizeMode.AutoSize;
                 picture.Dock = DockStyle.Left;
-                picture.Padding = new Padding(12);
 
                 AddLabel(mainInstruction, new Font(Font.FontFamily, Font.Size * 1.25f, FontStyle.Bold));
                 AddLabel(text, null);
@@ -139,10 +140,14 @@ namespace branolix.Common.Gui
                 }
                 if (!string.IsNullOrEmpty(footer))
                 {
-                    Label label = AddLabel(footer, null);
-                    label.Image = new Bitmap(GetIcon(footerIcon).ToBitmap(), 16, 16);
-                    label.ImageAlign = ContentAlignment.MiddleLeft;
-                    label.Padding = new Padding(20, 0, 0, 0);
+                    PictureBox icon = new PictureBox();
+                    icon.Image = new Bitmap(GetIcon(footerIcon).ToBitmap(), 16, 16);
+                    icon.Size = icon.Image.Size;
+                    FlowLayoutPanel row = new FlowLayoutPanel();
+                    row.AutoSize = true;
+                    row.Controls.Add(icon);
+                    row.Controls.Add(AddLabel(footer, null));
+                    content.Controls.Add(row);
                 }
 
                 Controls.Add(content);

@@ -12,10 +12,8 @@ namespace branolix.Common.Gui
     /// </summary>
     public static class UpdateSystem
     {
-        public static string ServerUrl
-        {
-            get { return ConfigurationManager.AppSettings["UpdateServerUrl"] ?? "http://127.0.0.1:8790/"; }
-        }
+        /// <summary>The server's address: the application setting "UpdateServerUrl", else this machine.</summary>
+        public static string ServerUrl { get; set; } = ConfigurationManager.AppSettings["UpdateServerUrl"] ?? "http://127.0.0.1:8790/";
 
         /// <summary>
         /// Shows the update page for this program and licence. Returns false, and leaves the

@@ -6,12 +6,15 @@ namespace branolix.Common.Html
     {
         /// <summary>
         /// Writes the HTML out again from its parsed form: tag and attribute names in lower case,
-        /// and with xhtml empty elements closed ("&lt;br /&gt;").
+        /// and with xhtml empty elements closed ("&lt;br /&gt;") and attribute values in double
+        /// quotes.
         /// </summary>
         public static string CleanHtmlCode(string html, bool xhtml)
         {
             HtmlDocument document = new HtmlDocument();
             document.OptionWriteEmptyNodes = xhtml;
+            if (xhtml)
+                document.GlobalAttributeValueQuote = AttributeValueQuote.DoubleQuote;
             document.LoadHtml(html);
             return document.DocumentNode.WriteContentTo();
         }

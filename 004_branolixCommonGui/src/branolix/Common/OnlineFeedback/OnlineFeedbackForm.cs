@@ -21,10 +21,8 @@ namespace branolix.Common.OnlineFeedback
         public static string UserName { get; set; }
         public static string UserEmail { get; set; }
 
-        public static string ServerUrl
-        {
-            get { return ConfigurationManager.AppSettings["FeedbackServerUrl"] ?? "http://127.0.0.1:8791/"; }
-        }
+        /// <summary>The server's address: the application setting "FeedbackServerUrl", else this machine.</summary>
+        public static string ServerUrl { get; set; } = ConfigurationManager.AppSettings["FeedbackServerUrl"] ?? "http://127.0.0.1:8791/";
 
         private readonly TextBox nameBox = new TextBox();
         private readonly TextBox emailBox = new TextBox();
