@@ -13,6 +13,8 @@ namespace App.Resources
     public static class PastebinApi
     {
         private static string PasteBinAPIToken = "YOUR_PASTEBIN_API_DEV_KEY";
+        // The paste service's address: the appSettings key PasteServiceUrl, else the public service.
+        internal static string ServiceAddress = System.Configuration.ConfigurationManager.AppSettings["PasteServiceUrl"] ?? "http://pastebin.com/";
 
         /// <summary>
         /// Format for the paste
@@ -94,7 +96,7 @@ namespace App.Resources
             string pasteVisibility = "1";
 
             // Pastebin API
-            string URL = "http://pastebin.com/api/api_post.php";
+            string URL = ServiceAddress + "api/api_post.php";
 
             if (pastePublic) {
                 pasteVisibility = "1";
@@ -153,7 +155,7 @@ namespace App.Resources
             byte[] myBuffer = Encoding.ASCII.GetBytes(myStringData);
 
             // Unlike DownloadRawPaste, any request failure propagates to the caller.
-            byte[] responseArray = myWebClient.UploadData("http://pastebin.com/api/api_raw.php", "POST", myBuffer);
+            byte[] responseArray = myWebClient.UploadData(ServiceAddress + "api/api_raw.php", "POST", myBuffer);
 
             return Encoding.ASCII.GetString(responseArray);
         }
