@@ -92,7 +92,7 @@ namespace App.Resources
                         }
                         return;
                     }
-                    if (this.kind == Placement.Bool)
+                    if (this.kind == Placement.Zero)
                     {
                         // Any input that lower-cases to neither table string is stored as false,
                         // so there is no rejected input here. A null value throws in ToLower.

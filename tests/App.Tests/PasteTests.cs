@@ -6,9 +6,9 @@ using Xunit;
 
 namespace App.Tests
 {
-    public class PasteTests
+    internal static class Ports
     {
-        static int FreePort()
+        internal static int Free()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -16,11 +16,14 @@ namespace App.Tests
             probe.Stop();
             return port;
         }
+    }
 
+    public class PasteTests
+    {
         [Fact]
         public void CreatedPasteIsStoredUnderTheAddressTheServiceAnswers()
         {
-            using (var service = new PasteServer(FreePort()))
+            using (var service = new PasteServer(Ports.Free()))
             {
                 PastebinApi.ServiceAddress = service.Address;
                 string code = "<p class=\"a\">Tom & Jerry = 100%</p>";
