@@ -115,8 +115,8 @@ namespace App.Resources
         {
             ListView.ListViewItemCollection items = null;
             ListViewItem item = null;
-            ParseResult error = null;
-            ParseResult warning = null;
+            ParseResult error = default(ParseResult);
+            ParseResult warning = default(ParseResult);
             try
             {
                 if (!IsActiveChildOfType(typeof(SourceEditorForm)))
