@@ -13,7 +13,7 @@ using branolix.Common.Ftp;
 using branolix.Common.Gui;
 using branolix.Common.OnlineFeedback;
 using branolix.LicenseManager;
-using branolix.LicenseManager.BuildDateAttribute;
+using static branolix.LicenseManager.BuildDateAttribute;
 using branolix.Webarchitect;
 using branolix.Webarchitect.Properties;
 using branolix.Common.Gui.TabbedPanel;
