@@ -1,0 +1,529 @@
+// Stand-in for the DevComponents DotNetBar library (no registry serves it): controls that show items (bars, ribbon, item panel, context menus) as WinForms ToolStrips, and the dock manager.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+
+namespace DevComponents.DotNetBar
+{
+    /// <summary>A control that shows its Items on a ToolStrip, rebuilt whenever the items change.</summary>
+    public class ItemHostControl : Panel
+    {
+        private bool rebuildPending;
+
+        public ItemHostControl()
+        {
+            Items = new SubItemsCollection(this);
+            Items.Changed += (s, e) => RebuildItems();
+            Strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, CanOverflow = true };
+            Controls.Add(Strip);
+        }
+
+        /// <summary>The ToolStrip that shows the items.</summary>
+        protected internal ToolStrip Strip { get; }
+
+        public SubItemsCollection Items { get; }
+        public eDotNetBarStyle Style { get; set; }
+        public bool AntiAlias { get; set; }
+        public bool Stretch { get; set; }
+        public string LicenseKey { get; set; }
+        public int PaddingLeft { get; set; }
+        public int PaddingRight { get; set; }
+        public int PaddingTop { get; set; }
+        public int PaddingBottom { get; set; }
+
+        /// <summary>Builds the strip anew from the items (later, once, if the handle is not made yet).</summary>
+        internal virtual void RebuildItems()
+        {
+            if (!IsHandleCreated)
+            {
+                if (!rebuildPending) { rebuildPending = true; HandleCreated += OnHandleCreatedRebuild; }
+                return;
+            }
+            ItemViews.Fill(Strip, Items.Cast<BaseItem>(), false);
+        }
+
+        private void OnHandleCreatedRebuild(object sender, EventArgs e)
+        {
+            HandleCreated -= OnHandleCreatedRebuild;
+            rebuildPending = false;
+            RebuildItems();
+        }
+
+        public void RecalcLayout()
+        {
+            RebuildItems();
+            PerformLayout();
+        }
+    }
+
+    /// <summary>A tool bar, status bar or dock window. Dock windows (DockContainerItem) show their Control; other items show on the strip.</summary>
+    public class Bar : ItemHostControl
+    {
+        private eDockSide dockSide = eDockSide.Top;
+        private eDockSide lastDockedSide = eDockSide.Top;
+        private DockContainerItem selected;
+
+        public Bar()
+        {
+            Strip.Dock = DockStyle.Top;
+        }
+
+        public Bar(string text) : this() { Text = text; }
+
+        public bool RoundCorners { get; set; }
+        public eBarType BarType { get; set; }
+        public eBorderType DockedBorderStyle { get; set; }
+        public bool CanHide { get; set; }
+        public bool AutoHideVisible { get; set; }
+
+        /// <summary>Whether the dock window is collapsed to the edge of the form; here it only records the state.</summary>
+        public bool AutoHide { get; set; }
+
+        public eDockSide DockSide
+        {
+            get { return dockSide; }
+            set
+            {
+                dockSide = value;
+                if (value != eDockSide.None) lastDockedSide = value;
+                switch (value)
+                {
+                    case eDockSide.Left: Dock = DockStyle.Left; break;
+                    case eDockSide.Right: Dock = DockStyle.Right; break;
+                    case eDockSide.Top: Dock = DockStyle.Top; break;
+                    case eDockSide.Bottom: Dock = DockStyle.Bottom; break;
+                    case eDockSide.Document: Dock = DockStyle.Fill; break;
+                    default: Dock = DockStyle.None; break;
+                }
+                (value == eDockSide.None ? BarUndock : BarDock)?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public bool Docked { get { return dockSide != eDockSide.None; } }
+
+        public DockContainerItem SelectedDockContainerItem
+        {
+            get { return selected; }
+            set { selected = value; ShowSelected(); }
+        }
+
+        public event BarClosingEventHandler BarClosing;
+        public event AutoHideDisplayEventHandler AutoHideDisplay;
+        public event EventHandler BarDock;
+        public event EventHandler BarUndock;
+
+        /// <summary>Docks the bar again at the side it last had.</summary>
+        public void ReDock()
+        {
+            DockSide = lastDockedSide;
+        }
+
+        /// <summary>Closes the bar as its close button does: BarClosing handlers may cancel it.</summary>
+        public void CloseBar()
+        {
+            var args = new BarClosingEventArgs();
+            BarClosing?.Invoke(this, args);
+            if (!args.Cancel) Visible = false;
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible && AutoHide) AutoHideDisplay?.Invoke(this, new AutoHideDisplayEventArgs(Bounds));
+        }
+
+        internal override void RebuildItems()
+        {
+            base.RebuildItems();
+            var docks = Items.OfType<DockContainerItem>().ToList();
+            foreach (var d in docks)
+                if (d.Control != null && d.Control.Parent != this) Controls.Add(d.Control);
+            if (docks.Count > 0 && CanHide && IsHandleCreated)
+                Strip.Items.Add(new ToolStripButton("×", null, (s, e) => CloseBar()) { Alignment = ToolStripItemAlignment.Right });
+            if (selected == null || !docks.Contains(selected) || !selected.Visible) selected = docks.FirstOrDefault(d => d.Visible);
+            Strip.Dock = docks.Count > 0 ? DockStyle.Bottom : DockStyle.Top;
+            ShowSelected();
+        }
+
+        private void ShowSelected()
+        {
+            foreach (var d in Items.OfType<DockContainerItem>())
+            {
+                if (d.Control == null) continue;
+                d.Control.Dock = DockStyle.Fill;
+                d.Control.Visible = d == selected && d.Visible;
+                if (d == selected) d.Control.BringToFront();
+            }
+            foreach (var d in Items.OfType<DockContainerItem>()) d.UpdateViews();
+        }
+    }
+
+    /// <summary>An area along a form edge where bars dock.</summary>
+    public class DockSite : Panel
+    {
+        public DotNetBarManager Manager { get; set; }
+        public DocumentDockContainer DocumentDockContainer { get; set; }
+    }
+
+    /// <summary>Layout of docked bars inside a dock site; holds nothing here.</summary>
+    public class DocumentDockContainer
+    {
+    }
+
+    /// <summary>The panel a dock window (DockContainerItem) shows.</summary>
+    public class PanelDockContainer : PanelEx
+    {
+        public DockContainerItem DockContainerItem { get; set; }
+    }
+
+    /// <summary>Holds the bars of a form and saves or restores their dock layout.</summary>
+    public class DotNetBarManager : Component
+    {
+        public delegate void LocalizeStringEventHandler(object sender, LocalizeEventArgs e);
+
+        public DotNetBarManager() { }
+        public DotNetBarManager(IContainer container) { container?.Add(this); }
+
+        public List<Bar> Bars { get; } = new List<Bar>();
+        public Form ParentForm { get; set; }
+        public eDotNetBarStyle Style { get; set; }
+        public string LicenseKey { get; set; }
+        public DockSite LeftDockSite { get; set; }
+        public DockSite RightDockSite { get; set; }
+        public DockSite TopDockSite { get; set; }
+        public DockSite BottomDockSite { get; set; }
+        public DockSite FillDockSite { get; set; }
+        public DockSite ToolbarTopDockSite { get; set; }
+        public DockSite ToolbarBottomDockSite { get; set; }
+        public DockSite ToolbarLeftDockSite { get; set; }
+        public DockSite ToolbarRightDockSite { get; set; }
+
+        /// <summary>Stops layout work while set; the stand-in lays out at once anyway.</summary>
+        public bool SuspendLayout { get; set; }
+
+        /// <summary>The bars' dock side, size, visibility and dock windows, as XML.</summary>
+        public string LayoutDefinition
+        {
+            get
+            {
+                var root = new XElement("layout");
+                foreach (var bar in Bars)
+                {
+                    var e = new XElement("bar", new XAttribute("name", bar.Name ?? ""), new XAttribute("dock", bar.DockSide),
+                        new XAttribute("visible", bar.Visible), new XAttribute("autohide", bar.AutoHide),
+                        new XAttribute("width", bar.Width), new XAttribute("height", bar.Height));
+                    foreach (var d in bar.Items.OfType<DockContainerItem>())
+                        e.Add(new XElement("item", new XAttribute("name", d.Name ?? ""), new XAttribute("visible", d.Visible), new XAttribute("selected", d.Selected)));
+                    root.Add(e);
+                }
+                return root.ToString(SaveOptions.DisableFormatting);
+            }
+            set
+            {
+                if (string.IsNullOrEmpty(value)) return;
+                var root = XElement.Parse(value);
+                foreach (var e in root.Elements("bar"))
+                {
+                    var bar = Bars.FirstOrDefault(b => b.Name == (string)e.Attribute("name"));
+                    if (bar == null) continue;
+                    eDockSide side;
+                    if (Enum.TryParse((string)e.Attribute("dock"), out side)) bar.DockSide = side;
+                    bar.AutoHide = (bool?)e.Attribute("autohide") ?? false;
+                    bar.Width = (int?)e.Attribute("width") ?? bar.Width;
+                    bar.Height = (int?)e.Attribute("height") ?? bar.Height;
+                    foreach (var i in e.Elements("item"))
+                    {
+                        var d = bar.Items.OfType<DockContainerItem>().FirstOrDefault(x => x.Name == (string)i.Attribute("name"));
+                        if (d == null) continue;
+                        d.Visible = (bool?)i.Attribute("visible") ?? true;
+                        if ((bool?)i.Attribute("selected") ?? false) d.Selected = true;
+                    }
+                    bar.Visible = (bool?)e.Attribute("visible") ?? true;
+                    bar.RebuildItems();
+                }
+            }
+        }
+
+        public void SaveLayout(string fileName)
+        {
+            File.WriteAllText(fileName, LayoutDefinition);
+        }
+
+        public void LoadLayout(string fileName)
+        {
+            LayoutDefinition = File.ReadAllText(fileName);
+        }
+    }
+
+    /// <summary>A panel of items (buttons, labels) laid out in a row or a column.</summary>
+    public class ItemPanel : ItemHostControl
+    {
+        private eOrientation orientation;
+
+        public ItemPanel()
+        {
+            Strip.LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow;
+        }
+
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public bool ContainerControlProcessDialogKey { get; set; }
+        public bool DragDropSupport { get; set; }
+        public bool FadeEffect { get; set; }
+        public bool MultiLine { get; set; }
+        public int ItemSpacing { get; set; }
+        public bool FitButtonsToContainerWidth { get; set; }
+        public eHorizontalItemsAlignment HorizontalItemAlignment { get; set; }
+
+        public eOrientation LayoutOrientation
+        {
+            get { return orientation; }
+            set
+            {
+                orientation = value;
+                Strip.LayoutStyle = value == eOrientation.Vertical ? ToolStripLayoutStyle.VerticalStackWithOverflow : ToolStripLayoutStyle.HorizontalStackWithOverflow;
+            }
+        }
+    }
+
+    /// <summary>A control that holds items as its children (used where the program walks them).</summary>
+    public class ItemControl : ItemHostControl
+    {
+    }
+
+    /// <summary>Holds the context menus of a form: SetContextMenuEx gives a control a context menu built from a button's sub items.</summary>
+    public class ContextMenuBar : ItemHostControl
+    {
+        public eDockSide DockSide { get; set; }
+
+        public ContextMenuBar()
+        {
+            Visible = false;
+        }
+
+        public void SetContextMenuEx(Control control, BaseItem menu)
+        {
+            if (control == null) return;
+            control.ContextMenuStrip = menu == null ? null : ItemViews.ContextMenu(menu);
+        }
+
+        internal override void RebuildItems() { }
+    }
+
+    /// <summary>A group of commands on a ribbon tab: its items on a strip, its caption below.</summary>
+    public class RibbonBar : ItemHostControl
+    {
+        private readonly Label caption = new Label { Dock = DockStyle.Bottom, TextAlign = ContentAlignment.MiddleCenter, Height = 16 };
+
+        public RibbonBar()
+        {
+            Controls.Add(caption);
+            Strip.MouseUp += (s, e) =>
+            {
+                if (e.Button != MouseButtons.Right) return;
+                var item = Strip.GetItemAt(e.Location)?.Tag as BaseItem;
+                var ribbon = FindRibbon();
+                if (item != null && ribbon != null) ribbon.ShowCustomizeMenu(item, Strip.PointToScreen(e.Location));
+            };
+        }
+
+        public bool CanCustomize { get; set; } = true;
+        public bool AutoOverflowEnabled { get; set; }
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public ElementStyle TitleStyle { get; } = new ElementStyle();
+
+        public override string Text
+        {
+            get { return base.Text; }
+            set { base.Text = value; caption.Text = value; }
+        }
+
+        private RibbonControl FindRibbon()
+        {
+            for (var c = Parent; c != null; c = c.Parent) if (c is RibbonControl r) return r;
+            return null;
+        }
+    }
+
+    /// <summary>The panel of a ribbon tab, holding its ribbon bars.</summary>
+    public class RibbonPanel : PanelEx
+    {
+        public RibbonTabItem RibbonTabItem { get; internal set; }
+    }
+
+    /// <summary>The ribbon: a quick-access strip, a strip of tabs and other items, and the selected tab's panel.</summary>
+    public class RibbonControl : ItemHostControl
+    {
+        private readonly ToolStrip qatStrip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
+        private RibbonTabItem selectedTab;
+        private bool expanded = true;
+        private int expandedHeight;
+
+        public RibbonControl()
+        {
+            Strip.Dock = DockStyle.Top;
+            Controls.Add(qatStrip);
+            QuickToolbarItems = new SubItemsCollection(this);
+            QuickToolbarItems.Changed += (s, e) => { if (IsHandleCreated) ItemViews.Fill(qatStrip, QuickToolbarItems.Cast<BaseItem>(), false); };
+            Strip.MouseUp += OnStripMouseUp;
+            qatStrip.MouseUp += OnStripMouseUp;
+            HandleCreated += (s, e) => ItemViews.Fill(qatStrip, QuickToolbarItems.Cast<BaseItem>(), false);
+        }
+
+        public RibbonLocalization SystemText { get; } = new RibbonLocalization();
+        public SubItemsCollection QuickToolbarItems { get; }
+        public List<BaseItem> QatFrequentCommands { get; } = new List<BaseItem>();
+        public bool CanCustomize { get; set; } = true;
+        public bool CaptionVisible { get; set; }
+        public bool AutoExpand { get; set; } = true;
+
+        public event RibbonCustomizeEventHandler BeforeRibbonCustomize;
+        public event EventHandler QatLayoutChanged;
+        public event EventHandler ExpandedChanged;
+        public event EventHandler SelectedRibbonTabChanged;
+
+        public RibbonTabItem SelectedRibbonTabItem
+        {
+            get { return selectedTab; }
+            set
+            {
+                if (selectedTab == value) return;
+                selectedTab = value;
+                foreach (var t in Items.OfType<RibbonTabItem>()) t.Checked = t == value;
+                ShowSelectedPanel();
+                SelectedRibbonTabChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>False when the ribbon is minimised to its tab strip.</summary>
+        public bool Expanded
+        {
+            get { return expanded; }
+            set
+            {
+                if (expanded == value) return;
+                if (!value) expandedHeight = Height;
+                expanded = value;
+                if (value && expandedHeight > 0) Height = expandedHeight;
+                else if (!value) Height = qatStrip.Height + Strip.Height;
+                ShowSelectedPanel();
+                ExpandedChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>The names of the quick-access items, comma separated.</summary>
+        public string QatLayout
+        {
+            get { return string.Join(",", QuickToolbarItems.Cast<BaseItem>().Select(i => i.Name)); }
+            set
+            {
+                QuickToolbarItems.Clear();
+                foreach (var name in (value ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    var item = FindItem(name.Trim());
+                    if (item != null) QuickToolbarItems.Add(item.Copy());
+                }
+                QatLayoutChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public void AddItemToQuickAccessToolbar(BaseItem item)
+        {
+            if (item == null || QuickToolbarItems.Cast<BaseItem>().Any(i => i.Name == item.Name && item.Name != null)) return;
+            QuickToolbarItems.Add(item.Copy());
+            QatLayoutChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        public void RemoveItemFromQuickAccessToolbar(BaseItem item)
+        {
+            QuickToolbarItems.Remove(item);
+            QatLayoutChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Finds an item by name on the ribbon's tabs and bars.</summary>
+        public BaseItem FindItem(string name)
+        {
+            var roots = new List<BaseItem>(Items.Cast<BaseItem>());
+            foreach (var bar in AllControls(this).OfType<RibbonBar>()) roots.AddRange(bar.Items.Cast<BaseItem>());
+            return Find(roots, name);
+        }
+
+        private static BaseItem Find(IEnumerable<BaseItem> items, string name)
+        {
+            foreach (var i in items)
+            {
+                if (i.Name == name) return i;
+                var sub = Find(i.SubItems.Cast<BaseItem>(), name);
+                if (sub != null) return sub;
+            }
+            return null;
+        }
+
+        private static IEnumerable<Control> AllControls(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (var d in AllControls(c)) yield return d;
+            }
+        }
+
+        private void OnStripMouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Right) return;
+            var strip = (ToolStrip)sender;
+            ShowCustomizeMenu(strip.GetItemAt(e.Location)?.Tag as BaseItem, strip.PointToScreen(e.Location));
+        }
+
+        /// <summary>The right-click menu: add or remove a quick-access item, minimise or maximise the ribbon.</summary>
+        internal void ShowCustomizeMenu(BaseItem item, Point screen)
+        {
+            var args = new RibbonCustomizeEventArgs(item);
+            BeforeRibbonCustomize?.Invoke(this, args);
+            if (args.Cancel) return;
+            var menu = new ContextMenuStrip();
+            if (item != null && !(item is RibbonTabItem) && CanCustomize)
+            {
+                if (QuickToolbarItems.Contains(item))
+                    menu.Items.Add(SystemText.QatRemoveItemText, null, (s, e) => RemoveItemFromQuickAccessToolbar(item));
+                else if (item.CanCustomize)
+                    menu.Items.Add(SystemText.QatAddItemText, null, (s, e) => AddItemToQuickAccessToolbar(item));
+            }
+            menu.Items.Add(expanded ? SystemText.MinimizeRibbonText : SystemText.MaximizeRibbonText, null, (s, e) => Expanded = !Expanded);
+            menu.Closed += (s, e) => BeginInvoke((Action)menu.Dispose);
+            menu.Show(screen);
+        }
+
+        internal override void RebuildItems()
+        {
+            base.RebuildItems();
+            if (selectedTab == null) SelectedRibbonTabItem = Items.OfType<RibbonTabItem>().FirstOrDefault(t => t.Visible);
+            else ShowSelectedPanel();
+        }
+
+        internal void TabVisibilityChanged(RibbonTabItem tab)
+        {
+            if (tab == selectedTab && !tab.Visible) SelectedRibbonTabItem = Items.OfType<RibbonTabItem>().FirstOrDefault(t => t.Visible);
+        }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (e.Control is RibbonPanel) ShowSelectedPanel();
+        }
+
+        private void ShowSelectedPanel()
+        {
+            foreach (var panel in Controls.OfType<RibbonPanel>())
+            {
+                bool show = expanded && selectedTab != null && panel == selectedTab.Panel;
+                panel.Visible = show;
+                if (show) { panel.Dock = DockStyle.Fill; panel.BringToFront(); }
+            }
+        }
+    }
+}
