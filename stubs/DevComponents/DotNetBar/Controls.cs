@@ -17,6 +17,7 @@ namespace DevComponents.DotNetBar
         public bool EnableGlass { get; set; }
         public bool RenderFormIcon { get; set; } = true;
         public bool RenderFormText { get; set; } = true;
+        public Rendering.eOffice2007ColorScheme Office2007ColorTable { get; set; }
 
         /// <summary>Lets a derived form write Validator.eHighlightColor with only the DotNetBar namespace imported.</summary>
         protected static class Validator

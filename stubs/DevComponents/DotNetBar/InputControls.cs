@@ -202,3 +202,60 @@ namespace DevComponents.DotNetBar.Controls
         }
     }
 }
+
+namespace DevComponents.DotNetBar.Controls
+{
+    /// <summary>A combo box whose drop-down is a tree; choosing a node selects it.</summary>
+    public class ComboTree : Panel
+    {
+        private readonly TextBox text = new TextBox { Dock = DockStyle.Fill, ReadOnly = true, BackColor = SystemColors.Window };
+        private readonly Button button = new Button { Dock = DockStyle.Right, Width = 20, Text = "▾", FlatStyle = FlatStyle.Flat };
+        private readonly AdvTree.AdvTree tree = new AdvTree.AdvTree { BorderStyle = BorderStyle.None };
+        private readonly ToolStripDropDown drop = new ToolStripDropDown { Padding = Padding.Empty };
+        private AdvTree.Node selected;
+
+        public ComboTree()
+        {
+            Height = 20;
+            Controls.Add(text);
+            Controls.Add(button);
+            drop.Items.Add(new ToolStripControlHost(tree) { Padding = Padding.Empty, AutoSize = false, Size = new Size(200, 200) });
+            button.Click += (s, e) => ShowDropDown();
+            text.Click += (s, e) => ShowDropDown();
+            tree.AfterSelect += (s, e) =>
+            {
+                if (e.Action == TreeViewAction.Unknown) return;
+                SelectedNode = tree.SelectedNode;
+                drop.Close();
+            };
+            ButtonDropDown.Visible = true;
+            ButtonDropDown.Changed += (s, e) => button.Visible = ButtonDropDown.Visible;
+        }
+
+        public AdvTree.NodeCollection Nodes { get { return tree.Nodes; } }
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public InputButtonSettings ButtonDropDown { get; } = new InputButtonSettings();
+        public int DropDownWidth { get; set; }
+        public string LicenseKey { get; set; }
+        public eDotNetBarStyle Style { get; set; }
+
+        public event EventHandler SelectedNodeChanged;
+
+        public AdvTree.Node SelectedNode
+        {
+            get { return selected; }
+            set
+            {
+                selected = value;
+                text.Text = value?.Text ?? "";
+                SelectedNodeChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        private void ShowDropDown()
+        {
+            drop.Items[0].Size = new Size(Math.Max(DropDownWidth, Width), 200);
+            drop.Show(this, new Point(0, Height));
+        }
+    }
+}
