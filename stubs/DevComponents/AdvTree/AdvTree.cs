@@ -351,6 +351,7 @@ namespace DevComponents.AdvTree
             Rectangle textBounds = new Rectangle(e.Bounds.X, e.Bounds.Y, Math.Max(e.Bounds.Width, 1), e.Bounds.Height);
             if (node.Cells.Count > 1) textBounds.Width = Math.Max(1, Math.Min(textBounds.Width, ColumnWidth(0) - textBounds.X));
             if (selected) e.Graphics.FillRectangle(SystemBrushes.Highlight, textBounds);
+            else if (!node.BackColor.IsEmpty) using (Brush back = new SolidBrush(node.BackColor)) e.Graphics.FillRectangle(back, textBounds);
             Color textColor = selected ? SystemColors.HighlightText : (node.ForeColor.IsEmpty ? ForeColor : node.ForeColor);
             TextRenderer.DrawText(e.Graphics, node.Text, node.NodeFont ?? Font, textBounds, textColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
             for (int i = 1; i < node.Cells.Count; i++)

@@ -15,6 +15,7 @@ namespace DevComponents.AdvTree
         private bool checkBoxVisible;
         private bool enabled = true;
         private Image image;
+        private ElementStyle style;
 
         public Node()
         {
@@ -36,7 +37,12 @@ namespace DevComponents.AdvTree
         public object DataKey { get; set; }
         public string DataKeyString { get; set; }
         public string TagString { get; set; }
-        public ElementStyle Style { get; set; }
+        /// <summary>The node's own style: its text colour, back colour and font are shown.</summary>
+        public ElementStyle Style
+        {
+            get { return style; }
+            set { style = value; ApplyLook(); }
+        }
         public eCheckBoxStyle CheckBoxStyle { get; set; }
         /// <summary>Hidden keeps the node from being expanded by the user.</summary>
         public eNodeExpandVisibility ExpandVisibility { get; set; }
@@ -45,7 +51,14 @@ namespace DevComponents.AdvTree
         public bool Enabled
         {
             get { return enabled; }
-            set { enabled = value; ForeColor = value ? Color.Empty : SystemColors.GrayText; }
+            set { enabled = value; ApplyLook(); }
+        }
+
+        private void ApplyLook()
+        {
+            ForeColor = !enabled ? SystemColors.GrayText : (style == null ? Color.Empty : style.TextColor);
+            BackColor = style == null ? Color.Empty : style.BackColor;
+            NodeFont = style?.Font;
         }
 
         public bool Expanded
