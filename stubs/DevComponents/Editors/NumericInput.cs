@@ -8,24 +8,24 @@ using DevComponents.DotNetBar;
 
 namespace DevComponents.Editors
 {
-    /// <summary>Shows an InputButtonSettings as a small button inside its input control once it is made visible.</summary>
+    /// <summary>Shows an InputButtonSettings as a small clickable box inside its input control once it is made visible.</summary>
     internal static class InputButtons
     {
         public static void Host(Control host, InputButtonSettings settings, string fallbackText, EventHandler click)
         {
-            Button button = null;
+            Label button = null;
             settings.Changed += delegate
             {
                 if (button == null)
                 {
                     if (!settings.Visible) return;
-                    button = new Button { Dock = DockStyle.Right, Width = 20, FlatStyle = FlatStyle.Flat, TabStop = false, Cursor = Cursors.Default };
-                    button.FlatAppearance.BorderSize = 0;
+                    button = new Label { Dock = DockStyle.Right, BorderStyle = BorderStyle.FixedSingle, TextAlign = ContentAlignment.MiddleCenter, BackColor = SystemColors.Control, Cursor = Cursors.Hand };
                     button.Click += click;
                     host.Controls.Add(button);
                 }
                 button.Image = settings.Image;
                 button.Text = settings.Image == null ? (string.IsNullOrEmpty(settings.Text) ? fallbackText : settings.Text) : "";
+                button.Width = Math.Max(18, TextRenderer.MeasureText(button.Text, button.Font).Width + 4);
                 button.Visible = settings.Visible;
             };
         }
