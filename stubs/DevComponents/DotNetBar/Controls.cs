@@ -127,10 +127,10 @@ namespace DevComponents.DotNetBar
 
         public event MarkupLinkClickEventHandler MarkupLinkClick;
 
-        /// <summary>The text as set, markup included; the label shows it without the tags.</summary>
+        /// <summary>The text without its markup tags, as shown; the links of the markup stay for clicks.</summary>
         public override string Text
         {
-            get { return markup ?? base.Text; }
+            get { return base.Text; }
             set { markup = value; base.Text = Markup.Strip(value); }
         }
 
@@ -189,6 +189,13 @@ namespace DevComponents.DotNetBar
             TitlePanel.Controls.Add(button);
             TitlePanel.DoubleClick += (s, e) => Expanded = !Expanded;
             Controls.Add(TitlePanel);
+        }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            TitlePanel.SendToBack();
+            if (e.Control != TitlePanel && !expanded) e.Control.Visible = false;
         }
 
         public PanelEx TitlePanel { get; }
@@ -312,6 +319,7 @@ namespace DevComponents.DotNetBar
             footer.Controls.AddRange(new Control[] { cancel, finish, next, back, help });
             Controls.Add(header);
             Controls.Add(footer);
+            ControlAdded += (s, e) => { footer.SendToBack(); header.SendToBack(); };
             back.Click += (s, e) => Step(-1, BackButtonClick);
             next.Click += (s, e) => Step(1, NextButtonClick);
             finish.Click += (s, e) => Raise(FinishButtonClick, () => FindForm()?.Close(), DialogResult.OK);

@@ -54,6 +54,14 @@ namespace DevComponents.DotNetBar
             RebuildItems();
         }
 
+        /// <summary>Keeps the strip laid out before (docked edge) or after (fill) the other children.</summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (e.Control == Strip) return;
+            if (Strip.Dock == DockStyle.Fill) Strip.BringToFront(); else Strip.SendToBack();
+        }
+
         public void RecalcLayout()
         {
             RebuildItems();
@@ -322,6 +330,7 @@ namespace DevComponents.DotNetBar
         public RibbonBar()
         {
             Controls.Add(caption);
+            caption.SendToBack();
             Strip.MouseUp += (s, e) =>
             {
                 if (e.Button != MouseButtons.Right) return;
@@ -513,6 +522,7 @@ namespace DevComponents.DotNetBar
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
+            qatStrip.SendToBack();
             if (e.Control is RibbonPanel) ShowSelectedPanel();
         }
 

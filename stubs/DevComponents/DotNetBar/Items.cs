@@ -875,9 +875,11 @@ namespace DevComponents.DotNetBar
     /// <summary>A tab of a SuperTabControl.</summary>
     public class SuperTabItem : BaseItem
     {
+        private Control attached;
+
         internal override void VisibleChanged() { (ContainerControl as SuperTabControl)?.RebuildItems(); }
 
-        public Control AttachedControl { get; set; }
+        public Control AttachedControl { get { return attached; } set { attached = value; (ContainerControl as SuperTabControl)?.ShowSelected(); } }
 
         protected override void OnClick()
         {

@@ -14,7 +14,9 @@ namespace DevComponents.DotNetBar
         public TabItem() { }
         public TabItem(IContainer container) : this() { container?.Add(this); }
 
-        public Control AttachedControl { get; set; }
+        private Control attached;
+
+        public Control AttachedControl { get { return attached; } set { attached = value; Strip?.ShowAttached(); } }
         public Color BackColor { get; set; }
         public Color BackColor2 { get; set; }
         public Color TextColor { get; set; }
@@ -62,28 +64,25 @@ namespace DevComponents.DotNetBar
     }
 
     /// <summary>A row of tabs; choosing one raises SelectedTabChanging (which may cancel) and then SelectedTabChanged.</summary>
-    public class TabStrip : Control
+    public class TabStrip : ItemHostControl
     {
         public delegate void SelectedTabChangingEventHandler(object sender, TabStripTabChangingEventArgs e);
         public delegate void SelectedTabChangedEventHandler(object sender, TabStripTabChangedEventArgs e);
 
-        private readonly ToolStrip strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden };
         private TabItem selected;
 
         public TabStrip()
         {
             Tabs = new TabsCollection(this);
-            Controls.Add(strip);
             Height = 26;
         }
 
         public TabsCollection Tabs { get; }
-        public eTabStripStyle Style { get; set; }
+        public new eTabStripStyle Style { get; set; }
         public eTabLayoutType TabLayoutType { get; set; }
         public eTabStripAlignment TabAlignment { get; set; }
         public Font SelectedTabFont { get; set; }
         public bool CanReorderTabs { get; set; }
-        public bool AntiAlias { get; set; }
         public bool CloseButtonOnTabsAlwaysDisplayed { get; set; }
         public bool CloseButtonVisible { get; set; }
         public TabColorScheme ColorScheme { get; } = new TabColorScheme();
@@ -111,19 +110,29 @@ namespace DevComponents.DotNetBar
             SelectedTabChanging?.Invoke(this, changing);
             if (changing.Cancel) return false;
             selected = tab;
-            foreach (TabItem t in Tabs)
-                if (t.AttachedControl != null) t.AttachedControl.Visible = t == tab;
-            if (tab?.AttachedControl != null) tab.AttachedControl.BringToFront();
+            ShowAttached();
             foreach (TabItem t in Tabs) t.UpdateViews();
             SelectedTabChanged?.Invoke(this, new TabStripTabChangedEventArgs(old, tab, source));
             return true;
         }
 
+        internal override void RebuildItems()
+        {
+            if (IsHandleCreated) ItemViews.Fill(Strip, Tabs, false);
+            else base.RebuildItems();
+        }
+
         internal void TabsChanged()
         {
-            ItemViews.Fill(strip, Tabs, false);
+            RebuildItems();
             if (selected == null || !Tabs.Contains(selected)) Select(Tabs.Cast<TabItem>().FirstOrDefault(t => t.Visible), eEventSource.Code);
-            else foreach (TabItem t in Tabs) if (t.AttachedControl != null) t.AttachedControl.Visible = t == selected;
+            else ShowAttached();
+        }
+
+        internal void ShowAttached()
+        {
+            foreach (TabItem t in Tabs) if (t.AttachedControl != null) t.AttachedControl.Visible = t == selected;
+            if (selected?.AttachedControl != null) selected.AttachedControl.BringToFront();
         }
 
         internal void TabVisibilityChanged(TabItem tab)
@@ -175,9 +184,9 @@ namespace DevComponents.DotNetBar
         {
             base.OnControlAdded(e);
             var panel = e.Control as TabControlPanel;
+            strip.SendToBack();
             if (panel == null) return;
             panel.Dock = DockStyle.Fill;
-            panel.BringToFront();
             panel.Visible = SelectedTab == null || SelectedTab.AttachedControl == panel;
         }
     }
@@ -298,7 +307,7 @@ namespace DevComponents.DotNetBar
             if (e.Control is SuperTabControlPanel) ShowSelected();
         }
 
-        private void ShowSelected()
+        internal void ShowSelected()
         {
             foreach (var panel in Controls.OfType<SuperTabControlPanel>())
             {
