@@ -33,6 +33,14 @@ namespace DevComponents.DotNetBar
     /// <summary>The form that hosts a ribbon.</summary>
     public class Office2007RibbonForm : OfficeForm
     {
+        private RibbonControl ribbon;
+
+        /// <summary>The ribbon of the form: the one set, else the first one among its controls.</summary>
+        public RibbonControl RibbonControl
+        {
+            get { return ribbon ?? Controls.OfType<RibbonControl>().FirstOrDefault(); }
+            set { ribbon = value; }
+        }
     }
 
     /// <summary>A button that can also open a menu of sub items.</summary>

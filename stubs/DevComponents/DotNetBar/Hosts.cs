@@ -377,10 +377,26 @@ namespace DevComponents.DotNetBar
             Strip.Dock = DockStyle.Top;
             Controls.Add(qatStrip);
             QuickToolbarItems = new SubItemsCollection(this);
-            QuickToolbarItems.Changed += (s, e) => { if (IsHandleCreated) ItemViews.Fill(qatStrip, QuickToolbarItems.Cast<BaseItem>(), false); };
+            QuickToolbarItems.Changed += (s, e) => { if (IsHandleCreated) FillQat(); };
             Strip.MouseUp += OnStripMouseUp;
             qatStrip.MouseUp += OnStripMouseUp;
-            HandleCreated += (s, e) => ItemViews.Fill(qatStrip, QuickToolbarItems.Cast<BaseItem>(), false);
+            HandleCreated += (s, e) => FillQat();
+        }
+
+        /// <summary>Shows the quick-access items, then the customise button with its menu.</summary>
+        private void FillQat()
+        {
+            ItemViews.Fill(qatStrip, QuickToolbarItems.Cast<BaseItem>(), false);
+            var customize = new ToolStripDropDownButton("▾") { ToolTipText = LocalizationKeys.Localize(LocalizationKeys.QatCustomizeTooltip, "Customize Quick Access Toolbar") };
+            customize.DropDownItems.Add(new ToolStripLabel(Markup.Strip(SystemText.QatCustomizeMenuLabel)));
+            customize.DropDownOpening += (s, e) =>
+            {
+                while (customize.DropDownItems.Count > 1) customize.DropDownItems.RemoveAt(1);
+                foreach (var item in QuickToolbarItems.Cast<BaseItem>().ToList())
+                    customize.DropDownItems.Add(SystemText.QatRemoveItemText.Replace("&", "") + ": " + Markup.Strip(item.Text), null, (o, a) => RemoveItemFromQuickAccessToolbar(item));
+                customize.DropDownItems.Add(expanded ? SystemText.MinimizeRibbonText : SystemText.MaximizeRibbonText, null, (o, a) => Expanded = !Expanded);
+            };
+            qatStrip.Items.Add(customize);
         }
 
         public RibbonLocalization SystemText { get; } = new RibbonLocalization();
