@@ -431,7 +431,7 @@ namespace App.Resources
           // Re-enabled whether or not a file was saved, then both views are refreshed so a newly
           // written file shows.
           _frmWebArchitect.AutoRefreshEnabled.Enabled = Browser.Enabled = true;
-          _frmWebArchitect.AutoRefreshEnabled.RefreshView();
+          _frmWebArchitect.AutoRefreshEnabled.RefreshFtpView();
 
           Browser.RefreshFtpFileView();
         }
@@ -490,7 +490,7 @@ namespace App.Resources
 
             //Restore UI
             _frmWebArchitect.AutoRefreshEnabled.Enabled = Browser.Enabled = true;
-            _frmWebArchitect.AutoRefreshEnabled.RefreshView();
+            _frmWebArchitect.AutoRefreshEnabled.RefreshFtpView();
 
             //Refresh FTP file listing
             Browser.RefreshFtpFileView();
@@ -614,7 +614,7 @@ namespace App.Resources
           //Restore FTP browsers
           _frmWebArchitect.AutoRefreshEnabled.Enabled = Browser.Enabled = true;
           // Refreshed so the uploaded folder appears in the listing.
-          _frmWebArchitect.AutoRefreshEnabled.RefreshView();
+          _frmWebArchitect.AutoRefreshEnabled.RefreshFtpView();
 
           Browser.RefreshFtpFileView();
         }
@@ -763,7 +763,7 @@ namespace App.Resources
           {
             if (_frmWebArchitect.Ftp.State == States.Connected)
             {
-              Browser.SelectedPath = _frmWebArchitect.AutoRefreshEnabled.SelectedPath;
+              Browser.SelectedPath = _frmWebArchitect.AutoRefreshEnabled.FtpPath;
 
               // Reapplies the connected look of the buttons. Null args are accepted because the
               // handler never reads them.
@@ -804,7 +804,7 @@ namespace App.Resources
             // while disconnected.
             if (_frmWebArchitect.Ftp.State == States.Connected)
             {
-              _frmWebArchitect.AutoRefreshEnabled.SelectedPath = Browser.SelectedPath;
+              _frmWebArchitect.AutoRefreshEnabled.FtpPath = Browser.SelectedPath;
             }
           }
         }
