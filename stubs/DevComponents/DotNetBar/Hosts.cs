@@ -553,3 +553,21 @@ namespace DevComponents.DotNetBar
         }
     }
 }
+
+namespace DevComponents.DotNetBar
+{
+    /// <summary>Helpers for bars and dock windows.</summary>
+    public static class BarUtilities
+    {
+        /// <summary>Shows or hides a dock window; its bar shows while any of its windows does.</summary>
+        public static void SetDockContainerVisible(DockContainerItem item, bool visible)
+        {
+            if (item == null) return;
+            item.Visible = visible;
+            var bar = item.ContainerControl as Bar;
+            if (bar == null) return;
+            if (visible) { bar.Visible = true; item.Selected = true; }
+            else if (!bar.Items.OfType<DockContainerItem>().Any(d => d.Visible)) bar.Visible = false;
+        }
+    }
+}
