@@ -36,14 +36,29 @@ namespace DevComponents.DotNetBar
         public int PaddingTop { get; set; }
         public int PaddingBottom { get; set; }
 
-        /// <summary>Builds the strip anew from the items (later, once, if the handle is not made yet).</summary>
-        internal virtual void RebuildItems()
+        /// <summary>Called when the items change: does the bookkeeping at once and rebuilds the strip soon after
+        /// (when the handle is made, or on the next message), so that a click handler may change its own bar.</summary>
+        internal void RebuildItems()
         {
+            OnItemsChanged();
             if (!IsHandleCreated)
             {
                 if (!rebuildPending) { rebuildPending = true; HandleCreated += OnHandleCreatedRebuild; }
                 return;
             }
+            if (fillQueued) return;
+            fillQueued = true;
+            BeginInvoke((Action)(() => { fillQueued = false; if (!IsDisposed) FillItems(); }));
+        }
+
+        private bool fillQueued;
+
+        /// <summary>Bookkeeping that must follow a change of the items at once (selection, child controls).</summary>
+        internal virtual void OnItemsChanged() { }
+
+        /// <summary>Builds the strip anew from the items.</summary>
+        internal virtual void FillItems()
+        {
             ItemViews.Fill(Strip, Items.Cast<BaseItem>(), false);
         }
 
@@ -51,7 +66,7 @@ namespace DevComponents.DotNetBar
         {
             HandleCreated -= OnHandleCreatedRebuild;
             rebuildPending = false;
-            RebuildItems();
+            FillItems();
         }
 
         /// <summary>Keeps the strip laid out before (docked edge) or after (fill) the other children.</summary>
@@ -145,14 +160,18 @@ namespace DevComponents.DotNetBar
             if (Visible && AutoHide) AutoHideDisplay?.Invoke(this, new AutoHideDisplayEventArgs(Bounds));
         }
 
-        internal override void RebuildItems()
+        internal override void FillItems()
         {
-            base.RebuildItems();
+            base.FillItems();
+            if (CanHide && Items.OfType<DockContainerItem>().Any())
+                Strip.Items.Add(new ToolStripButton("×", null, (s, e) => CloseBar()) { Alignment = ToolStripItemAlignment.Right });
+        }
+
+        internal override void OnItemsChanged()
+        {
             var docks = Items.OfType<DockContainerItem>().ToList();
             foreach (var d in docks)
                 if (d.Control != null && d.Control.Parent != this) Controls.Add(d.Control);
-            if (docks.Count > 0 && CanHide && IsHandleCreated)
-                Strip.Items.Add(new ToolStripButton("×", null, (s, e) => CloseBar()) { Alignment = ToolStripItemAlignment.Right });
             if (selected == null || !docks.Contains(selected) || !selected.Visible) selected = docks.FirstOrDefault(d => d.Visible);
             Strip.Dock = docks.Count > 0 ? DockStyle.Bottom : DockStyle.Top;
             ShowSelected();
@@ -319,7 +338,7 @@ namespace DevComponents.DotNetBar
             control.ContextMenuStrip = menu == null ? null : ItemViews.ContextMenu(menu);
         }
 
-        internal override void RebuildItems() { }
+        internal override void FillItems() { }
     }
 
     /// <summary>A group of commands on a ribbon tab: its items on a strip, its caption below.</summary>
@@ -523,9 +542,8 @@ namespace DevComponents.DotNetBar
             menu.Show(screen);
         }
 
-        internal override void RebuildItems()
+        internal override void OnItemsChanged()
         {
-            base.RebuildItems();
             if (selectedTab == null) SelectedRibbonTabItem = Items.OfType<RibbonTabItem>().FirstOrDefault(t => t.Visible);
             else ShowSelectedPanel();
         }

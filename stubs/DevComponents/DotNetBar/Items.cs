@@ -230,7 +230,13 @@ namespace DevComponents.DotNetBar
 
         internal void SubItemsChanged()
         {
-            foreach (var v in Views.ToArray()) RebuildDropDown(v);
+            foreach (var v in Views.ToArray())
+            {
+                // An open menu is rebuilt after the current event, so that a click handler may change its own menu.
+                var d = v as ToolStripDropDownItem;
+                if (d != null && d.DropDown.Visible && d.DropDown.IsHandleCreated) d.DropDown.BeginInvoke((Action)(() => RebuildDropDown(d)));
+                else RebuildDropDown(v);
+            }
             OnSubItemsChanged();
         }
 
@@ -257,10 +263,7 @@ namespace DevComponents.DotNetBar
         public static void Clear(ToolStripItemCollection items)
         {
             foreach (ToolStripItem v in items) Detach(v);
-            var all = new ToolStripItem[items.Count];
-            items.CopyTo(all, 0);
             items.Clear();
-            foreach (var v in all) if (!(v is ToolStripControlHost)) v.Dispose();
         }
 
         /// <summary>Replaces the strip's items by the views of the given items.</summary>

@@ -116,10 +116,9 @@ namespace DevComponents.DotNetBar
             return true;
         }
 
-        internal override void RebuildItems()
+        internal override void FillItems()
         {
-            if (IsHandleCreated) ItemViews.Fill(Strip, Tabs, false);
-            else base.RebuildItems();
+            ItemViews.Fill(Strip, Tabs, false);
         }
 
         internal void TabsChanged()
@@ -286,9 +285,13 @@ namespace DevComponents.DotNetBar
             }
         }
 
-        internal override void RebuildItems()
+        internal override void OnItemsChanged()
         {
-            if (!IsHandleCreated) { base.RebuildItems(); return; }
+            if (selected == null || !tabs.Contains(selected) || !selected.Visible) SelectedTab = tabs.OfType<SuperTabItem>().FirstOrDefault(t => t.Visible);
+        }
+
+        internal override void FillItems()
+        {
             ItemViews.Fill(Strip, tabs, false);
             if (ControlBox.Visible)
                 foreach (BaseItem b in ControlBox.SubItems)
@@ -297,7 +300,6 @@ namespace DevComponents.DotNetBar
                     b.AddViews(Strip.Items, false);
                     for (int i = before; i < Strip.Items.Count; i++) Strip.Items[i].Alignment = ToolStripItemAlignment.Right;
                 }
-            if (selected == null || !tabs.Contains(selected)) SelectedTab = tabs.OfType<SuperTabItem>().FirstOrDefault(t => t.Visible);
             ShowSelected();
         }
 
