@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
@@ -237,6 +238,8 @@ namespace DevComponents.DotNetBar
                 if (d != null && d.DropDown.Visible && d.DropDown.IsHandleCreated) d.DropDown.BeginInvoke((Action)(() => RebuildDropDown(d)));
                 else RebuildDropDown(v);
             }
+            // A plain button that now has sub items must become a drop-down.
+            if (SubItems.Count > 0 && Views.Any(v => !(v is ToolStripDropDownItem))) (ContainerControl as ItemHostControl)?.RebuildItems();
             OnSubItemsChanged();
         }
 
@@ -430,8 +433,17 @@ namespace DevComponents.DotNetBar
 
         public void Popup(int x, int y) { Popup(new Point(x, y)); }
 
+        /// <summary>Whether the item opens a popup (so that a bar shows it as a drop-down).</summary>
+        internal virtual bool HasPopup { get { return SubItems.Count > 0 || PopupOpen != null || PopupShowing != null; } }
+
         internal override ToolStripItem CreateView(bool inMenu)
         {
+            if (!inMenu && !HasPopup)
+            {
+                var b = new ToolStripButton();
+                b.Click += (s, e) => RaiseClick();
+                return b;
+            }
             var m = (ToolStripMenuItem)base.CreateView(inMenu);
             if (!ShowSubItems) m.DropDownOpening += (s, e) => ItemViews.Clear(m.DropDownItems);
             return m;
@@ -509,6 +521,8 @@ namespace DevComponents.DotNetBar
             base.UpdateView(v);
             var m = v as ToolStripMenuItem;
             if (m != null) m.Checked = isChecked;
+            var b = v as ToolStripButton;
+            if (b != null) b.Checked = isChecked;
         }
     }
 
@@ -727,6 +741,8 @@ namespace DevComponents.DotNetBar
             get { return selectedColor; }
             set { selectedColor = value; SelectedColorChanged?.Invoke(this, EventArgs.Empty); }
         }
+
+        internal override bool HasPopup { get { return true; } }
 
         public bool DisplayThemeColors { get; set; }
         public bool DisplayStandardColors { get; set; } = true;
@@ -955,6 +971,8 @@ namespace DevComponents.DotNetBar
     public class MdiWindowListItem : ButtonItem
     {
         public bool ShowWindowIcons { get; set; }
+
+        internal override bool HasPopup { get { return true; } }
 
         internal override void RebuildDropDown(ToolStripItem v)
         {
