@@ -835,6 +835,29 @@ namespace DevComponents.DotNetBar
             set { control = value; (ContainerControl as Bar)?.RebuildItems(); }
         }
 
+        /// <summary>Horizontal when its bar docks at the top or bottom, else vertical.</summary>
+        public new eOrientation Orientation
+        {
+            get
+            {
+                var side = (ContainerControl as Bar)?.DockSide;
+                return side == eDockSide.Top || side == eDockSide.Bottom ? eOrientation.Horizontal : eOrientation.Vertical;
+            }
+        }
+
+        /// <summary>The width of the window: its bar's width while a bar shows it.</summary>
+        public new int Width
+        {
+            get { return (ContainerControl as Bar)?.Width ?? base.Width; }
+            set { base.Width = value; var bar = ContainerControl as Bar; if (bar != null) bar.Width = value; }
+        }
+
+        public new int Height
+        {
+            get { return (ContainerControl as Bar)?.Height ?? base.Height; }
+            set { base.Height = value; var bar = ContainerControl as Bar; if (bar != null) bar.Height = value; }
+        }
+
         public bool Selected
         {
             get { var bar = ContainerControl as Bar; return bar != null && bar.SelectedDockContainerItem == this; }
