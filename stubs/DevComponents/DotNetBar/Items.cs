@@ -55,9 +55,8 @@ namespace DevComponents.DotNetBar
         {
             get
             {
-                var c = Collection?.Owner as Control;
+                var c = Collection?.Owner as Control ?? Parent?.ContainerControl;
                 if (c != null) return c;
-                if (Parent != null) return Parent.ContainerControl;
                 foreach (var v in Views) if (v.Owner != null) return v.Owner;
                 return null;
             }
