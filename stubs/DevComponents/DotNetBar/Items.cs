@@ -528,6 +528,34 @@ namespace DevComponents.DotNetBar
     /// <summary>The application button of the ribbon.</summary>
     public class Office2007StartButton : ButtonItem
     {
+        private SuperTabControl backstage;
+
+        /// <summary>The backstage view (a tab control over the form) that the button shows while expanded.</summary>
+        public SuperTabControl BackstageTab
+        {
+            get { return backstage; }
+            set { backstage = value; if (value != null) value.Visible = Expanded; }
+        }
+
+        public override bool Expanded
+        {
+            get { return base.Expanded; }
+            set
+            {
+                base.Expanded = value;
+                if (backstage == null) return;
+                backstage.Visible = value;
+                if (value) backstage.BringToFront();
+            }
+        }
+
+        internal override bool HasPopup { get { return backstage == null && base.HasPopup; } }
+
+        protected override void OnClick()
+        {
+            if (backstage != null) Expanded = !Expanded;
+            base.OnClick();
+        }
     }
 
     /// <summary>A text label among items.</summary>
