@@ -15,8 +15,9 @@ namespace DevComponents.AdvTree
         private const int GlyphSize = 13;
         private readonly Dictionary<Image, int> ownImages = new Dictionary<Image, int>();
         private ImageList ownImageList;
-        private readonly HashSet<Control> hostedControls = new HashSet<Control>();
+        private readonly Dictionary<Control, Node> hostedControls = new Dictionary<Control, Node>();
         private Node dragNode;
+        private bool hidePending;
         private bool dragDropEnabled = true;
         internal int SyncingChecks;
 
@@ -338,13 +339,34 @@ namespace DevComponents.AdvTree
 
         private void HideHostedControls()
         {
-            foreach (Control control in hostedControls) control.Visible = false;
+            foreach (Control control in new List<Control>(hostedControls.Keys)) control.Visible = false;
             Invalidate();
+        }
+
+        /// <summary>After a paint, hides the hosted controls of nodes that are out of view.</summary>
+        private void HideScrolledOut()
+        {
+            hidePending = false;
+            foreach (KeyValuePair<Control, Node> hosted in new List<KeyValuePair<Control, Node>>(hostedControls))
+                if (hosted.Key.Visible && !IsShown(hosted.Value)) hosted.Key.Visible = false;
+        }
+
+        private bool IsShown(Node node)
+        {
+            for (Node up = node.Parent; up != null; up = up.Parent)
+                if (!up.IsExpanded) return false;
+            Rectangle bounds = node.Bounds;
+            return node.TreeView == this && bounds.Height > 0 && bounds.Bottom > 0 && bounds.Top < ClientSize.Height;
         }
 
         protected override void OnDrawNode(DrawTreeNodeEventArgs e)
         {
             base.OnDrawNode(e);
+            if (hostedControls.Count > 0 && !hidePending && IsHandleCreated)
+            {
+                hidePending = true;
+                BeginInvoke((MethodInvoker)HideScrolledOut);
+            }
             Node node = e.Node as Node;
             if (node == null || e.Bounds.IsEmpty) { e.DrawDefault = true; return; }
             bool selected = (e.State & TreeNodeStates.Selected) != 0;
@@ -360,7 +382,9 @@ namespace DevComponents.AdvTree
                 Rectangle bounds = new Rectangle(ColumnLeft(i), e.Bounds.Y, ColumnWidth(i), e.Bounds.Height);
                 if (cell.HostedControl != null)
                 {
-                    if (hostedControls.Add(cell.HostedControl)) Controls.Add(cell.HostedControl);
+                    Node owner;
+                    if (!hostedControls.TryGetValue(cell.HostedControl, out owner)) Controls.Add(cell.HostedControl);
+                    if (owner != node) hostedControls[cell.HostedControl] = node;
                     cell.HostedControl.SetBounds(bounds.X, bounds.Y, bounds.Width - 2, bounds.Height);
                     cell.HostedControl.Visible = true;
                     continue;
