@@ -199,7 +199,7 @@ namespace DevComponents.AdvTree
             if (node == null || BeforeCellEdit == null) return;
             CellEditEventArgs args = new CellEditEventArgs(node.Cells[0], eTreeAction.Mouse, node.Text);
             BeforeCellEdit(this, args);
-            e.CancelEdit |= args.Cancel;
+            if (args.Cancel) e.CancelEdit = true;
         }
 
         protected override void OnAfterLabelEdit(NodeLabelEditEventArgs e)
@@ -209,7 +209,7 @@ namespace DevComponents.AdvTree
             if (node == null || e.Label == null || AfterCellEdit == null) return;
             CellEditEventArgs args = new CellEditEventArgs(node.Cells[0], eTreeAction.Mouse, e.Label);
             AfterCellEdit(this, args);
-            e.CancelEdit |= args.Cancel;
+            if (args.Cancel) e.CancelEdit = true;
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
