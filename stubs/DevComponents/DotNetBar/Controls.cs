@@ -63,7 +63,11 @@ namespace DevComponents.DotNetBar
         public object CommandParameter { get; set; }
         public bool AutoExpandOnClick { get; set; }
         public bool SplitButton { get; set; }
-        public eButtonTextAlignment TextAlignment { get; set; }
+        public eButtonTextAlignment TextAlignment
+        {
+            get { return TextAlign == ContentAlignment.MiddleLeft ? eButtonTextAlignment.Left : TextAlign == ContentAlignment.MiddleRight ? eButtonTextAlignment.Right : eButtonTextAlignment.Center; }
+            set { TextAlign = value == eButtonTextAlignment.Left ? ContentAlignment.MiddleLeft : value == eButtonTextAlignment.Right ? ContentAlignment.MiddleRight : ContentAlignment.MiddleCenter; }
+        }
         public eImagePosition ImagePosition { get; set; }
         public bool Checked { get; set; }
         public string Tooltip { get; set; }
@@ -123,9 +127,18 @@ namespace DevComponents.DotNetBar
 
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public object CommandParameter { get; set; }
-        public StringAlignment TextLineAlignment { get; set; }
-        public StringAlignment TextAlignment { get; set; }
+        private StringAlignment horizontal, vertical = StringAlignment.Center;
+
+        public StringAlignment TextAlignment { get { return horizontal; } set { horizontal = value; Align(); } }
+        public StringAlignment TextLineAlignment { get { return vertical; } set { vertical = value; Align(); } }
         public bool WordWrap { get; set; }
+
+        private void Align()
+        {
+            int col = horizontal == StringAlignment.Near ? 0 : horizontal == StringAlignment.Center ? 1 : 2;
+            int row = vertical == StringAlignment.Near ? 0 : vertical == StringAlignment.Center ? 1 : 2;
+            TextAlign = (ContentAlignment)(1 << (row * 4 + col));
+        }
         public eDotNetBarStyle Style { get; set; }
         public eImagePosition ImagePosition { get; set; }
         public int PaddingTop { get; set; }

@@ -426,7 +426,12 @@ namespace DevComponents.DotNetBar
         public void Popup(Point screenLocation)
         {
             var menu = ItemViews.ContextMenu(this);
-            menu.Closed += (s, e) => { PopupControl = null; PopupClose?.Invoke(this, EventArgs.Empty); };
+            menu.Closed += (s, e) =>
+            {
+                PopupControl = null;
+                PopupClose?.Invoke(this, EventArgs.Empty);
+                menu.BeginInvoke((Action)(() => { ItemViews.Clear(menu.Items); menu.Dispose(); }));
+            };
             menu.Show(screenLocation);
         }
 
