@@ -102,10 +102,73 @@ namespace DevComponents.DotNetBar
         public eBarType BarType { get; set; }
         public eBorderType DockedBorderStyle { get; set; }
         public bool CanHide { get; set; }
-        public bool AutoHideVisible { get; set; }
 
-        /// <summary>Whether the dock window is collapsed to the edge of the form; here it only records the state.</summary>
-        public bool AutoHide { get; set; }
+        private bool autoHide, autoHideVisible = true;
+        private int expandedSize;
+        private Timer autoHideTimer;
+
+        /// <summary>Whether the dock window folds to its tab strip at the form's edge and unfolds while the mouse is over it.</summary>
+        public bool AutoHide
+        {
+            get { return autoHide; }
+            set
+            {
+                if (autoHide == value) return;
+                autoHide = value;
+                if (value) { Strip.MouseEnter += OnStripMouseEnter; AutoHideVisible = false; }
+                else { Strip.MouseEnter -= OnStripMouseEnter; AutoHideVisible = true; }
+            }
+        }
+
+        /// <summary>Whether an auto-hidden window is unfolded now.</summary>
+        public bool AutoHideVisible
+        {
+            get { return autoHideVisible; }
+            set
+            {
+                if (autoHideVisible == value) return;
+                autoHideVisible = value;
+                bool horizontal = dockSide == eDockSide.Top || dockSide == eDockSide.Bottom;
+                if (!value)
+                {
+                    expandedSize = horizontal ? Height : Width;
+                    if (horizontal) Height = Strip.Height; else Width = Strip.Height;
+                    autoHideTimer?.Stop();
+                }
+                else if (expandedSize > 0)
+                {
+                    if (horizontal) Height = expandedSize; else Width = expandedSize;
+                }
+                ShowSelected();
+                if (value && autoHide)
+                {
+                    BringToFront();
+                    AutoHideDisplay?.Invoke(this, new AutoHideDisplayEventArgs(Bounds));
+                    if (autoHideTimer == null)
+                    {
+                        autoHideTimer = new Timer { Interval = 500 };
+                        autoHideTimer.Tick += (s, e) => { if (!ClientRectangle.Contains(PointToClient(Cursor.Position)) && !ContainsFocus) AutoHideVisible = false; };
+                    }
+                    autoHideTimer.Start();
+                }
+            }
+        }
+
+        /// <summary>The size the bar has when unfolded.</summary>
+        internal Size LayoutSize
+        {
+            get
+            {
+                if (autoHideVisible || expandedSize <= 0) return Size;
+                bool horizontal = dockSide == eDockSide.Top || dockSide == eDockSide.Bottom;
+                return horizontal ? new Size(Width, expandedSize) : new Size(expandedSize, Height);
+            }
+        }
+
+        private void OnStripMouseEnter(object sender, EventArgs e)
+        {
+            if (autoHide) AutoHideVisible = true;
+        }
 
         public eDockSide DockSide
         {
@@ -154,10 +217,10 @@ namespace DevComponents.DotNetBar
             if (!args.Cancel) Visible = false;
         }
 
-        protected override void OnVisibleChanged(EventArgs e)
+        protected override void Dispose(bool disposing)
         {
-            base.OnVisibleChanged(e);
-            if (Visible && AutoHide) AutoHideDisplay?.Invoke(this, new AutoHideDisplayEventArgs(Bounds));
+            if (disposing) autoHideTimer?.Dispose();
+            base.Dispose(disposing);
         }
 
         internal override void FillItems()
@@ -183,7 +246,7 @@ namespace DevComponents.DotNetBar
             {
                 if (d.Control == null) continue;
                 d.Control.Dock = DockStyle.Fill;
-                d.Control.Visible = d == selected && d.Visible;
+                d.Control.Visible = d == selected && d.Visible && autoHideVisible;
                 if (d == selected) d.Control.BringToFront();
             }
             foreach (var d in Items.OfType<DockContainerItem>()) d.UpdateViews();
@@ -243,7 +306,7 @@ namespace DevComponents.DotNetBar
                 {
                     var e = new XElement("bar", new XAttribute("name", bar.Name ?? ""), new XAttribute("dock", bar.DockSide),
                         new XAttribute("visible", bar.Visible), new XAttribute("autohide", bar.AutoHide),
-                        new XAttribute("width", bar.Width), new XAttribute("height", bar.Height));
+                        new XAttribute("width", bar.LayoutSize.Width), new XAttribute("height", bar.LayoutSize.Height));
                     foreach (var d in bar.Items.OfType<DockContainerItem>())
                         e.Add(new XElement("item", new XAttribute("name", d.Name ?? ""), new XAttribute("visible", d.Visible), new XAttribute("selected", d.Selected)));
                     root.Add(e);
@@ -260,9 +323,10 @@ namespace DevComponents.DotNetBar
                     if (bar == null) continue;
                     eDockSide side;
                     if (Enum.TryParse((string)e.Attribute("dock"), out side)) bar.DockSide = side;
-                    bar.AutoHide = (bool?)e.Attribute("autohide") ?? false;
+                    bar.AutoHide = false;
                     bar.Width = (int?)e.Attribute("width") ?? bar.Width;
                     bar.Height = (int?)e.Attribute("height") ?? bar.Height;
+                    bar.AutoHide = (bool?)e.Attribute("autohide") ?? false;
                     foreach (var i in e.Elements("item"))
                     {
                         var d = bar.Items.OfType<DockContainerItem>().FirstOrDefault(x => x.Name == (string)i.Attribute("name"));
