@@ -256,6 +256,13 @@ namespace DevComponents.DotNetBar
     /// <summary>An area along a form edge where bars dock.</summary>
     public class DockSite : Panel
     {
+        /// <summary>A dock site takes the size of the bars docked in it.</summary>
+        public DockSite()
+        {
+            AutoSize = true;
+            AutoSizeMode = AutoSizeMode.GrowAndShrink;
+        }
+
         public DotNetBarManager Manager { get; set; }
         public DocumentDockContainer DocumentDockContainer { get; set; }
     }
@@ -381,8 +388,8 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    /// <summary>A control that holds items as its children (used where the program walks them).</summary>
-    public class ItemControl : ItemHostControl
+    /// <summary>The base of item-showing controls; the program only names it in a signature.</summary>
+    public class ItemControl : Control
     {
     }
 
