@@ -36,14 +36,29 @@ namespace DevComponents.DotNetBar
         public int PaddingTop { get; set; }
         public int PaddingBottom { get; set; }
 
-        /// <summary>Builds the strip anew from the items (later, once, if the handle is not made yet).</summary>
-        internal virtual void RebuildItems()
+        /// <summary>Called when the items change: does the bookkeeping at once and rebuilds the strip soon after
+        /// (when the handle is made, or on the next message), so that a click handler may change its own bar.</summary>
+        internal void RebuildItems()
         {
+            OnItemsChanged();
             if (!IsHandleCreated)
             {
                 if (!rebuildPending) { rebuildPending = true; HandleCreated += OnHandleCreatedRebuild; }
                 return;
             }
+            if (fillQueued) return;
+            fillQueued = true;
+            BeginInvoke((Action)(() => { fillQueued = false; if (!IsDisposed) FillItems(); }));
+        }
+
+        private bool fillQueued;
+
+        /// <summary>Bookkeeping that must follow a change of the items at once (selection, child controls).</summary>
+        internal virtual void OnItemsChanged() { }
+
+        /// <summary>Builds the strip anew from the items.</summary>
+        internal virtual void FillItems()
+        {
             ItemViews.Fill(Strip, Items.Cast<BaseItem>(), false);
         }
 
@@ -51,7 +66,7 @@ namespace DevComponents.DotNetBar
         {
             HandleCreated -= OnHandleCreatedRebuild;
             rebuildPending = false;
-            RebuildItems();
+            FillItems();
         }
 
         /// <summary>Keeps the strip laid out before (docked edge) or after (fill) the other children.</summary>
@@ -87,10 +102,73 @@ namespace DevComponents.DotNetBar
         public eBarType BarType { get; set; }
         public eBorderType DockedBorderStyle { get; set; }
         public bool CanHide { get; set; }
-        public bool AutoHideVisible { get; set; }
 
-        /// <summary>Whether the dock window is collapsed to the edge of the form; here it only records the state.</summary>
-        public bool AutoHide { get; set; }
+        private bool autoHide, autoHideVisible = true;
+        private int expandedSize;
+        private Timer autoHideTimer;
+
+        /// <summary>Whether the dock window folds to its tab strip at the form's edge and unfolds while the mouse is over it.</summary>
+        public bool AutoHide
+        {
+            get { return autoHide; }
+            set
+            {
+                if (autoHide == value) return;
+                autoHide = value;
+                if (value) { Strip.MouseEnter += OnStripMouseEnter; AutoHideVisible = false; }
+                else { Strip.MouseEnter -= OnStripMouseEnter; AutoHideVisible = true; }
+            }
+        }
+
+        /// <summary>Whether an auto-hidden window is unfolded now.</summary>
+        public bool AutoHideVisible
+        {
+            get { return autoHideVisible; }
+            set
+            {
+                if (autoHideVisible == value) return;
+                autoHideVisible = value;
+                bool horizontal = dockSide == eDockSide.Top || dockSide == eDockSide.Bottom;
+                if (!value)
+                {
+                    expandedSize = horizontal ? Height : Width;
+                    if (horizontal) Height = Strip.Height; else Width = Strip.Height;
+                    autoHideTimer?.Stop();
+                }
+                else if (expandedSize > 0)
+                {
+                    if (horizontal) Height = expandedSize; else Width = expandedSize;
+                }
+                ShowSelected();
+                if (value && autoHide)
+                {
+                    BringToFront();
+                    AutoHideDisplay?.Invoke(this, new AutoHideDisplayEventArgs(Bounds));
+                    if (autoHideTimer == null)
+                    {
+                        autoHideTimer = new Timer { Interval = 500 };
+                        autoHideTimer.Tick += (s, e) => { if (!ClientRectangle.Contains(PointToClient(Cursor.Position)) && !ContainsFocus) AutoHideVisible = false; };
+                    }
+                    autoHideTimer.Start();
+                }
+            }
+        }
+
+        /// <summary>The size the bar has when unfolded.</summary>
+        internal Size LayoutSize
+        {
+            get
+            {
+                if (autoHideVisible || expandedSize <= 0) return Size;
+                bool horizontal = dockSide == eDockSide.Top || dockSide == eDockSide.Bottom;
+                return horizontal ? new Size(Width, expandedSize) : new Size(expandedSize, Height);
+            }
+        }
+
+        private void OnStripMouseEnter(object sender, EventArgs e)
+        {
+            if (autoHide) AutoHideVisible = true;
+        }
 
         public eDockSide DockSide
         {
@@ -139,20 +217,24 @@ namespace DevComponents.DotNetBar
             if (!args.Cancel) Visible = false;
         }
 
-        protected override void OnVisibleChanged(EventArgs e)
+        protected override void Dispose(bool disposing)
         {
-            base.OnVisibleChanged(e);
-            if (Visible && AutoHide) AutoHideDisplay?.Invoke(this, new AutoHideDisplayEventArgs(Bounds));
+            if (disposing) autoHideTimer?.Dispose();
+            base.Dispose(disposing);
         }
 
-        internal override void RebuildItems()
+        internal override void FillItems()
         {
-            base.RebuildItems();
+            base.FillItems();
+            if (CanHide && Items.OfType<DockContainerItem>().Any())
+                Strip.Items.Add(new ToolStripButton("×", null, (s, e) => CloseBar()) { Alignment = ToolStripItemAlignment.Right });
+        }
+
+        internal override void OnItemsChanged()
+        {
             var docks = Items.OfType<DockContainerItem>().ToList();
             foreach (var d in docks)
                 if (d.Control != null && d.Control.Parent != this) Controls.Add(d.Control);
-            if (docks.Count > 0 && CanHide && IsHandleCreated)
-                Strip.Items.Add(new ToolStripButton("×", null, (s, e) => CloseBar()) { Alignment = ToolStripItemAlignment.Right });
             if (selected == null || !docks.Contains(selected) || !selected.Visible) selected = docks.FirstOrDefault(d => d.Visible);
             Strip.Dock = docks.Count > 0 ? DockStyle.Bottom : DockStyle.Top;
             ShowSelected();
@@ -164,7 +246,7 @@ namespace DevComponents.DotNetBar
             {
                 if (d.Control == null) continue;
                 d.Control.Dock = DockStyle.Fill;
-                d.Control.Visible = d == selected && d.Visible;
+                d.Control.Visible = d == selected && d.Visible && autoHideVisible;
                 if (d == selected) d.Control.BringToFront();
             }
             foreach (var d in Items.OfType<DockContainerItem>()) d.UpdateViews();
@@ -174,6 +256,13 @@ namespace DevComponents.DotNetBar
     /// <summary>An area along a form edge where bars dock.</summary>
     public class DockSite : Panel
     {
+        /// <summary>A dock site takes the size of the bars docked in it.</summary>
+        public DockSite()
+        {
+            AutoSize = true;
+            AutoSizeMode = AutoSizeMode.GrowAndShrink;
+        }
+
         public DotNetBarManager Manager { get; set; }
         public DocumentDockContainer DocumentDockContainer { get; set; }
     }
@@ -224,7 +313,7 @@ namespace DevComponents.DotNetBar
                 {
                     var e = new XElement("bar", new XAttribute("name", bar.Name ?? ""), new XAttribute("dock", bar.DockSide),
                         new XAttribute("visible", bar.Visible), new XAttribute("autohide", bar.AutoHide),
-                        new XAttribute("width", bar.Width), new XAttribute("height", bar.Height));
+                        new XAttribute("width", bar.LayoutSize.Width), new XAttribute("height", bar.LayoutSize.Height));
                     foreach (var d in bar.Items.OfType<DockContainerItem>())
                         e.Add(new XElement("item", new XAttribute("name", d.Name ?? ""), new XAttribute("visible", d.Visible), new XAttribute("selected", d.Selected)));
                     root.Add(e);
@@ -241,9 +330,10 @@ namespace DevComponents.DotNetBar
                     if (bar == null) continue;
                     eDockSide side;
                     if (Enum.TryParse((string)e.Attribute("dock"), out side)) bar.DockSide = side;
-                    bar.AutoHide = (bool?)e.Attribute("autohide") ?? false;
+                    bar.AutoHide = false;
                     bar.Width = (int?)e.Attribute("width") ?? bar.Width;
                     bar.Height = (int?)e.Attribute("height") ?? bar.Height;
+                    bar.AutoHide = (bool?)e.Attribute("autohide") ?? false;
                     foreach (var i in e.Elements("item"))
                     {
                         var d = bar.Items.OfType<DockContainerItem>().FirstOrDefault(x => x.Name == (string)i.Attribute("name"));
@@ -298,8 +388,8 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    /// <summary>A control that holds items as its children (used where the program walks them).</summary>
-    public class ItemControl : ItemHostControl
+    /// <summary>The base of item-showing controls; the program only names it in a signature.</summary>
+    public class ItemControl : Control
     {
     }
 
@@ -319,7 +409,7 @@ namespace DevComponents.DotNetBar
             control.ContextMenuStrip = menu == null ? null : ItemViews.ContextMenu(menu);
         }
 
-        internal override void RebuildItems() { }
+        internal override void FillItems() { }
     }
 
     /// <summary>A group of commands on a ribbon tab: its items on a strip, its caption below.</summary>
@@ -523,9 +613,8 @@ namespace DevComponents.DotNetBar
             menu.Show(screen);
         }
 
-        internal override void RebuildItems()
+        internal override void OnItemsChanged()
         {
-            base.RebuildItems();
             if (selectedTab == null) SelectedRibbonTabItem = Items.OfType<RibbonTabItem>().FirstOrDefault(t => t.Visible);
             else ShowSelectedPanel();
         }
@@ -550,6 +639,24 @@ namespace DevComponents.DotNetBar
                 panel.Visible = show;
                 if (show) { panel.Dock = DockStyle.Fill; panel.BringToFront(); }
             }
+        }
+    }
+}
+
+namespace DevComponents.DotNetBar
+{
+    /// <summary>Helpers for bars and dock windows.</summary>
+    public static class BarUtilities
+    {
+        /// <summary>Shows or hides a dock window; its bar shows while any of its windows does.</summary>
+        public static void SetDockContainerVisible(DockContainerItem item, bool visible)
+        {
+            if (item == null) return;
+            item.Visible = visible;
+            var bar = item.ContainerControl as Bar;
+            if (bar == null) return;
+            if (visible) { bar.Visible = true; item.Selected = true; }
+            else if (!bar.Items.OfType<DockContainerItem>().Any(d => d.Visible)) bar.Visible = false;
         }
     }
 }
