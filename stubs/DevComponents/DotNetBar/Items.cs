@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
@@ -54,9 +55,8 @@ namespace DevComponents.DotNetBar
         {
             get
             {
-                var c = Collection?.Owner as Control;
+                var c = Collection?.Owner as Control ?? Parent?.ContainerControl;
                 if (c != null) return c;
-                if (Parent != null) return Parent.ContainerControl;
                 foreach (var v in Views) if (v.Owner != null) return v.Owner;
                 return null;
             }
@@ -230,7 +230,15 @@ namespace DevComponents.DotNetBar
 
         internal void SubItemsChanged()
         {
-            foreach (var v in Views.ToArray()) RebuildDropDown(v);
+            foreach (var v in Views.ToArray())
+            {
+                // An open menu is rebuilt after the current event, so that a click handler may change its own menu.
+                var d = v as ToolStripDropDownItem;
+                if (d != null && d.DropDown.Visible && d.DropDown.IsHandleCreated) d.DropDown.BeginInvoke((Action)(() => RebuildDropDown(d)));
+                else RebuildDropDown(v);
+            }
+            // A plain button that now has sub items must become a drop-down.
+            if (SubItems.Count > 0 && Views.Any(v => !(v is ToolStripDropDownItem))) (ContainerControl as ItemHostControl)?.RebuildItems();
             OnSubItemsChanged();
         }
 
@@ -257,10 +265,7 @@ namespace DevComponents.DotNetBar
         public static void Clear(ToolStripItemCollection items)
         {
             foreach (ToolStripItem v in items) Detach(v);
-            var all = new ToolStripItem[items.Count];
-            items.CopyTo(all, 0);
             items.Clear();
-            foreach (var v in all) if (!(v is ToolStripControlHost)) v.Dispose();
         }
 
         /// <summary>Replaces the strip's items by the views of the given items.</summary>
@@ -421,14 +426,28 @@ namespace DevComponents.DotNetBar
         public void Popup(Point screenLocation)
         {
             var menu = ItemViews.ContextMenu(this);
-            menu.Closed += (s, e) => { PopupControl = null; PopupClose?.Invoke(this, EventArgs.Empty); };
+            menu.Closed += (s, e) =>
+            {
+                PopupControl = null;
+                PopupClose?.Invoke(this, EventArgs.Empty);
+                menu.BeginInvoke((Action)(() => { ItemViews.Clear(menu.Items); menu.Dispose(); }));
+            };
             menu.Show(screenLocation);
         }
 
         public void Popup(int x, int y) { Popup(new Point(x, y)); }
 
+        /// <summary>Whether the item opens a popup (so that a bar shows it as a drop-down).</summary>
+        internal virtual bool HasPopup { get { return SubItems.Count > 0 || PopupOpen != null || PopupShowing != null; } }
+
         internal override ToolStripItem CreateView(bool inMenu)
         {
+            if (!inMenu && !HasPopup)
+            {
+                var b = new ToolStripButton();
+                b.Click += (s, e) => RaiseClick();
+                return b;
+            }
             var m = (ToolStripMenuItem)base.CreateView(inMenu);
             if (!ShowSubItems) m.DropDownOpening += (s, e) => ItemViews.Clear(m.DropDownItems);
             return m;
@@ -506,12 +525,42 @@ namespace DevComponents.DotNetBar
             base.UpdateView(v);
             var m = v as ToolStripMenuItem;
             if (m != null) m.Checked = isChecked;
+            var b = v as ToolStripButton;
+            if (b != null) b.Checked = isChecked;
         }
     }
 
     /// <summary>The application button of the ribbon.</summary>
     public class Office2007StartButton : ButtonItem
     {
+        private SuperTabControl backstage;
+
+        /// <summary>The backstage view (a tab control over the form) that the button shows while expanded.</summary>
+        public SuperTabControl BackstageTab
+        {
+            get { return backstage; }
+            set { backstage = value; if (value != null) value.Visible = Expanded; }
+        }
+
+        public override bool Expanded
+        {
+            get { return base.Expanded; }
+            set
+            {
+                base.Expanded = value;
+                if (backstage == null) return;
+                backstage.Visible = value;
+                if (value) backstage.BringToFront();
+            }
+        }
+
+        internal override bool HasPopup { get { return backstage == null && base.HasPopup; } }
+
+        protected override void OnClick()
+        {
+            if (backstage != null) Expanded = !Expanded;
+            base.OnClick();
+        }
     }
 
     /// <summary>A text label among items.</summary>
@@ -725,6 +774,8 @@ namespace DevComponents.DotNetBar
             set { selectedColor = value; SelectedColorChanged?.Invoke(this, EventArgs.Empty); }
         }
 
+        internal override bool HasPopup { get { return true; } }
+
         public bool DisplayThemeColors { get; set; }
         public bool DisplayStandardColors { get; set; } = true;
 
@@ -814,6 +865,29 @@ namespace DevComponents.DotNetBar
         {
             get { return control; }
             set { control = value; (ContainerControl as Bar)?.RebuildItems(); }
+        }
+
+        /// <summary>Horizontal when its bar docks at the top or bottom, else vertical.</summary>
+        public new eOrientation Orientation
+        {
+            get
+            {
+                var side = (ContainerControl as Bar)?.DockSide;
+                return side == eDockSide.Top || side == eDockSide.Bottom ? eOrientation.Horizontal : eOrientation.Vertical;
+            }
+        }
+
+        /// <summary>The width of the window: its bar's width while a bar shows it.</summary>
+        public new int Width
+        {
+            get { return (ContainerControl as Bar)?.Width ?? base.Width; }
+            set { base.Width = value; var bar = ContainerControl as Bar; if (bar != null) bar.Width = value; }
+        }
+
+        public new int Height
+        {
+            get { return (ContainerControl as Bar)?.Height ?? base.Height; }
+            set { base.Height = value; var bar = ContainerControl as Bar; if (bar != null) bar.Height = value; }
         }
 
         public bool Selected
@@ -952,6 +1026,8 @@ namespace DevComponents.DotNetBar
     public class MdiWindowListItem : ButtonItem
     {
         public bool ShowWindowIcons { get; set; }
+
+        internal override bool HasPopup { get { return true; } }
 
         internal override void RebuildDropDown(ToolStripItem v)
         {
