@@ -401,7 +401,7 @@ namespace App.Resources
                             }
                         }
 
-                        nodNewParentNode = mainForm.CurrentDocument.AddFileNode(nodSelectedNode, StringTable.ReadString(203547), strFileName);
+                        nodNewParentNode = mainForm.CurrentDocument.AddPageNode(nodSelectedNode, StringTable.ReadString(203547), strFileName);
 
                         // This turns the new node's project-relative path into an absolute one. A
                         // project file in C:\site with relative path css\new.css gives

@@ -15,7 +15,7 @@ namespace App.Resources
     {
         #region Members
 
-        private ProjectDocument currentDocument;
+        private SourceEditorForm currentDocument;
 
         #endregion Members
 

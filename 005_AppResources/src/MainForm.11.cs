@@ -127,15 +127,15 @@ namespace App.Resources
               // without touching the recent files list.
               if (CanCloseProject())
               {
-                // When Repository.Status is non-zero, ButtonItem011 is clicked before the new
+                // When CurrentDocument.State is non-zero, ButtonItem011 is clicked before the new
                 // project is opened.
-                if (Repository.Status != 0)
+                if (CurrentDocument.State != 0)
                   ButtonItem011.RaiseClick();
 
-                if (Repository.Open(Path.Combine(AppDataDirectory, ImageResources.strSampleProjectPath)))
+                if (CurrentDocument.LoadProject(Path.Combine(AppDataDirectory, ImageResources.strSampleProjectPath)))
                   FocusSidebar();
 
-                RecentFiles.Entries.AddFile(Repository.ProjectFile);
+                RecentFiles.RecentProjects.AddFile(CurrentDocument.ProjectFilePath);
                 return;
               }
             }
@@ -241,13 +241,13 @@ namespace App.Resources
               {
                 if (CanCloseProject())
                 {
-                  if (Repository.Status != 0)
+                  if (CurrentDocument.State != 0)
                     ButtonItem011.RaiseClick();
 
-                  if (Repository.Open(arrPaths[i]))
+                  if (CurrentDocument.LoadProject(arrPaths[i]))
                     FocusSidebar();
 
-                  RecentFiles.Entries.AddFile(Repository.ProjectFile);
+                  RecentFiles.RecentProjects.AddFile(CurrentDocument.ProjectFilePath);
                 }
               }
               else

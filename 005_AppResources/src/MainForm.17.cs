@@ -30,8 +30,8 @@ namespace App.Resources
         {
             try
             {
-                // Only nodes that Repository.CanBeProcessed accepts are changed.
-                if (Repository.CanBeProcessed(FileTree.SelectedNode, false))
+                // Only nodes that CurrentDocument.CanBeProcessed accepts are changed.
+                if (CurrentDocument.CanBeProcessed(FileTree.SelectedNode, false))
                 {
                     (FileTree.SelectedNode.DataKey as ExpandableNodeBase).IsVisible =
                         chkConfigFTPAnonLogin.Checked;
@@ -45,7 +45,7 @@ namespace App.Resources
                     {
                         FileTree.SelectedNode.Style = null;
                     }
-                    Repository.ValidationState = Anchor.Two;
+                    CurrentDocument.State = App.Resources.Anchor.Two;
                 }
             }
             catch (Exception ex)

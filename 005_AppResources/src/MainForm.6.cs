@@ -113,7 +113,7 @@ namespace App.Resources
 
 			try
 			{
-				DialogSettings.ApplySettings();
+				AutoRefreshEnabled.RestoreSettings();
 
 				SaveAsDialog.Filter = ImageResources.strFilterDialogString.Replace(StringTable.ReadString(67468), Settings.Default.WebFileTypeFilter);
 				if (Settings.Default.UseHtmAsFileExtension)
@@ -213,8 +213,8 @@ namespace App.Resources
 						Settings.Default.AerUserName = OnlineFeedbackForm.UserName;
 					}
 
-					Settings.Default.MruFilesList = RecentFiles.Files.SaveFileListToString();
-					Settings.Default.MruProjectsList = RecentFiles.Projects.SaveFileListToString();
+					Settings.Default.MruFilesList = RecentFiles.RecentFiles.SaveFileListToString();
+					Settings.Default.MruProjectsList = RecentFiles.RecentProjects.SaveFileListToString();
 
 					Settings.Default.WindowState = WindowState;
 
@@ -228,7 +228,7 @@ namespace App.Resources
 
 					Settings.Default.RibbonMinimized = !Ribbon.Expanded;
 
-					DialogSettings.SaveSettings();
+					AutoRefreshEnabled.SaveSettings();
 
 					Settings.Default.FtpProfiles = Ftp.SaveProfiles();
 
@@ -277,7 +277,7 @@ namespace App.Resources
 
 					Settings.Default.CssDefinition = zoomComboItem.SelectedItem.ToString();
 
-					Settings.Default.Bookmarks = Documents.GetBookmarksAsString();
+					Settings.Default.Bookmarks = Options.ToXml();
 
 					// The word list is not written while the dictionary editor is launched.
 					if (SpellChecker != null && !DictionarySettingsControl.EditorLaunched)
@@ -463,7 +463,7 @@ namespace App.Resources
 					bool strItemName = (ActiveMdiChild as SourceEditorForm).SaveDocument((ActiveMdiChild as SourceEditorForm).FilePath);
 					// The recent file is registered only for a document with a file path in this
 					// refresh mode.
-					if ((ActiveMdiChild as SourceEditorForm).HasFilePath && Repository.RefreshMode == App.Resources.Anchor.Two)
+					if ((ActiveMdiChild as SourceEditorForm).HasFilePath && CurrentDocument.State == App.Resources.Anchor.Two)
 					{
 						RegisterRecentFile(sender, e);
 						return;
@@ -472,7 +472,7 @@ namespace App.Resources
 				else if (ActiveMdiChild is ContentElementEditorForm)
 				{
 					bool strItemName = (ActiveMdiChild as ContentElementEditorForm).IsPageValid();
-					if (Repository.RefreshMode == App.Resources.Anchor.Two)
+					if (CurrentDocument.State == App.Resources.Anchor.Two)
 					{
 						RegisterRecentFile(sender, e);
 					}

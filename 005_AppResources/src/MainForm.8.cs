@@ -352,7 +352,7 @@ namespace App.Resources
             {
                 #region checks
 
-                if (Repository.IsNonEditorNode(node))
+                if (CurrentDocument.IsNonEditorNode(node))
                 {
                     return;
                 }
@@ -419,11 +419,11 @@ namespace App.Resources
                 this.textOrAssetButton1.Enabled = this.textOrAssetButton2.Enabled =
                     this.FileTree.SelectedNode != null &&
                         (this.FileTree.SelectedNode.DataKey is TextNode ||
-                            Repository.IsNonEditorNode(this.FileTree.SelectedNode));
+                            CurrentDocument.IsNonEditorNode(this.FileTree.SelectedNode));
 
                 this.editableNodeButton.Enabled =
                     this.FileTree.SelectedNode != null &&
-                        !Repository.IsNonEditorNode(this.FileTree.SelectedNode);
+                        !CurrentDocument.IsNonEditorNode(this.FileTree.SelectedNode);
 
                 // Selecting a node focuses its open editor if there is one and never opens a new
                 // editor.
@@ -462,12 +462,12 @@ namespace App.Resources
 
                 this.treeMenuItemPrimary.Visible = true;
                 this.assetMenuItem.Visible = this.buttonItem021.Visible =
-                    Repository.IsNonEditorNode(this.FileTree.SelectedNode);
+                    CurrentDocument.IsNonEditorNode(this.FileTree.SelectedNode);
                 // Visibility is first set from the editor-node test. The TextNode and
                 // disabled-node checks below must run after this line, because they override it.
                 this.editableMenuItem.Visible = this.buttonItem020.Visible =
                     this.deleteNodeMenuItem.Visible =
-                        !Repository.IsNonEditorNode(this.FileTree.SelectedNode);
+                        !CurrentDocument.IsNonEditorNode(this.FileTree.SelectedNode);
 
                 this.textNodeMenuItem.Visible = this.FileTree.SelectedNode.DataKey is TextNode;
                 this.visibilityMenuItem.Visible = this.FileTree.SelectedNode.DataKey is ExpandableNodeBase;
@@ -514,7 +514,7 @@ namespace App.Resources
                 {
                     if (this.FileTree.SelectedNode != null)
                     {
-                        if (!Repository.IsNonEditorNode(this.FileTree.SelectedNode))
+                        if (!CurrentDocument.IsNonEditorNode(this.FileTree.SelectedNode))
                         {
                             // Delete goes through the menu item's click, so the key and the menu
                             // run the same handler. It only applies to editor nodes, the same
@@ -565,7 +565,7 @@ namespace App.Resources
                     }
                     if (WorkFileCheckBoxes == 0)
                     {
-                        Repository.ClearWorkFiles();
+                        CurrentDocument.CloseProject();
                         this.SetDockPanelVisible(this.dockContainerItem, false);
                     }
                 }
@@ -582,11 +582,11 @@ namespace App.Resources
             EditorFormBase newForm = null;
             try
             {
-                if (Repository.State != ProjectState.None)
+                if (CurrentDocument.State != App.Resources.Anchor.Zero)
                 {
                     // Editors are refreshed and the path is added to the recent-file lists only
                     // after a successful save. With no open project nothing happens.
-                    if (Repository.Save())
+                    if (CurrentDocument.SaveProject())
                     {
                         foreach (Form childForm in this.MdiChildren)
                         {
@@ -611,8 +611,8 @@ namespace App.Resources
 
                         // The path goes into both the in-app MRU list and the shell's
                         // recent-documents list.
-                        this.RecentFiles.MruList.AddFile(Repository.FilePath);
-                        ShellAddRecent.AddToList(Repository.FilePath);
+                        this.RecentFiles.RecentProjects.AddFile(CurrentDocument.ProjectFilePath);
+                        ShellAddRecent.AddToList(CurrentDocument.ProjectFilePath);
                     }
                 }
             }

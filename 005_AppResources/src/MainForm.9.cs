@@ -41,7 +41,7 @@ namespace App.Resources
                     {
                         // When the current project type is not Anchor.Zero, the click handler of
                         // ButtonItem011 runs before the new project is loaded.
-                        if (CurrentDocument.ProjectType != App.Resources.Anchor.Zero)
+                        if (CurrentDocument.State != App.Resources.Anchor.Zero)
                         {
                             this.ButtonItem011.RaiseClick();
                         }
@@ -53,7 +53,7 @@ namespace App.Resources
                         // true.
                         branolix.Webarchitect.Properties.Settings.Default.ProjectDefaultFolder = Path.GetDirectoryName(strFilePathName);
 
-                        RecentFiles.FileList.AddFile(strFilePathName);
+                        RecentFiles.RecentProjects.AddFile(strFilePathName);
                     }
                 }
             }
@@ -112,16 +112,16 @@ namespace App.Resources
                             }
                         }
 
-                        CurrentDocument.NewProject(dlgSave.ProjectPath, dlgSave.ProjectName);
+                        CurrentDocument.CreateProject(dlgSave.ProjectPath, dlgSave.ProjectName);
 
-                        DevComponents.AdvTree.Node nodSubTreeNode = CurrentDocument.AddNode(CurrentDocument.SiteElementsNode, StringTable.ReadString(205601), CurrentDocument.Prefix);
+                        DevComponents.AdvTree.Node nodSubTreeNode = CurrentDocument.AddPageNode(CurrentDocument.RootNode, StringTable.ReadString(205601), CurrentDocument.SkinName);
 
                         // The content subfolder is named by Prefix and matches the tree node added
                         // just above. NewProject has already run, so returning on failure leaves
                         // the new project loaded but SaveProject not called.
                         try
                         {
-                            System.IO.DirectoryInfo objDirInfo = Directory.CreateDirectory(System.IO.Path.Combine(CurrentDocument.ContentFolder, CurrentDocument.Prefix));
+                            System.IO.DirectoryInfo objDirInfo = Directory.CreateDirectory(System.IO.Path.Combine(CurrentDocument.ProjectDirectory, CurrentDocument.SkinName));
                         }
                         catch (Exception InnerEx)
                         {
@@ -137,16 +137,16 @@ namespace App.Resources
                         // the same save.
                         if (dlgSave.OpenAfterCreate)
                         {
-                            ProjectWizardForm.ShowWizard(this, CurrentDocument);
+                            EditProperties(sender, e);
                         }
 
                         bool blnSaveRes = CurrentDocument.SaveProject();
 
                         // This uses FilePath after SaveProject, so the recent lists get the path
                         // of the saved file.
-                        RecentFiles.FileList.AddFile(CurrentDocument.FilePath);
+                        RecentFiles.RecentProjects.AddFile(CurrentDocument.ProjectFilePath);
 
-                        branolix.Common.Gui.ShellAddRecent.AddToList(CurrentDocument.FilePath);
+                        branolix.Common.Gui.ShellAddRecent.AddToList(CurrentDocument.ProjectFilePath);
 
                         FocusSidebar();
 
@@ -326,7 +326,7 @@ namespace App.Resources
                     this.fontSizeButton.Enabled = false;
 
                     // A project type outside these three cases leaves labelItem02 as it was.
-                    switch (CurrentDocument.ProjectType)
+                    switch (CurrentDocument.State)
                     {
                         case App.Resources.Anchor.Zero:
                             this.labelItem02.Text = string.Empty;

@@ -83,13 +83,13 @@ namespace App.Resources
                     {
                       // When the current document's Mode is non-zero, ButtonItem011's click is
                       // raised before the project settings load.
-                      if (mainForm.CurrentDocument.Mode != 0)
+                      if (mainForm.CurrentDocument.State != 0)
                       {
                         mainForm.ButtonItem011.RaiseClick();
                       }
                       // The sidebar gets focus only when loading succeeds; a failed load returns
                       // silently.
-                      if (mainForm.CurrentDocument.LoadProjectSettings(fileName))
+                      if (mainForm.CurrentDocument.LoadProject(fileName))
                       {
                         mainForm.FocusSidebar();
                         return;

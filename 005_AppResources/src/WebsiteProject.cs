@@ -1080,6 +1080,21 @@ namespace App.Resources {
         }
 
         /// <summary>
+        /// Gets a value indicating whether the node has no page editor: anything but a web page.
+        /// </summary>
+        public bool IsNonEditorNode(Node node) {
+            return node == null || !(node.DataKey is WebPage);
+        }
+
+        /// <summary>
+        /// Gets a value indicating whether the node is an item whose visibility can be changed;
+        /// a disabled node (its file is missing) only when allowDisabled is set.
+        /// </summary>
+        public bool CanBeProcessed(Node node, bool allowDisabled) {
+            return node != null && node.DataKey is ExpandableNodeBase && (allowDisabled || node.Enabled);
+        }
+
+        /// <summary>
         /// Gets the node for the project-relative path.
         /// </summary>
         public Node FindNode(string path) {
