@@ -272,7 +272,7 @@ namespace App.Resources
 				{
 					this.page.HasChanges = false;
 				}
-				((MainForm) this.MdiParent).CurrentDocument.EditState = Anchor.Two;
+				((MainForm) this.MdiParent).CurrentDocument.State = Anchor.Two;
 				this.CurrentMode = Direction.Two;
 			}
 		}
@@ -295,7 +295,7 @@ namespace App.Resources
 				this.page.Title = this.filterBox.Text;
 				this.contentNode.Text = this.page.Title;
 				this.titlePanel.Text = ImageResources.strPage + StringTable.ReadString(8698) + this.page.Title;
-				((MainForm) this.MdiParent).CurrentDocument.EditState = Anchor.Two;
+				((MainForm) this.MdiParent).CurrentDocument.State = Anchor.Two;
 				this.CurrentMode = Direction.Two;
 			}
 		}

@@ -217,11 +217,11 @@ namespace App.Resources
                     return;
                 // The page is rendered relative to its own folder under the project path, so
                 // relative links resolve as they would in the generated output.
-                string outputDirectory = Path.Combine(mainForm.CurrentDocument.ProjectPath,
+                string outputDirectory = Path.Combine(mainForm.CurrentDocument.ProjectDirectory,
                     Path.GetDirectoryName(mainForm.CurrentDocument.GetNodePath(pageNode)));
                 try
                 {
-                    string html = mainForm.CurrentDocument.RenderPage(page, outputDirectory, mainForm.CurrentDocument.ProjectPath, false, false);
+                    string html = mainForm.CurrentDocument.GeneratePage(page, outputDirectory, mainForm.CurrentDocument.ProjectDirectory, false, false);
 
                     NavigateWithEncoding(html, Encoding.UTF8, StringTable.ReadString(8795), outputDirectory, editorForm.ScrollPosition, false);
 
