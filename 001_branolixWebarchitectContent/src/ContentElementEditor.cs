@@ -110,6 +110,18 @@ namespace branolix.Webarchitect.Content {
 
         public virtual void Init() { }
 
+        protected string GetProperty(string key) {
+            return ContentElement.GetProperty(key);
+        }
+
+        protected object GetProperty(string key, object defaultValue) {
+            return ContentElement.GetProperty(key, defaultValue);
+        }
+
+        protected void UpdateProperty(string key, string value) {
+            ContentElement.UpdateProperty(key, value);
+        }
+
         public virtual string Generate(bool xhtml) {
             throw new NotImplementedException("Content Element Editor: Generate");
         }

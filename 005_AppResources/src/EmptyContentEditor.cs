@@ -1,4 +1,3 @@
-using ContentElementEditor;
 
 namespace App.Resources
 {

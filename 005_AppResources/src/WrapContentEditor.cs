@@ -1,5 +1,4 @@
 using System;
-using ContentElementEditor;
 
 namespace App.Resources
 {

@@ -30,6 +30,15 @@ namespace App.Resources
         private System.Windows.Forms.NumericUpDown numericUpDown1;
         private System.Windows.Forms.Label label2;
 
+        // The element's property keys.
+        private const string PRP_SOURCE_URL = "sourceUrl";
+        private const string PRP_SOURCE_USERNAME = "sourceUsername";
+        private const string PRP_SOURCE_PASSWORD = "sourcePassword";
+        private const string PRP_SOURCE_SHOWTITLE = "sourceShowTitle";
+        private const string PRP_SOURCE_MAXCHARS = "sourceMaxChars";
+        private const string PRP_SOURCE_NUMBER_MAX = "sourceNumberMax";
+        private const string PRP_SOURCE_REFRESH_FREQUENCY = "sourceRefreshFrequency";
+
         public WrapContentEditor2()
         {
             // Call the required designer method.
