@@ -35,7 +35,7 @@ namespace App.Resources {
 
         private void OnEditorLeave(object sender, System.EventArgs e) {
             try {
-                this.CurrentMode = Direction.Edit;
+                this.CurrentMode = Direction.Two;
                 elementEditor.SaveUiState();
                 if (contentTree.SelectedNode != null) {
                     // Copies the name edited in the editor back to the node when focus leaves the
@@ -92,7 +92,7 @@ namespace App.Resources {
                         contentNode.Style = null;
                     }
                     (this.MdiParent as MainForm).CurrentDocument.State = Anchor.Editing;
-                    this.CurrentMode = Direction.Edit;
+                    this.CurrentMode = Direction.Two;
                 }
             } catch (Exception ex) {
                 ErrorReporter.ReportDialogError(ex, this, sender, e);

@@ -256,6 +256,18 @@ namespace App.Resources {
             }
         }
         
+        internal static string strNewsListing {
+            get {
+                try {
+                    return ResourceManager.GetString("strNewsListing", resourceCulture);
+                }
+                catch (Exception ex) {
+                    ErrorReporter.RecordException(ex);
+                    throw;
+                }
+            }
+        }
+        
         internal static string strPrerequisitesHaveBeenUpdated {
             get {
                 try {
