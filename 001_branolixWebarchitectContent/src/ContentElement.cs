@@ -13,9 +13,12 @@ namespace branolix.Webarchitect.Content {
     /// </summary>
     public class ContentElement {
         /// <summary>
-        /// XPath of the nodes whose href, src, style or name attributes may hold a path.
+        /// XPath of the nodes whose href, src, style or name attributes may hold a path (an
+        /// instance member: the editors reach it through their ContentElement field).
         /// </summary>
-        public const string xp = "//*[@href or @src or @style or @name]";
+        public string xp {
+            get { return "//*[@href or @src or @style or @name]"; }
+        }
 
         public string Name = string.Empty;
 

@@ -268,6 +268,18 @@ namespace App.Resources {
             }
         }
         
+        internal static string strPleaseProvideCSSClass {
+            get {
+                try {
+                    return ResourceManager.GetString("strPleaseProvideCSSClass", resourceCulture);
+                }
+                catch (Exception ex) {
+                    ErrorReporter.RecordException(ex);
+                    throw;
+                }
+            }
+        }
+        
         internal static string strPrerequisitesHaveBeenUpdated {
             get {
                 try {

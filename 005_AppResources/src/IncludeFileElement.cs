@@ -121,7 +121,7 @@ namespace App.Resources
 
 			htbType.Font = branolix.Webarchitect.Properties.Settings.Default.EditorFont;
 			htbType.Tag = Phase.Two;
-			MainForm.ApplyEditorLanguage(htbType, SupportedSyntaxLanguage.HtmlMixed);
+			MainForm.ApplyEditorLanguage(htbType, SupportedSyntaxLanguage.HTML);
 
 			tbFilename.Text = ContentElement.GetProperty(StringTable.ReadString(26060));
 
