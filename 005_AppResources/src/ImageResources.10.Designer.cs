@@ -256,6 +256,30 @@ namespace App.Resources {
             }
         }
         
+        internal static string strNewsListing {
+            get {
+                try {
+                    return ResourceManager.GetString("strNewsListing", resourceCulture);
+                }
+                catch (Exception ex) {
+                    ErrorReporter.RecordException(ex);
+                    throw;
+                }
+            }
+        }
+        
+        internal static string strPleaseProvideCSSClass {
+            get {
+                try {
+                    return ResourceManager.GetString("strPleaseProvideCSSClass", resourceCulture);
+                }
+                catch (Exception ex) {
+                    ErrorReporter.RecordException(ex);
+                    throw;
+                }
+            }
+        }
+        
         internal static string strPrerequisitesHaveBeenUpdated {
             get {
                 try {
