@@ -45,7 +45,7 @@ namespace App.Resources
                     {
                         FileTree.SelectedNode.Style = null;
                     }
-                    Repository.ValidationState = Anchor.Two;
+                    Repository.ValidationState = App.Resources.Anchor.Two;
                 }
             }
             catch (Exception ex)

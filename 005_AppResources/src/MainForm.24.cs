@@ -201,7 +201,7 @@ namespace App.Resources
 			if (!this.IsActiveChildOfType(typeof(SourceEditorForm))) return;
 			// Both inserts are refused on editions without the feature and on documents that have
 			// selection indicators.
-			if (this.RequireFullEdition()) return;
+			if (RequireFullEdition()) return;
 			if (this.ActiveDocument.HasSelectionIndicators()) return;
 
 			if (this.OpenFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -297,7 +297,7 @@ namespace App.Resources
 
 		private void InsertTimestamp(object sender, System.EventArgs e)
 		{
-			if (this.RequireFullEdition()) return;
+			if (RequireFullEdition()) return;
 			if (!this.IsActiveChildOfType(typeof(SourceEditorForm))) return;
 			if (this.ActiveDocument.HasSelectionIndicators()) return;
 

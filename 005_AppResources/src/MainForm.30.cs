@@ -138,7 +138,7 @@ namespace App.Resources
                     (FileTree.SelectedNode.DataKey as TextNode).Title = text;
                     // The title is changed only when the dialog was confirmed. The ribbon is
                     // refreshed after the document state changes.
-                    CurrentDocument.State = Anchor.Two;
+                    CurrentDocument.State = App.Resources.Anchor.Two;
                     UpdateRibbonState();
                 }
             }

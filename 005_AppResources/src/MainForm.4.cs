@@ -219,7 +219,7 @@ namespace App.Resources
 				{
 					// Choice 0 saves the project, and a failed save cancels the close. Choice -1
 					// cancels the close. Any other choice closes without saving.
-					if (this.CurrentDocument.State == Anchor.Two)
+					if (this.CurrentDocument.State == App.Resources.Anchor.Two)
 					{
 						choice = branolix.Common.Gui.TaskDialog.ShowCommandBox(this, this.ProductName, ImageResources.strUnsavedWebSiteOpen, ImageResources.strUnsavedWebsiteOpenDescription, ImageResources.strUnsavedWebsiteOptions, true);
 						if (choice == 0)
@@ -414,7 +414,7 @@ namespace App.Resources
 						if (base.WindowState != System.Windows.Forms.FormWindowState.Minimized)
 						{
 							needsRefresh = false;
-							if (this.CurrentDocument.State != Anchor.None)
+							if (this.CurrentDocument.State != App.Resources.Anchor.Zero)
 							{
 								// The ribbon is redrawn only when ButtonItem011 changes state,
 								// which marks a switch between having a document and having none.
@@ -424,7 +424,7 @@ namespace App.Resources
 								}
 								// Copy is enabled only in state Two. Closing is allowed in any
 								// state other than None.
-								this.copyMenuItem.Enabled = (this.CurrentDocument.State == Anchor.Two);
+								this.copyMenuItem.Enabled = (this.CurrentDocument.State == App.Resources.Anchor.Two);
 								this.ButtonItem011.Enabled = (this.closeMenuItem.Enabled = true);
 								this.HomeTab.Visible = (this.publishTab.Visible = true);
 							}

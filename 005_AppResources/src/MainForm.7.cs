@@ -395,7 +395,7 @@ namespace App.Resources
 
             }
 
-            if (this.CurrentDocument.State == Anchor.Two)
+            if (this.CurrentDocument.State == App.Resources.Anchor.Two)
             {
                 this.RegisterRecentFile(sender, e);
             }

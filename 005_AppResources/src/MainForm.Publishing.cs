@@ -26,7 +26,7 @@ namespace App.Resources
         /// </summary>
         bool ConfirmSaveBeforePublish()
         {
-            bool ProjectModified = (CurrentDocument.State == Anchor.Two);
+            bool ProjectModified = (CurrentDocument.State == App.Resources.Anchor.Two);
             bool ChildModified = (ChildCount > 0);
 
             if (!ProjectModified && !ChildModified) return true;
