@@ -2,7 +2,6 @@ using DevComponents.DotNetBar;
 using branolix.Common;
 using branolix.Common.Gui;
 using branolix.LicenseManager;
-using NLipsum.Core;
 using System;
 using System.Text;
 using System.Windows.Forms;

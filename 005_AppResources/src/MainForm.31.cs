@@ -19,7 +19,6 @@ using branolix.Common.OnlineFeedback;
 using branolix.Webarchitect.SyntaxLanguages;
 using ActiproSoftware.SyntaxEditor;
 using branolix.Webarchitect.Properties;
-using ContentElementEditor;
 using NHunspell;
 using System.Security.Principal;
 using System.Security.AccessControl;
