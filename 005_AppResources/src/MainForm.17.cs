@@ -45,7 +45,11 @@ namespace App.Resources
                     {
                         FileTree.SelectedNode.Style = null;
                     }
+<<<<<<< HEAD
                     CurrentDocument.State = App.Resources.Anchor.Two;
+=======
+                    Repository.ValidationState = App.Resources.Anchor.Two;
+>>>>>>> mainform
                 }
             }
             catch (Exception ex)
