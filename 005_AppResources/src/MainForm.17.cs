@@ -45,11 +45,7 @@ namespace App.Resources
                     {
                         FileTree.SelectedNode.Style = null;
                     }
-<<<<<<< HEAD
                     CurrentDocument.State = App.Resources.Anchor.Two;
-=======
-                    Repository.ValidationState = App.Resources.Anchor.Two;
->>>>>>> mainform
                 }
             }
             catch (Exception ex)
