@@ -19,6 +19,9 @@ namespace DevComponents.DotNetBar
         public bool RenderFormText { get; set; } = true;
         public Rendering.eOffice2007ColorScheme Office2007ColorTable { get; set; }
 
+        /// <summary>Repaints the form and its controls.</summary>
+        public void Redraw() { Invalidate(true); }
+
         /// <summary>Lets a derived form write Validator.eHighlightColor with only the DotNetBar namespace imported.</summary>
         protected static class Validator
         {
