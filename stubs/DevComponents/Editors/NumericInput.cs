@@ -33,8 +33,11 @@ namespace DevComponents.Editors
 
     /// <summary>A text box that holds a number (0 at first) or nothing, kept between MinValue and MaxValue.
     /// Up/Down keys and the mouse wheel step it by Increment.</summary>
-    public abstract class NumericInputBase : TextBox
+    public abstract class NumericInputBase : TextBox, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         private double? current = 0;
         private bool showing;
         private VScrollBar upDown;
