@@ -112,6 +112,8 @@ namespace DevComponents.DotNetBar.Controls
         {
             TickStyle = TickStyle.None;
             AutoSize = false;
+            // Forms set a transparent background on it.
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
         }
 
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
