@@ -114,6 +114,8 @@ namespace DevComponents.DotNetBar.Controls
             AutoSize = false;
             // Forms set a transparent background on it.
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            // A slider runs from 0 to 100 unless told otherwise.
+            Maximum = 100;
         }
 
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
