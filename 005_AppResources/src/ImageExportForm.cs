@@ -226,16 +226,16 @@ namespace App.Resources
 			switch (this.cbxImageType.SelectedIndex)
 			{
 				case 0:
-					retVal = ImageConverter.ImageMIMETypes.image_bmp;
-					break;
-				case 1:
 					retVal = ImageConverter.ImageMIMETypes.image_gif;
 					break;
-				case 2:
+				case 1:
 					retVal = ImageConverter.ImageMIMETypes.image_jpeg;
 					break;
-				case 3:
+				case 2:
 					retVal = ImageConverter.ImageMIMETypes.image_png;
+					break;
+				case 3:
+					retVal = ImageConverter.ImageMIMETypes.image_bmp;
 					break;
 			}
 
