@@ -112,6 +112,10 @@ namespace DevComponents.DotNetBar.Controls
         {
             TickStyle = TickStyle.None;
             AutoSize = false;
+            // Forms set a transparent background on it.
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            // A slider runs from 0 to 100 unless told otherwise.
+            Maximum = 100;
         }
 
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
