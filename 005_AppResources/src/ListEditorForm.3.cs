@@ -4,13 +4,6 @@ namespace App.Resources
 	public partial class ListEditorForm : OfficeForm
 	{
 		/// <summary>
-		///     Required designer variable.
-		/// </summary>
-		private System.ComponentModel.IContainer components;
-
-		private ButtonX moveDownClassButton;
-
-		/// <summary>
 		///     Clean up any resources being used.
 		/// </summary>
 		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
@@ -36,7 +29,7 @@ namespace App.Resources
 
 		private void OnItemSelected(object sender, System.EventArgs e)
 		{
-			// Declared outside the try so the catch can pass it to Publish; it stays null if the
+			// Declared outside the try so the catch can pass it to the error report; it stays null if the
 			// failure comes first.
 			System.Windows.Forms.ListBox lbBox = null;
 			try
@@ -49,7 +42,7 @@ namespace App.Resources
 					moveDownClassButton.PerformClick();
 				}
 			}
-			catch (System.Exception ex) { ex.Publish(this, sender, e, lbBox); throw; }
+			catch (System.Exception ex) { ErrorReporter.Report(ex, this, sender, e, lbBox); throw; }
 		}
 	}
 }

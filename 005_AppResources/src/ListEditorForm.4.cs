@@ -16,6 +16,16 @@ namespace App.Resources
             Option2,
 
             Option3,
+
+            // The names ListEditorForm's own switches use for the same four values (MainForm
+            // passes Option0..3): element, ID, class and compound selectors, in that order.
+            Element = Option0,
+
+            Id = Option1,
+
+            Class = Option2,
+
+            Complex = Option3,
         }
     }
 }

@@ -983,7 +983,7 @@ namespace App.Resources {
                 this.PerformLayout();
             }
             catch (System.Exception e) {
-                global::ErrorReporter.ReportDisposeError(e, this, resources);
+                ErrorReporter.ReportDisposeError(e, this, resources);
                 throw;
             }
         }
