@@ -153,7 +153,7 @@ namespace FlexCell
             Rows = (int)root.Attribute("Rows");
             Cols = (int)root.Attribute("Cols");
             foreach (XElement e in root.Elements("Column"))
-                Column((int)e.Attribute("Index")).Width = (int)e.Attribute("Width");
+                Column((int)e.Attribute("Index")).Width = (short)(int)e.Attribute("Width");
             foreach (XElement e in root.Elements("Row"))
                 Row((int)e.Attribute("Index")).Height = (int)e.Attribute("Height");
             foreach (XElement e in root.Elements("Cell"))
@@ -320,9 +320,9 @@ namespace FlexCell
 
         internal Column(Grid grid, int col) { this.grid = grid; this.col = col; }
 
-        public int Width
+        public short Width
         {
-            get { return grid.GetWidth(col); }
+            get { return (short)grid.GetWidth(col); }
             set { grid.SetWidth(col, value); }
         }
     }
