@@ -85,8 +85,10 @@ namespace DevComponents.DotNetBar
     }
 
     /// <summary>A tool bar, status bar or dock window. Dock windows (DockContainerItem) show their Control; other items show on the strip.</summary>
-    public class Bar : ItemHostControl
+    public class Bar : ItemHostControl, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         private eDockSide dockSide = eDockSide.Top;
         private eDockSide lastDockedSide = eDockSide.Top;
         private DockContainerItem selected;
