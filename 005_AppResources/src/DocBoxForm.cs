@@ -43,10 +43,29 @@ namespace App.Resources {
 
             if (!this.DesignMode) {
                 // attach this viewer to the view chain
-                nextClipboardViewer = SetClipboardViewer(this.Handle);
+                try { nextClipboardViewer = SetClipboardViewer(this.Handle); viewerJoined = true; }
+                catch (EntryPointNotFoundException) { StartClipboardPolling(); }
+                catch (DllNotFoundException) { StartClipboardPolling(); }
             }
             // Runs the selection handler once so Copy and Insert start disabled on the empty list.
             listBox1_SelectedIndexChanged(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Where the system has no clipboard viewer chain (user32 is missing, as under Mono), the
+        /// clipboard is read twice a second instead; ChangeText adds only text that differs from
+        /// the newest entry. polledText is the text last seen, so only a change is handed on, and an
+        /// entry copied back from the list counts as seen, as the viewer chain ignores it.
+        /// </summary>
+        private bool viewerJoined;
+        private Timer clipboardPoll;
+        private string polledText;
+
+        private void StartClipboardPolling() {
+            components = components ?? new Container();
+            clipboardPoll = new Timer(components) { Interval = 500 };
+            clipboardPoll.Tick += (s, e) => { string text = Clipboard.ContainsText() ? Clipboard.GetText() : null; if (text != polledText) { polledText = text; ChangeText(); } };
+            clipboardPoll.Start();
         }
 
         public event SourceEventHandler TextSelected;
@@ -77,7 +96,7 @@ namespace App.Resources {
         protected override void OnHandleDestroyed(EventArgs e) {
             base.OnHandleDestroyed(e);
 
-            if (!this.DesignMode) {
+            if (!this.DesignMode && viewerJoined) {
                 // detach this viewer from the view chain
                 ChangeClipboardChain(this.Handle, nextClipboardViewer);
             }
@@ -216,7 +235,7 @@ namespace App.Resources {
             ignoreChange = true;
             // SelectedItem is assumed non-null; the Copy button is enabled only when exactly one
             // item is selected.
-            Clipboard.SetText(listBox1.SelectedItem.ToString());
+            Clipboard.SetText(polledText = listBox1.SelectedItem.ToString());
             ignoreChange = false;
         }
 

@@ -1,0 +1,53 @@
+using System;
+using System.Diagnostics;
+using System.Reflection;
+using System.Windows.Forms;
+using App.Resources;
+using Xunit;
+
+namespace App.Tests
+{
+    /// <summary>The clipboard history (DocBoxForm's ClipboardHistoryControl), through its own list and buttons.</summary>
+    public class HtmlDialogClipboardTests
+    {
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        static void WaitFor(Func<bool> done)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!done() && clock.ElapsedMilliseconds < 5000) Application.DoEvents();
+        }
+
+        [Fact]
+        public void CopiedTextIsKeptAndAnOlderEntryIsHandedBack()
+        {
+            BlankStringTable.Hook();
+            // Not shown: its list draws each entry with ImageResources.copy, whose resource name
+            // is a hidden string (StringTable 86695), so painting it stops with a null image.
+            using (var history = new ClipboardHistoryControl())
+            {
+                ListBox list = Field<ListBox>(history, "listBox1");
+                Clipboard.SetText("<p>first</p>");
+                WaitFor(() => list.Items.Count > 0 && (string)list.Items[0] == "<p>first</p>");
+                Clipboard.SetText("<p>second</p>");
+                WaitFor(() => (string)list.Items[0] == "<p>second</p>");
+                Assert.Equal(new object[] { "<p>second</p>", "<p>first</p>" }, new object[] { list.Items[0], list.Items[1] });
+
+                string inserted = null;
+                history.TextSelected += (s, e) => inserted = e.Text;
+                list.SelectedIndex = 1;
+                Field<DevComponents.DotNetBar.ButtonItem>(history, "buttonItemInsert").RaiseClick();
+                Assert.Equal("<p>first</p>", inserted);
+
+                // Copying an entry back puts it on the clipboard without adding it again.
+                Field<DevComponents.DotNetBar.ButtonItem>(history, "buttonItemCopy").RaiseClick();
+                WaitFor(() => list.Items.Count > 2);
+                Assert.Equal("<p>first</p>", Clipboard.GetText());
+                Assert.Equal(2, list.Items.Count);
+            }
+        }
+    }
+}
