@@ -27,6 +27,9 @@ namespace App.Resources
             this.editor = editor;
             this.InitializeComponent();
             PageSettings page = editor.PrintSettings.PrintDocument.DefaultPageSettings;
+            // Page settings can be read only when a printer is installed.
+            if (!page.PrinterSettings.IsValid)
+                return;
             this.landscapeCheckBox.Checked = page.Landscape;
             this.leftMargin.Value = ToMillimetres(page.Margins.Left);
             this.rightMargin.Value = ToMillimetres(page.Margins.Right);
@@ -37,7 +40,7 @@ namespace App.Resources
         /// <summary>Copies orientation and margins of source (if any) to the print document of target.</summary>
         public static void CopyPrintSettings(PageSettings source, PrintSettings target)
         {
-            if (source == null)
+            if (source == null || !source.PrinterSettings.IsValid)
                 return;
             PageSettings page = target.PrintDocument.DefaultPageSettings;
             page.Landscape = source.Landscape;

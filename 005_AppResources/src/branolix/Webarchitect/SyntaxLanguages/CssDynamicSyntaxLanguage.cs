@@ -34,8 +34,7 @@ namespace branolix.Webarchitect.SyntaxLanguages
         /// </summary>
         public void LoadPropertyTypeNames()
         {
-            string directory = Path.GetDirectoryName(typeof(CssDynamicSyntaxLanguage).Assembly.Location);
-            LoadPropertyTypeNames(directory + strings_languages.css_language_css);
+            LoadPropertyTypeNames(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + strings_languages.css_language_css);
         }
 
         public void LoadPropertyTypeNames(string fileName)
