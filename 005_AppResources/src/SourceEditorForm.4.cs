@@ -5,7 +5,6 @@ using System.Xml;
 using System.Web;
 using ActiproSoftware.SyntaxEditor;
 using branolix.Webarchitect;
-using branolix.Webarchitect.Class;
 using DevComponents.DotNetBar;
 using Microsoft.Win32;
 
@@ -31,7 +30,7 @@ namespace App.Resources {
                 }
                 string lowerKey = languageKey.ToLower();
                 if (lowerKey == StringTable.ReadString(9293)) {
-                    (this.ParentForm as MainForm).ApplyPanelLanguage(this, SupportedSyntaxLanguage.Sql);
+                    (this.ParentForm as MainForm).ApplyPanelLanguage(this, SupportedSyntaxLanguage.SQL);
                     return;
                 }
                 if (lowerKey == StringTable.ReadString(9300)) {
@@ -45,25 +44,25 @@ namespace App.Resources {
 
                 switch (contentKind) {
                     case Phase.Zero:
-                        (this.ParentForm as MainForm).ApplyPanelLanguage(this, SupportedSyntaxLanguage.Html);
+                        (this.ParentForm as MainForm).ApplyPanelLanguage(this, SupportedSyntaxLanguage.HTML);
                         return;
                     case Phase.One:
-                        (this.ParentForm as MainForm).ApplyPanelLanguage(this, SupportedSyntaxLanguage.Php);
+                        (this.ParentForm as MainForm).ApplyPanelLanguage(this, SupportedSyntaxLanguage.PHP);
                         return;
                     case Phase.Two:
                         // For Phase.Two, only the listed keys (exact or prefix match) get Php;
                         // every other key falls back to Css.
                         if ((languageKey.ToLower() == StringTable.ReadString(8795)) || (languageKey.ToLower() == StringTable.ReadString(8806)) || (languageKey.ToLower().StartsWith(StringTable.ReadString(9231)))) {
-                            (this.ParentForm as MainForm).ApplyPanelLanguage(this, SupportedSyntaxLanguage.Php);
+                            (this.ParentForm as MainForm).ApplyPanelLanguage(this, SupportedSyntaxLanguage.PHP);
                         } else {
-                            (this.ParentForm as MainForm).ApplyPanelLanguage(this, SupportedSyntaxLanguage.Css);
+                            (this.ParentForm as MainForm).ApplyPanelLanguage(this, SupportedSyntaxLanguage.CSS);
                         }
                         return;
                     case Phase.Three:
-                        (this.ParentForm as MainForm).ApplyPanelLanguage(this, SupportedSyntaxLanguage.JScript);
+                        (this.ParentForm as MainForm).ApplyPanelLanguage(this, SupportedSyntaxLanguage.JavaScript);
                         return;
                     case Phase.Four:
-                        (this.ParentForm as MainForm).ApplyPanelLanguage(this, SupportedSyntaxLanguage.Xml);
+                        (this.ParentForm as MainForm).ApplyPanelLanguage(this, SupportedSyntaxLanguage.XML);
                         return;
                 }
             } catch (System.Exception ex) {

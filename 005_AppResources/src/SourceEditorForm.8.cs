@@ -13,7 +13,6 @@ using ActiproSoftware.WinUICore;
 using branolix.Common;
 using branolix.Common.Gui;
 using branolix.Webarchitect.Properties;
-using branolix.Webarchitect.Tools;
 
 namespace App.Resources {
     public partial class SourceEditorForm : EditorFormBase {

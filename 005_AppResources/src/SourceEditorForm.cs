@@ -678,11 +678,11 @@ namespace App.Resources
                             {
                                 // The anchor mode moves to Anchor.Two only for the active
                                 // document, and never from Anchor.One.
-                                if (mainForm.CurrentDocument.AnchorMode != Anchor.One)
+                                if (mainForm.CurrentDocument.AnchorMode != App.Resources.Anchor.One)
                                 {
                                     if (this.IsActiveDocument)
                                     {
-                                        mainForm.CurrentDocument.AnchorMode = Anchor.Two;
+                                        mainForm.CurrentDocument.AnchorMode = App.Resources.Anchor.Two;
                                     }
                                 }
                             }

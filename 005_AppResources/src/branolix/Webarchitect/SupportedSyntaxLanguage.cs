@@ -15,6 +15,8 @@ namespace branolix.Webarchitect
 		JavaScript,
 		HTML,
 		CSS,
-		Htaccess
+		Htaccess,
+		// unified diffs: no language of their own, the editor keeps the one it has
+		Diff
 	}
 }
