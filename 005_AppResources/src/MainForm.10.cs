@@ -5,8 +5,6 @@ using Microsoft.Win32;
 using DevComponents.DotNetBar;
 using ActiproSoftware.SyntaxEditor;
 using branolix.Webarchitect;
-using branolix.Webarchitect.DocumentBuilder;
-using branolix.Webarchitect.Manager;
 using branolix.Webarchitect.SyntaxLanguages;
 using branolix.Webarchitect.Resources;
 using branolix.Common.Gui;

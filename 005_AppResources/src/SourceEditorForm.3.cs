@@ -207,7 +207,7 @@ namespace App.Resources
             }
         }
 
-        protected override void ApplySettings()
+        public override void ApplySettings()
         {            
             try
             {
