@@ -156,7 +156,7 @@ namespace App.Resources
                     // whichever panel ended up selected.
                     if (this.tabMatched == false)
                     {
-                        this.mainTabs.SelectedTabIndex = this.savedTabIndex;
+                        this.mainTabs.SelectedTabIndex = savedTabIndex;
                     }
                     this.ActiveControl = this.mainTabs.SelectedPanel;
 

@@ -215,13 +215,13 @@ namespace App.Resources {
                     // only labels the prompt.
                     strSelectedFileExtensionGroup = this.GetSelectedTag(this.extensionComboBox).ToString();
                     strSelectedFileExtensionGroupEliminatedBrackets = this.extensionComboBox.Text;
-                    strReturnValue = this.GetSyntaxScheme(strSelectedFileExtensionGroup);
+                    strReturnValue = GetSyntaxScheme(strSelectedFileExtensionGroup);
 
                     if (InputDialog.ShowDialog(this, ImageResources.strListOfAssignedFileExtensions, ImageResources.strAssignedFileExtensionsFor + " " + strSelectedFileExtensionGroupEliminatedBrackets, ref strReturnValue)) {
                         // Spaces and semicolons are trimmed at both ends only. For example, "
                         // html; htm; " becomes "html; htm".
                         strReturnValue = strReturnValue.Trim(new char[] { ' ', ';' });
-                        this.SetSyntaxScheme(strSelectedFileExtensionGroup, strReturnValue);
+                        SetSyntaxScheme(strSelectedFileExtensionGroup, strReturnValue);
                     }
                 }
             } catch (Exception Exc) {

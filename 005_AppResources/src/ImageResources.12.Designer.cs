@@ -189,6 +189,12 @@ namespace App.Resources {
             }
         }
         
+        internal static string strLicense {
+            get {
+                return ResourceManager.GetString("strLicense", resourceCulture);
+            }
+        }
+        
         internal static string strTrial {
             get {
                 return ResourceManager.GetString("strTrial", resourceCulture);

@@ -160,7 +160,7 @@ namespace App.Resources
                     if (branolix.Webarchitect.Properties.Settings.Default.CssPreviewFromFile == System.String.Empty || !File.Exists(branolix.Webarchitect.Properties.Settings.Default.CssPreviewFromFile))
                     {
                         if (branolix.Common.Gui.TaskDialog.ShowCommandBox(mainForm, System.Windows.Forms.Application.ProductName, ImageResources.strCSSPreviewNotPossible, ImageResources.strCSSPreviewNotPossibleDescription, ImageResources.strCSSPreviewNotPossibleCommands, true) > -1)
-                            mainForm.Browser.ShowTopic(StringTable.ReadString(214803));
+                            mainForm.Browser.SelectTabByName(StringTable.ReadString(214803));
                         return;
                     }
                     Document templateDocument = new Document();

@@ -394,7 +394,7 @@ namespace App.Resources
 						mainForm.RestoreDockedBarLayout();
 						focusPending = false;
 
-						mainForm.Browser.Navigate(StringTable.ReadString(214803));
+						mainForm.Browser.SelectTabByName(StringTable.ReadString(214803));
 					}
 				}
 			}
