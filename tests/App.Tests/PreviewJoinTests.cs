@@ -20,6 +20,7 @@ namespace App.Tests
 
 		public PreviewJoinTests()
 		{
+			BlankStringTable.Hook();
 			Directory.CreateDirectory(folder);
 		}
 

@@ -27,6 +27,7 @@ namespace App.Tests
 
 		public SpellTests()
 		{
+			BlankStringTable.Hook();
 			// Only the main form's spell checker and word list take part in a check.
 			main = (MainForm)FormatterServices.GetUninitializedObject(typeof(MainForm));
 			main.SpellChecker = new Hunspell(Aff, Dic);
