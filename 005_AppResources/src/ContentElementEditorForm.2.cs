@@ -210,7 +210,7 @@ namespace App.Resources
 		{
 			groupComboBox.Items.Clear();
 
-			foreach (PageResources resources in contentProvider.Layouts.Items)
+			foreach (PageResources resources in contentProvider.Layouts.Documents)
 			{
 				ComboBoxItem comboItem = new ComboBoxItem();
 				comboItem.Text = resources.FilePath;

@@ -140,7 +140,7 @@ namespace App.Resources
 					((MainForm) this.ParentForm).SetDockPanelVisible(((MainForm) this.ParentForm).DockContainer02, true);
 					((MainForm) this.ParentForm).AutoNavigateItem.Checked = true;
 				}
-				((MainForm) this.ParentForm).DockPanels.SetFocusOnControl(this);
+				((MainForm) this.ParentForm).DockPanels.ShowPreview(this);
 
 				// Returning true consumes F5 so the base handler never sees it.
 				return true;
@@ -272,7 +272,7 @@ namespace App.Resources
 				{
 					this.page.HasChanges = false;
 				}
-				((MainForm) this.MdiParent).CurrentDocument.State = Anchor.Two;
+				((MainForm) this.MdiParent).CurrentDocument.State = App.Resources.Anchor.Two;
 				this.CurrentMode = Direction.Two;
 			}
 		}
@@ -283,7 +283,8 @@ namespace App.Resources
 			if (((MainForm) this.MdiParent).RenameNode(this.contentNode, false))
 			{
 				this.fileNameTextBox.Text = System.IO.Path.GetFileNameWithoutExtension(this.page.Label);
-				this.pagePath = System.IO.Path.Combine(((MainForm) this.MdiParent).CurrentDocument.ActualPublicPath, this.page.Label);
+				// The renamed page's path is worked out as LoadNode does it, so pages in folders keep theirs.
+				this.pagePath = System.IO.Path.Combine(((MainForm) this.MdiParent).CurrentDocument.ProjectDirectory, ((MainForm) this.MdiParent).CurrentDocument.GetNodePath(this.contentNode));
 			}
 		}
 
@@ -295,7 +296,7 @@ namespace App.Resources
 				this.page.Title = this.filterBox.Text;
 				this.contentNode.Text = this.page.Title;
 				this.titlePanel.Text = ImageResources.strPage + StringTable.ReadString(8698) + this.page.Title;
-				((MainForm) this.MdiParent).CurrentDocument.State = Anchor.Two;
+				((MainForm) this.MdiParent).CurrentDocument.State = App.Resources.Anchor.Two;
 				this.CurrentMode = Direction.Two;
 			}
 		}

@@ -91,7 +91,7 @@ namespace App.Resources {
                     } else {
                         contentNode.Style = null;
                     }
-                    (this.MdiParent as MainForm).CurrentDocument.State = Anchor.Editing;
+                    (this.MdiParent as MainForm).CurrentDocument.State = App.Resources.Anchor.Two;
                     this.CurrentMode = Direction.Two;
                 }
             } catch (Exception ex) {

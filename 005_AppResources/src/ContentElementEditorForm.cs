@@ -224,7 +224,7 @@ namespace App.Resources
                         // A default State is left as it is; only a state that is already set is
                         // moved to Anchor.Two.
                         if ( ((MdiParent) as MainForm).CurrentDocument.State != default(Anchor)) 
-                            ((MdiParent) as MainForm).CurrentDocument.State = Anchor.Two;
+                            ((MdiParent) as MainForm).CurrentDocument.State = App.Resources.Anchor.Two;
                     }
                     // since the mode was set make sure the main form is updated.
                     ((MdiParent) as MainForm).UpdateTabIcon(this);
@@ -346,7 +346,7 @@ namespace App.Resources
 
             newrecord = new ContentElement();
             newrecord.Key = name;
-            newrecord.Name = contentProvider.PluginInformationByName(name, true).ElementTypeName();
+            newrecord.Name = contentProvider.CreateEditor(name, true).ElementTypeName();
             newrecord.Container = parentkey;
 
             if (parentkey != "root")

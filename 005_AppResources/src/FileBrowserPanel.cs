@@ -406,7 +406,7 @@ namespace App.Resources
                         // This turns the new node's project-relative path into an absolute one. A
                         // project file in C:\site with relative path css\new.css gives
                         // C:\site\css\new.css.
-                        strFileName = Path.Combine(Path.GetDirectoryName(mainForm.CurrentDocument.ProjectFilePath), mainForm.CurrentDocument.GetRelativePath(nodNewParentNode));
+                        strFileName = Path.Combine(Path.GetDirectoryName(mainForm.CurrentDocument.ProjectFilePath), mainForm.CurrentDocument.GetNodePath(nodNewParentNode));
                     }
                     else
                     {

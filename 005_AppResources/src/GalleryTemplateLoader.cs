@@ -199,7 +199,7 @@ namespace App.Resources
 
                             //add this item
                             int adsub = tb.SubItems.Add(btnItm);
-                            int addGall = gg.Items.Add(btnItm);
+                            gg.Items.Add(btnItm);
                         }
                     }
                     catch (Exception ex1)

@@ -490,10 +490,10 @@ namespace App.Resources
             string initialName = string.Empty;
 
 
-            // A suggested name is given only when the current document's ViewMode is not 0.
-            if ((int)mainForm.CurrentDocument.ViewMode != 0)
+            // A target folder is suggested only while a project is open (its State is not 0).
+            if ((int)mainForm.CurrentDocument.State != 0)
             {
-                initialName = mainForm.CurrentDocument.FileName;
+                initialName = mainForm.CurrentDocument.ProjectDirectory;
             }
             sel = new ImageExportForm(this.textBoxX1.Text, initialName);
             if (sel.ShowDialog() == DialogResult.OK)

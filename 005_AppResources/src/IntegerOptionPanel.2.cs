@@ -30,7 +30,7 @@ namespace App.Resources
 					// The state is set first so the host sees the project as changed when it
 					// decides whether to write.
 					model.State = App.Resources.Anchor.Two;
-					navigationHost.CheckForPendingUiChangesAndWriteIfRequired(this);
+					navigationHost.UpdateCommandStates(this);
 				}
 			}	
 		}
@@ -52,7 +52,7 @@ namespace App.Resources
 					linkList.Items[intSelectedIndex + 1].Selected = true;
 
 					model.State = App.Resources.Anchor.Two;
-					navigationHost.CheckForPendingUiChangesAndWriteIfRequired(this);
+					navigationHost.UpdateCommandStates(this);
 				}
 			}	
 		}
@@ -76,7 +76,7 @@ namespace App.Resources
 					(selectedItem as NamedRecord).Notes = detailsTextBox.Text;
 
 				model.State = App.Resources.Anchor.Two;
-				navigationHost.CheckForPendingUiChangesAndWriteIfRequired(this);
+				navigationHost.UpdateCommandStates(this);
 			}	
 		}
 
@@ -245,28 +245,28 @@ namespace App.Resources
 			if(sourceTextBox.Focused)
 				sourceTextBox.Text = menuManual.Kind;
 			else if(filterTextBox.Focused)
-				filterTextBox.Text = menuManual.Image.Prefix;
+				filterTextBox.Text = menuManual.Image.Source;
 			else if(extraTextBox.Focused)
-				extraTextBox.Text = menuManual.Image.Suffix;
+				extraTextBox.Text = menuManual.Image.Target;
 			else if(commentTextBox.Focused)
-				commentTextBox.Text = menuManual.Stylesheet.Prefix;
+				commentTextBox.Text = menuManual.Stylesheet.Source;
 			else if(urlTextBox.Focused)
-				urlTextBox.Text = menuManual.Stylesheet.Suffix;
+				urlTextBox.Text = menuManual.Stylesheet.Target;
 			else if(titleTextBox.Focused)
-				titleTextBox.Text = menuManual.Script.Prefix;
+				titleTextBox.Text = menuManual.Script.Source;
 			else if(descriptionTextBox.Focused)
-				descriptionTextBox.Text = menuManual.Script.Suffix;
+				descriptionTextBox.Text = menuManual.Script.Target;
 			else if(detailsTextBox.Focused)
 				detailsTextBox.Text = menuBreadcrumb.Description;
 			else
 			{
 				sourceTextBox.Text = menuManual.Kind;
-				filterTextBox.Text = menuManual.Image.Prefix;
-				extraTextBox.Text = menuManual.Image.Suffix;
-				commentTextBox.Text = menuManual.Stylesheet.Prefix;
-				urlTextBox.Text = menuManual.Stylesheet.Suffix;
-				titleTextBox.Text = menuManual.Script.Prefix;
-				descriptionTextBox.Text = menuManual.Script.Suffix;
+				filterTextBox.Text = menuManual.Image.Source;
+				extraTextBox.Text = menuManual.Image.Target;
+				commentTextBox.Text = menuManual.Stylesheet.Source;
+				urlTextBox.Text = menuManual.Stylesheet.Target;
+				titleTextBox.Text = menuManual.Script.Source;
+				descriptionTextBox.Text = menuManual.Script.Target;
 				detailsTextBox.Text = menuBreadcrumb.Description;
 			}
 		}
@@ -320,7 +320,7 @@ namespace App.Resources
 					(selectedItem as WindowSettings).Width = heightInput.Value;
 
 					model.State = App.Resources.Anchor.Two;
-					navigationHost.CheckForPendingUiChangesAndWriteIfRequired(this);
+					navigationHost.UpdateCommandStates(this);
 				}
 			}	
 		}

@@ -12,7 +12,7 @@ namespace App.Resources
           // An empty box leaves the stored height as it was.
           if (!integerInput.IsEmpty) {
             (selectedItem as WindowSettings).Height = integerInput.Value;
-            model.State = Anchor.Two;
+            model.State = App.Resources.Anchor.Two;
             navigationHost.UpdateCommandStates(this);
           }
         }

@@ -271,7 +271,7 @@ namespace App.Resources
 		/// </summary>
 		private void InitializeComponent()
 		{
-            System.Resources.ComponentResourceManager manager = default;
+            System.ComponentModel.ComponentResourceManager manager = default;
             try {
             this.components = new System.ComponentModel.Container();
             manager = new System.ComponentModel.ComponentResourceManager(typeof(ProjectSetupDialog));

@@ -27,7 +27,7 @@ namespace App.Resources
                     ((MainForm)base.ParentForm).SaveAsDialog.InitialDirectory = Settings.Default.DefaultSaveFileDir;
                     if (Settings.Default.UseOpenSaveDialogDirFromFileExplorer)
                     {
-                        ((MainForm)base.ParentForm).SaveAsDialog.InitialDirectory = ((MainForm)base.ParentForm).AutoRefreshEnabled.CurrentDirectory;
+                        ((MainForm)base.ParentForm).SaveAsDialog.InitialDirectory = ((MainForm)base.ParentForm).AutoRefreshEnabled.LocalPath;
                     }
                     
                     // These are the same values DetectDocumentType returns for .php and .aspx.
@@ -59,7 +59,7 @@ namespace App.Resources
                     {
                         if (Settings.Default.UseOpenSaveDialogDirFromFileExplorer)
                         {
-                            ((MainForm)base.ParentForm).AutoRefreshEnabled.CurrentDirectory = Path.GetDirectoryName(((MainForm)base.ParentForm).SaveAsDialog.FileName);
+                            ((MainForm)base.ParentForm).AutoRefreshEnabled.LocalPath = Path.GetDirectoryName(((MainForm)base.ParentForm).SaveAsDialog.FileName);
                         }
                         filePath = ((MainForm)base.ParentForm).SaveAsDialog.FileName;
                         if (HasHeaderFooter)
@@ -107,7 +107,7 @@ namespace App.Resources
                         TabTitle = Path.GetFileName(filePath);
                         ((MainForm)base.MdiParent).UpdateCommandStates(this);
                         ((MainForm)base.MdiParent).SetTabTooltip(this, filePath);
-                        ((MainForm)base.MdiParent).RecentFiles.RecentFileList.AddFile(filePath);
+                        ((MainForm)base.MdiParent).RecentFiles.RecentFiles.AddFile(filePath);
                         branolix.Common.Gui.ShellAddRecent.AddToList(filePath);
                         this.SaveBookmarks();
                         return true;

@@ -498,7 +498,7 @@ namespace App.Resources
 					if (this.CountBookmarks() > 0)
 					{
 						documentBookMark = new PageEntry();
-						foreach (PageEntry item in (this.MdiParent as MainForm).Options.Bookmarks)
+						foreach (PageEntry item in (this.MdiParent as MainForm).Options.Pages)
 						{
 							existingBookMark = item;
 							if (existingBookMark.Name == fileNameToUse)
@@ -506,7 +506,7 @@ namespace App.Resources
 								// The loop breaks right after Remove because changing a List while
 								// enumerating it with foreach throws. At most one entry is kept
 								// per name.
-								bool success = (this.MdiParent as MainForm).Options.Bookmarks.Remove(existingBookMark);
+								bool success = (this.MdiParent as MainForm).Options.Pages.Remove(existingBookMark);
 								break;
 							}
 
@@ -528,7 +528,7 @@ namespace App.Resources
 							}
 						}
 
-						(this.MdiParent as MainForm).Options.Bookmarks.Add(documentBookMark);
+						(this.MdiParent as MainForm).Options.Pages.Add(documentBookMark);
 					}
 
 				}
@@ -552,7 +552,7 @@ namespace App.Resources
 			{
 				// Existing bookmarks are cleared first so restoring twice does not duplicate them.
 				this.Editor.Document.LineIndicators.Clear(ActiproSoftware.SyntaxEditor.BookmarkLineIndicator.DefaultName);
-				foreach (PageEntry item in (this.MdiParent as MainForm).Options.Bookmarks)
+				foreach (PageEntry item in (this.MdiParent as MainForm).Options.Pages)
 				{
 					documentBookMark = item;
 					if (documentBookMark.Name != this.FilePath)

@@ -428,9 +428,9 @@ namespace App.Resources
             {
                 // With Return, navigation happens only while AutoNavigate is on.
                 this.caretPosition = this.anchorPosition;
-                if ((this.ParentForm as MainForm).DockPanels.AutoNavigate)
+                if ((this.ParentForm as MainForm).AutoNavigateItem.Checked)
                 {
-                    (this.ParentForm as MainForm).DockPanels.Navigate(this);
+                    (this.ParentForm as MainForm).DockPanels.ShowPreview(this);
                 }
                 this.RebuildOutline(false);
             }
@@ -451,7 +451,7 @@ namespace App.Resources
                         ((this.ParentForm as MainForm).DockContainer02.ContainerControl as Bar).AutoHideVisible = true;
                     }
                 }
-                (this.ParentForm as MainForm).DockPanels.Navigate(this);
+                (this.ParentForm as MainForm).DockPanels.ShowPreview(this);
             }
         }
 

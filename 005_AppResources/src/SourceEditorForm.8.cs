@@ -20,8 +20,8 @@ namespace App.Resources {
             // Runs only while the two positions differ. Copying anchorPosition into caretPosition
             // makes later leaves do nothing until they differ again.
             if (this.anchorPosition != this.caretPosition) {
-                if ((this.ParentForm as MainForm).DockPanels.IsEnabled) {
-                    (this.ParentForm as MainForm).DockPanels.AddEntry(this);
+                if ((this.ParentForm as MainForm).DockPanels.Enabled) {
+                    (this.ParentForm as MainForm).DockPanels.ShowPreview(this);
                 }
 
                 this.caretPosition = this.anchorPosition;

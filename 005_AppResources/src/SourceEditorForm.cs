@@ -676,13 +676,13 @@ namespace App.Resources
 
                             if (base.Mode == Direction.Two)
                             {
-                                // The anchor mode moves to Anchor.Two only for the active
+                                // The project state moves to Anchor.Two only for the active
                                 // document, and never from Anchor.One.
-                                if (mainForm.CurrentDocument.AnchorMode != App.Resources.Anchor.One)
+                                if (mainForm.CurrentDocument.State != App.Resources.Anchor.One)
                                 {
                                     if (this.IsActiveDocument)
                                     {
-                                        mainForm.CurrentDocument.AnchorMode = App.Resources.Anchor.Two;
+                                        mainForm.CurrentDocument.State = App.Resources.Anchor.Two;
                                     }
                                 }
                             }

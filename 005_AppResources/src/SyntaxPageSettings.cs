@@ -41,7 +41,7 @@ namespace App.Resources
         {
             Editor.Font = branolix.Webarchitect.Properties.Settings.Default.EditorFont;
             Editor.Tag = Phase.Two;
-            MainForm.ApplyEditorLanguage(Editor, branolix.Webarchitect.SupportedSyntaxLanguage.Html);
+            MainForm.ApplyEditorLanguage(Editor, branolix.Webarchitect.SupportedSyntaxLanguage.HTML);
             cbFiles.Text = ContentElement.GetProperty(StringTable.ReadString(27088));
         }
 
@@ -50,7 +50,7 @@ namespace App.Resources
             // Without an element the list stays empty, so no menu can be chosen.
             if (Element != null)
             {
-                foreach (BaseRecord record in Element.Records)
+                foreach (BaseRecord record in Element.MenuEntries)
                 {
                     cbFiles.Items.Add(record.Label);
                 }
@@ -66,14 +66,14 @@ namespace App.Resources
         {
             if (cbFiles.SelectedIndex > -1)
             {
-                Element.MainWindow.currentFilePath = cbFiles.Text;
+                Element.OwnerForm.currentFilePath = cbFiles.Text;
             }
             else
             {
                 // With nothing selected, the designer opens with an empty path.
-                Element.MainWindow.currentFilePath = string.Empty;
+                Element.OwnerForm.currentFilePath = string.Empty;
             }
-            Element.MainWindow.ShowDesignerWindow(sender, e);
+            Element.OwnerForm.ShowDesignerWindow(sender, e);
         }
 
         private void OnDeleteClick(object sender, EventArgs e)
@@ -81,7 +81,7 @@ namespace App.Resources
             if (cbFiles.SelectedIndex > -1)
             {
                 previewGroup.Visible = true;
-                TreeNodeBase node = (Element.MainWindow.ActiveMdiChild as ContentElementEditorForm).CurrentNode.DataKey as TreeNodeBase;
+                TreeNodeBase node = (Element.OwnerForm.ActiveMdiChild as ContentElementEditorForm).CurrentNode.DataKey as TreeNodeBase;
                 Editor.Document.Text = Element.RenderMenu(cbFiles.Text, StringTable.ReadString(11031), node);
             }
         }

@@ -60,7 +60,7 @@ namespace App.Resources
                 foreach (ContentElement element in Elements)
                 {
                     contentElement = element;
-                    if (Resolver.FindByKey(element.Key).IsDynamic())
+                    if (Resolver.CreateEditor(element.Key).IsDynamic())
                     {
                         //This implies that the current project has pages with dynamic content
                         HasDynamicElements = true;

@@ -1317,7 +1317,7 @@ namespace App.Resources {
                 keywordsMarkup = string.Empty;
                 headMarkup = string.Empty;
                 if (page.Markup != null) {
-                    headMarkup = page.Markup.Render(isScript);
+                    headMarkup = page.Markup.FormatReport(isScript);
                 }
                 if (page.Keywords != null) {
                     keywordsMarkup = page.Keywords + StringTable.ReadString(8965);
