@@ -163,13 +163,13 @@ namespace App.Resources
           {
             // The page host handlers are called directly with a null sender, so they must not
             // depend on the sender.
-            pageHost.PrimaryButton_Click(null, EventArgs.Empty);
+            pageHost.OnCheckUpdatesClick(null, EventArgs.Empty);
             return;
           }
 
           if (strCommand == StringTable.ReadString(211751))
           {
-            pageHost.SecondaryButton_Click(null, EventArgs.Empty);
+            pageHost.OnActivateClick(null, EventArgs.Empty);
             return;
           }
 
@@ -177,7 +177,7 @@ namespace App.Resources
           {
             // SelectedItem is passed as the sender so the handler acts on the currently selected
             // item.
-            pageHost.Item_Click(pageHost.SelectedItem, EventArgs.Empty);
+            pageHost.OnMenuItemClick(pageHost.ButtonWebsite, EventArgs.Empty);
             return;
           }
 

@@ -118,7 +118,7 @@ namespace App.Resources
                                                       ImageResources.strNoDictionariesFoundDescription,
                                                       ImageResources.strNoDictionariesFoundCommands, true) == 0)
                         {
-                            Browser.Open(StringTable.ReadString(214516));
+                            Browser.SelectTabByName(StringTable.ReadString(214516));
                         }
 
                         return false;

@@ -520,7 +520,7 @@ namespace App.Resources
 
                 // The panel goes back to Html. The four language menu items are then unchecked so
                 // none of them still shows as the current language.
-                this.ApplyPanelLanguage(ActiveDocument, SupportedSyntaxLanguage.Html);
+                this.ApplyPanelLanguage(ActiveDocument, SupportedSyntaxLanguage.HTML);
 
                 LanguageItemFive.Checked = LanguageItemSix.Checked = LanguageItemSeven.Checked = LanguageItemEight.Checked = false;
             }

@@ -345,7 +345,7 @@ namespace App.Resources
 
 				// After the language is applied, the items of the other language group are
 				// unchecked.
-				ApplyPanelLanguage( ActiveDocument, SupportedSyntaxLanguage.MixedWebLanguages );
+				ApplyPanelLanguage( ActiveDocument, SupportedSyntaxLanguage.PHP );
 				LanguageItemFive.Checked = LanguageItemSix.Checked = LanguageItemSeven.Checked = LanguageItemEight.Checked = false;
 			}
 			catch( Exception ex )
@@ -368,7 +368,7 @@ namespace App.Resources
 				if( !IsActiveChildOfType( typeof( SourceEditorForm ) ) )
 					return;
 
-				ApplyPanelLanguage( ActiveDocument, SupportedSyntaxLanguage.VbScript );
+				ApplyPanelLanguage( ActiveDocument, SupportedSyntaxLanguage.VBScript );
 				// Clears the check marks of the other group's items so they no longer appear
 				// selected next to the one just applied.
 				LanguageItemHtml.Checked = LanguageItemTwo.Checked = LanguageItemCss.Checked = LanguageItemFour.Checked = LanguageItemNine.Checked = LanguageItemOne.Checked = false;

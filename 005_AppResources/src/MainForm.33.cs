@@ -40,7 +40,7 @@ namespace App.Resources {
 
 				// After switching to plain text, every language item is unchecked so none shows as
 				// active.
-				this.ApplyPanelLanguage(ActiveDocument, SupportedSyntaxLanguage.PlainText);
+				this.ApplyPanelLanguage(ActiveDocument, SupportedSyntaxLanguage.Text);
 
 				LanguageItemHtml.Checked =
 				LanguageItemTwo.Checked =

@@ -232,7 +232,7 @@ namespace App.Resources
                 // Alert entries are dropped unless the ShowFullLog setting is on. This check runs
                 // before marshalling, so nothing is posted for them.
                 if (!branolix.Webarchitect.Properties.Settings.Default.ShowFullLog &&
-                    threadId == CompatibilityLevel.Alert)
+                    threadId == CompatibilityLevel.Zero)
                 {
                     return;
                 }

@@ -108,7 +108,7 @@ namespace App.Resources
 							if (branolix.Common.Gui.TaskDialog.ShowCommandBox((IWin32Window) mainForm, System.Windows.Forms.Application.ProductName, ImageResources.strWebServerIsNotConfigured, ImageResources.strWebServerIsNotConfiguredDescription, ImageResources.strWebServerIsNotConfiguredCommands, true) == 0)
 							{
 								focusPending = false;
-								mainForm.Browser.SelectPage(StringTable.ReadString(263029));
+								mainForm.Browser.SelectTabByName(StringTable.ReadString(263029));
 							}
 							return;
 						}

@@ -426,7 +426,7 @@ namespace App.Resources
                 // while IE is the active engine.
                 this.scriptErrorsSuppressed = value;
 
-                if (this.activeEngine == PreviewBrowserEngine.MicrosoftIE) {
+                if (this.activeEngine == PreviewBrowserEngine.InternetExplorer) {
                     this.ieBrowser.ScriptErrorsSuppressed = this.scriptErrorsSuppressed;
                 }
             }

@@ -89,6 +89,7 @@ namespace DevComponents.DotNetBar
     {
         public void BeginInit() { }
         public void EndInit() { }
+        public void RecalcSize() { RecalcLayout(); }
         private eDockSide dockSide = eDockSide.Top;
         private eDockSide lastDockedSide = eDockSide.Top;
         private DockContainerItem selected;
