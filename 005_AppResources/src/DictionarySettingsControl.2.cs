@@ -149,7 +149,7 @@ namespace App.Resources
 
             FillComboFromEnum(browserCombo, typeof(PreviewBrowserEngine));
 
-            if (OwnerControl.DockPanels.IsUsingMozillaDesktopClientBrowser == false)
+            if (OwnerControl.DockPanels.IsLoaded == false)
                 foreach (ComboItem item in browserCombo.Items)
                     if ((PreviewBrowserEngine)item.Tag == PreviewBrowserEngine.MozillaGecko)
                     {
@@ -159,7 +159,7 @@ namespace App.Resources
                         break;
                     }
 
-            if (OwnerControl.DockPanels.IsUsingWebKitBrowser == false)
+            if (OwnerControl.DockPanels.IsBusy == false)
                 foreach (ComboItem item in browserCombo.Items)
                     if ((PreviewBrowserEngine)item.Tag == PreviewBrowserEngine.WebKit)
                     {

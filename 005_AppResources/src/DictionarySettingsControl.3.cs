@@ -94,18 +94,18 @@ namespace App.Resources
 
                     this.LoadDictionaries();
 
-                    if (OwnerControl.DockPanels.IsInstalled)
+                    if (OwnerControl.DockPanels.IsLoaded)
                     {
-                        this.descriptionBox.Text = OwnerControl.DockPanels.FTIFilename;
+                        this.descriptionBox.Text = OwnerControl.DockPanels.CurrentTitle;
                     }
                     else
                     {
                         this.descriptionBox.Text = StringTable.ReadString(125714) + ImageResources.strNotInstalled + StringTable.ReadString(9321);
                     }
 
-                    if (OwnerControl.DockPanels.IsInstalled2)
+                    if (OwnerControl.DockPanels.IsBusy)
                     {
-                        this.encodingBox.Text = OwnerControl.DockPanels.FTIFilename2;
+                        this.encodingBox.Text = OwnerControl.DockPanels.AddressText;
                     }
                     else
                     {

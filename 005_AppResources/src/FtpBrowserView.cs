@@ -81,7 +81,7 @@ namespace App.Resources
     /// <summary>
     /// The btn connect.
     /// </summary>
-    private DevComponents.DotNetBar.ButtonX btnConnect;
+    public DevComponents.DotNetBar.ButtonX btnConnect;
 
     /// <summary>
     /// The open remote file item.

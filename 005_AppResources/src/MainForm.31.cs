@@ -251,12 +251,12 @@ namespace App.Resources
             try {
                 
                 // The action button is usable only while the first panel is shown.
-                backupManager.ActionButton.Enabled = backstageTabs.SelectedPanel == superTabPanel01;
+                backupManager.btnConnect.Enabled = backstageTabs.SelectedPanel == superTabPanel01;
                 
                 if (e.NewValue == ftpTab) {
                     // State is refreshed only when the FTP tab becomes selected, not when it is
                     // left.
-                    backupManager.RefreshState();
+                    backupManager.UpdateProfileLabel();
                 }
             }
             catch (Exception ex) {
@@ -270,7 +270,7 @@ namespace App.Resources
                 
                 // Hiding the panel triggers no update.
                 if (superTabPanel05.Visible) {
-                    PanelVisibility.UpdateState();
+                    printPreview.UpdateButtonStates();
                 }
             }
             catch (Exception ex) {
@@ -408,19 +408,19 @@ namespace App.Resources
             try {
                 
                 // Attached on every toggle, before either branch moves the control.
-                scriptRunner.AttachTo(this);
+                scriptRunner.SetMainForm(this);
                 
                 if ((sender as ButtonItem).Expanded) {
-                    scriptRunner.IsExpanded = true;
+                    scriptRunner.Collapsed = true;
                     
-                    SidePanelHost.Control = scriptRunner;
+                    controlContainerItem01.Control = scriptRunner;
                 }
                 else {
                     // The side host is cleared first so the control is not still held there when
                     // it is added to the tab panel.
-                    SidePanelHost.Control = null;
+                    controlContainerItem01.Control = null;
                     superTabPanel03.Controls.Add(scriptRunner);
-                    scriptRunner.IsExpanded = false;
+                    scriptRunner.Collapsed = false;
                     scriptRunner.Visible = true;
                     scriptRunner.Dock = DockStyle.Left;
                     // With Dock set to Left, only the width takes effect; docking stretches the

@@ -28,7 +28,7 @@ namespace App.Resources
 				{
 					buttonItem015.Enabled = redoButton.Enabled = activeEditorChildForm.Mode == Direction.Two;
 
-					backupManager.BackupButton.Enabled = activeEditorChildForm is SourceEditorForm;
+					backupManager.editRemoteFileItem.Enabled = activeEditorChildForm is SourceEditorForm;
 
 					if (activeEditorChildForm is SourceEditorForm)
 					{
@@ -44,7 +44,7 @@ namespace App.Resources
 
 						cutButton.Enabled = copyButton.Enabled = cutMenuItem.Enabled = copyMenuItem.Enabled = !lActiveEditorChildForm.Editor.SelectedView.Selection.IsZeroLength;
 
-						selectAllButton.Enabled = findButton.Enabled = SnippetTreeView.InsertEnabled = true;
+						selectAllButton.Enabled = findButton.Enabled = SnippetTreeView.PasteEnabled = true;
 
 						replaceButton.Enabled = true;
 			
@@ -86,7 +86,7 @@ namespace App.Resources
 					{
 						// Macro buttons are not touched here and keep whatever state the last
 						// source editor left.
-						pasteTextButton.Enabled = pasteTextMenuItem.Enabled = pasteHtmlButton.Enabled = pasteHtmlMenuItem.Enabled = cutButton.Enabled = copyButton.Enabled = UndoButton.Enabled = RedoButton.Enabled = selectAllButton.Enabled = findButton.Enabled = SnippetTreeView.InsertEnabled = replaceButton.Enabled = false;
+						pasteTextButton.Enabled = pasteTextMenuItem.Enabled = pasteHtmlButton.Enabled = pasteHtmlMenuItem.Enabled = cutButton.Enabled = copyButton.Enabled = UndoButton.Enabled = RedoButton.Enabled = selectAllButton.Enabled = findButton.Enabled = SnippetTreeView.PasteEnabled = replaceButton.Enabled = false;
 					}
 
 					UpdateEditorStatus(activeEditorChildForm);
@@ -95,7 +95,7 @@ namespace App.Resources
 				{
 					// With no editor, only these three commands are disabled; all other buttons
 					// keep their previous state.
-					buttonItem015.Enabled = redoButton.Enabled = backupManager.BackupButton.Enabled = false;
+					buttonItem015.Enabled = redoButton.Enabled = backupManager.editRemoteFileItem.Enabled = false;
 				}
 			}
 
@@ -128,17 +128,17 @@ namespace App.Resources
 				PopulateMenuItems(Settings.Default.ExtAppList, sftpMenuItem);
 				RefreshExternalBrowserIcons();
 
-				DockPanels.SuppressScriptErrors = Settings.Default.SuppressScriptErrors;
+				DockPanels.ScriptErrorsSuppressed = Settings.Default.SuppressScriptErrors;
 				DockPanels.ScriptDebugging = Settings.Default.DebuggerScript;
-				DockPanels.PreviewServerUrl = Settings.Default.WebServerPreviewUrl;
-				DockPanels.PreviewServerFolder = Settings.Default.WebServerPreviewWebFolder;
-				DockPanels.UseBuiltInCss = !Settings.Default.UseCssPreviewSourceFromFile;
+				DockPanels.CurrentUrl = Settings.Default.WebServerPreviewUrl;
+				DockPanels.RootPath = Settings.Default.WebServerPreviewWebFolder;
+				DockPanels.UseIeEngine = !Settings.Default.UseCssPreviewSourceFromFile;
 				DockPanels.CssFilePath = Settings.Default.CssPreviewFromFile;
 				// The setting is in seconds and the timer uses milliseconds, so 30 becomes 30000.
-				DockPanels.LoadTimeoutTimer.Interval = Settings.Default.PreviewLoadTimeOut*1000;
-				DockPanels.UseWebServerCheckBox.Checked = Settings.Default.UseWebServerForPreview;
+				DockPanels.LoadTimer.Interval = Settings.Default.PreviewLoadTimeOut*1000;
+				DockPanels.autoRefreshItem.Checked = Settings.Default.UseWebServerForPreview;
 				DockPanels.ShowRulers = Settings.Default.PreviewBrowserShowRulers;
-				DockPanels.ShowStatusBar = Settings.Default.PreviewBrowserShowStatusBar;
+				DockPanels.ShowAddressBar = Settings.Default.PreviewBrowserShowStatusBar;
 
 				// Every MDI child must be an EditorFormBase. On failure, the report gets the last
 				// child that was cast.
@@ -434,7 +434,7 @@ namespace App.Resources
 
 				if (backupManager != null)
 				{
-					backupManager.UpdateState();
+					backupManager.SaveSelectedPath();
 				}
 			}
 			catch (Exception ex)

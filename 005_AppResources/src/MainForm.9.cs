@@ -30,7 +30,7 @@ namespace App.Resources
                     this.OpenFileDialog.InitialDirectory = branolix.Webarchitect.Properties.Settings.Default.ProjectDefaultFolder;
 
                     if (branolix.Webarchitect.Properties.Settings.Default.UseOpenSaveDialogDirFromFileExplorer)
-                        this.OpenFileDialog.InitialDirectory = AutoRefreshEnabled.DirectoryName;
+                        this.OpenFileDialog.InitialDirectory = AutoRefreshEnabled.LocalPath;
 
                     this.OpenFileDialog.FilterIndex = GetItemOrdinal(this.OpenFileDialog.Filter, StringTable.ReadString(210746));
 

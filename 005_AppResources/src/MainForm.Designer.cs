@@ -1998,6 +1998,9 @@ namespace App.Resources
             this.buttonItem162.Click += new System.EventHandler(this.ToggleCharacterCasing);
             this.buttonItem163.Click += new System.EventHandler(this.ToggleCommentClick);
             this.buttonItem164.Click += new System.EventHandler(this.ToggleExpandedPanel);
+            // The file panel drops down from this button: ToggleExpandedPanel moves it into the host item while the button is expanded.
+            this.ButtonItem007.SubItems.Add(this.controlContainerItem01);
+            this.ButtonItem007.ExpandChange += new System.EventHandler(this.ToggleExpandedPanel);
             this.buttonItem165.Click += new System.EventHandler(this.ToggleUpperCaseTags);
             this.buttonItem166.Click += new System.EventHandler(this.TrimLeadingWhitespace);
             this.buttonItem167.Click += new System.EventHandler(this.TrimTrailingSpaces);
@@ -2242,8 +2245,8 @@ namespace App.Resources
             AddBackstagePage(this.SuperTabItem01, this.superTabPanel06, "Recent", this.RecentFiles);
             AddBackstagePage(this.superTabItem03, this.superTabPanel03, "Files", this.scriptRunner);
             AddBackstagePage(this.ftpTab, this.superTabPanel01, "FTP", this.backupManager);
-            AddBackstagePage(this.sftpTab, this.superTabPanel02, "Print", this.printPreview);
-            AddBackstagePage(this.superTabItem05, this.superTabPanel05, "Options", this.Browser);
+            AddBackstagePage(this.sftpTab, this.superTabPanel05, "Print", this.printPreview);
+            AddBackstagePage(this.superTabItem05, this.superTabPanel02, "Options", this.Browser);
             AddBackstagePage(this.superTabItem04, this.superTabPanel04, "Help", this.pageHost);
             this.backstageTabs.SelectedTabChanged += new EventHandler<SuperTabStripSelectedTabChangedEventArgs>(this.OnSuperTabSelectionChanged);
             this.backstageTabs.SelectedTabChanged += (s, e) => this.OnBackstageTabChanged(s, e);

@@ -43,6 +43,11 @@ namespace App.Resources
 
         public Color PreviewBackColor { get { return this.BackColor; } set { this.BackColor = value; } }
 
+        // Both are read from the settings where they are used, so the properties hand on to them.
+        public bool ScriptDebugging { get { return branolix.Webarchitect.Properties.Settings.Default.DebuggerScript; } set { branolix.Webarchitect.Properties.Settings.Default.DebuggerScript = value; } }
+
+        public string CssFilePath { get { return branolix.Webarchitect.Properties.Settings.Default.CssPreviewFromFile; } set { branolix.Webarchitect.Properties.Settings.Default.CssPreviewFromFile = value; } }
+
         #endregion
 
         #region Public Methods

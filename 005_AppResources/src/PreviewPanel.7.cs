@@ -128,7 +128,7 @@ namespace App.Resources {
     /// Initialisiert beim Laden das Hauptfenster.
     /// </summary>
     private void OnLoadInitialize(object sender, EventArgs e) {
-      mainForm.InitializePreview();
+      mainForm.RestoreDockedBarLayout();
     }
 
     /// <summary>
