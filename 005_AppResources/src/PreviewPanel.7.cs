@@ -277,7 +277,7 @@ namespace App.Resources {
     /// </summary>
     private void ResetChangeState(object sender, EventArgs e) {
       focusPending = false;
-      mainForm.Notifier.Notify("ClearCrossline");
+      mainForm.ExecuteCommand("ClearCrossline");
     }
 
     /// <summary>
