@@ -128,7 +128,7 @@ namespace App.Resources {
     /// Initialisiert beim Laden das Hauptfenster.
     /// </summary>
     private void OnLoadInitialize(object sender, EventArgs e) {
-      mainForm.InitializePreview();
+      mainForm.RestoreDockedBarLayout();
     }
 
     /// <summary>
@@ -277,7 +277,7 @@ namespace App.Resources {
     /// </summary>
     private void ResetChangeState(object sender, EventArgs e) {
       focusPending = false;
-      mainForm.Notifier.Notify("ClearCrossline");
+      mainForm.ExecuteCommand("ClearCrossline");
     }
 
     /// <summary>
