@@ -51,6 +51,16 @@ namespace App.Resources
             OpenWebPage(target);
         }
 
+        /// <summary>
+        /// Looks the text selected in a source editor (handed over in StatusMessage) up at the
+        /// address the clicked menu item holds, whose {0} takes the text.
+        /// </summary>
+        public void LookUpSelectedText(object sender, EventArgs e)
+        {
+            string address = (string)(sender as System.Windows.Forms.MenuItem).Tag;
+            OpenWebPage(string.Format(address.Trim(), Uri.EscapeDataString(StatusMessage)));
+        }
+
         private static readonly string[] ImageExtensions = { ".png", ".jpg", ".jpeg", ".gif", ".bmp", ".ico", ".tif", ".tiff" };
 
         /// <summary>Whether the file is an image, by its extension.</summary>
