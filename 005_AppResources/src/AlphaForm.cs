@@ -17,6 +17,9 @@ namespace App.Resources
         /// <summary>Shows the image as the splash screen; opacity is the extra transparency in percent (0 = opaque).</summary>
         public void ShowAsSplashScreen(Bitmap image, int opacity)
         {
+            // The built-in splash image is read by a hidden resource name: without it there is no splash.
+            if (image == null)
+                return;
             BackgroundImage = image;
             BackgroundImageLayout = ImageLayout.None;
             ClientSize = image.Size;

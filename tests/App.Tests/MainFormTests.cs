@@ -30,6 +30,7 @@ namespace App.Tests
 		[Fact]
 		public void MainWindowOpensAsATrialWithRibbonAndPanels()
 		{
+			BlankStringTable.Hook();
 			MainForm form = new MainForm(new string[0]);
 			try
 			{

@@ -16,11 +16,12 @@ namespace App.Tests
 	public class PreviewJoinTests : IDisposable
 	{
 		private readonly string folder = Path.Combine(Path.GetTempPath(), "PreviewJoinTests" + Guid.NewGuid().ToString("N"));
-		private readonly string browsersXml = Path.Combine(MainForm.ApplicationDirectory, "Browsers.xml");
+		private readonly string browsersXml;
 
 		public PreviewJoinTests()
 		{
 			BlankStringTable.Hook();
+			browsersXml = Path.Combine(MainForm.ApplicationDirectory, "Browsers.xml");
 			Directory.CreateDirectory(folder);
 		}
 

@@ -11,8 +11,10 @@ using System.Xml.Linq;
 namespace DevComponents.DotNetBar
 {
     /// <summary>A control that shows its Items on a ToolStrip, rebuilt whenever the items change.</summary>
-    public class ItemHostControl : Panel
+    public class ItemHostControl : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         private bool rebuildPending;
 
         public ItemHostControl()
@@ -85,10 +87,8 @@ namespace DevComponents.DotNetBar
     }
 
     /// <summary>A tool bar, status bar or dock window. Dock windows (DockContainerItem) show their Control; other items show on the strip.</summary>
-    public class Bar : ItemHostControl, ISupportInitialize
+    public class Bar : ItemHostControl
     {
-        public void BeginInit() { }
-        public void EndInit() { }
         public void RecalcSize() { RecalcLayout(); }
         private eDockSide dockSide = eDockSide.Top;
         private eDockSide lastDockedSide = eDockSide.Top;

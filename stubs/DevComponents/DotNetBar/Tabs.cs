@@ -141,8 +141,10 @@ namespace DevComponents.DotNetBar
     }
 
     /// <summary>Tabs above panels (TabControlPanel); the selected tab's panel shows.</summary>
-    public class TabControl : Panel
+    public class TabControl : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         private readonly TabStrip strip = new TabStrip { Dock = DockStyle.Top };
 
         public TabControl()

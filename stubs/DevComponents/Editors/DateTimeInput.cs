@@ -12,8 +12,10 @@ namespace DevComponents.Editors
 namespace DevComponents.Editors.DateTimeAdv
 {
     /// <summary>A date input; Value, CustomFormat, ShowUpDown and ValueChanged are the picker's own.</summary>
-    public class DateTimeInput : DateTimePicker
+    public class DateTimeInput : DateTimePicker, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         private eDateTimePickerFormat format = eDateTimePickerFormat.Long;
 
         public DateTimeInput()
