@@ -9,6 +9,8 @@ using App.Resources;
 using branolix.Webarchitect.Content;
 using Xunit;
 
+using static App.Tests.Ui;
+
 namespace App.Tests
 {
     public class ContentTests
@@ -22,30 +24,6 @@ namespace App.Tests
             public override void LoadConfiguration() { Box.Text = ContentElement.GetProperty("text"); }
             public override void SaveConfiguration() { ContentElement.UpdateProperty("text", Box.Text); }
             public override string Generate(bool xhtml) { return "<p>" + ContentElement.GetProperty("text") + "</p>"; }
-        }
-
-        private static void PressWhenShown(string buttonText, Action<Form> prepare = null)
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    Button button = FindAll<Button>(form).FirstOrDefault(b => b.Text == buttonText && b.Enabled);
-                    if (button == null)
-                        continue;
-                    timer.Stop();
-                    prepare?.Invoke(form);
-                    button.PerformClick();
-                    return;
-                }
-            };
-            timer.Start();
-        }
-
-        private static T[] FindAll<T>(Control parent) where T : Control
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => (c is T ? new[] { (T)c } : new T[0]).Concat(FindAll<T>(c))).ToArray();
         }
 
         [Fact]

@@ -1,0 +1,38 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace App.Tests
+{
+    /// <summary>Drives dialogs under Xvfb as a user would.</summary>
+    internal static class Ui
+    {
+        /// <summary>
+        /// Once a dialog with the button is open, runs prepare on it and presses the button, as a
+        /// user would.
+        /// </summary>
+        internal static void PressWhenShown(string buttonText, Action<Form> prepare = null)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    Button button = FindAll<Button>(form).FirstOrDefault(b => b.Text == buttonText && b.Enabled);
+                    if (button == null)
+                        continue;
+                    timer.Stop();
+                    prepare?.Invoke(form);
+                    button.PerformClick();
+                    return;
+                }
+            };
+            timer.Start();
+        }
+
+        internal static T[] FindAll<T>(Control parent) where T : Control
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => (c is T ? new[] { (T)c } : new T[0]).Concat(FindAll<T>(c))).ToArray();
+        }
+    }
+}
