@@ -35,7 +35,7 @@ namespace App.Resources
 				if (read == Convert.ToInt32('<'))
 					element = string.Empty;
 
-				else if (read != Convert.ToInt32('>') && read != Convert.ToInt32('\x0D') && read != Convert.ToInt32('\x0A'))
+				if (read != Convert.ToInt32('>') && read != Convert.ToInt32('\x0D') && read != Convert.ToInt32('\x0A'))
 				{
 					// Runs of spaces collapse to one, and '>', CR and LF never enter the element
 					// text.
@@ -162,7 +162,7 @@ namespace App.Resources
 
 						// Each Module needs at least one Name child; without one, moduleName stays
 						// null and setting the button text below throws.
-						XmlNode moduleName = module.SelectSingleNode("Name[lower-case(@language) = '" + Tmp.GetLanguage(true).ToLower() + "']");
+						XmlNode moduleName = module.SelectSingleNode("Name[translate(@language, 'ABCDEFGHIJKLMNOPQRSTUVWXYZ', 'abcdefghijklmnopqrstuvwxyz') = '" + Tmp.GetLanguage(true).ToLower() + "']");
 						if (moduleName == null)
 							moduleName = module.SelectSingleNode("Name");
 

@@ -98,7 +98,7 @@ namespace App.Resources
                     String iconPath =
                         ApplicationDirectory +
                         "\\FlavorDenerator\\" +
-                        item.Attributes["images/icon80"].InnerText;
+                        item.SelectSingleNode("images/icon80").InnerText;
 
                     if (File.Exists(iconPath))
                     {
@@ -106,7 +106,7 @@ namespace App.Resources
                             new System.Drawing.Bitmap(
                                 ApplicationDirectory +
                                 "\\FlavorDenerator\\" +
-                                item.Attributes["images/icon80"].InnerText);
+                                item.SelectSingleNode("images/icon80").InnerText);
                     }
 
                     authorNode =

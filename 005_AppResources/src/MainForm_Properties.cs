@@ -57,7 +57,7 @@ namespace App.Resources
 
         doc.PreserveWhitespace = false;
 
-        doc.Load(ApplicationDirectory + "cssDefinitions/definitions.xml");
+        doc.Load(Path.Combine(ApplicationDirectory, "cssDefinitions/definitions.xml"));
 
         XmlNodeList node = doc.SelectNodes("/structure/definition");
         foreach (XmlNode curNode in node)
@@ -90,7 +90,7 @@ namespace App.Resources
         // Whitespace-only text nodes are not loaded, so the element nodes read below are not mixed
         // with indentation text.
         doc.PreserveWhitespace = false;
-        doc.Load(ApplicationDirectory + "cssDefinitions/definitions.xml");
+        doc.Load(Path.Combine(ApplicationDirectory, "cssDefinitions/definitions.xml"));
         XmlNodeList node = doc.SelectNodes("/structure/definition[@name='" + item +"']/css");
         foreach (XmlNode curNode in node)
         {

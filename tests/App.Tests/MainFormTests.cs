@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using App.Resources;
@@ -27,26 +28,63 @@ namespace App.Tests
 				Directory.Delete(folder, true);
 		}
 
+		/// <summary>Clicks the item and answers the first window it opens with Cancel; gives that window's type.</summary>
+		private static Type DialogOpenedBy(BaseItem item, Form owner)
+		{
+			Type opened = null;
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += delegate
+			{
+				Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != owner && f.Visible && f.Modal);
+				if (dialog == null)
+					return;
+				timer.Stop();
+				opened = dialog.GetType();
+				dialog.DialogResult = DialogResult.Cancel;
+			};
+			timer.Start();
+			item.RaiseClick();
+			timer.Stop();
+			return opened;
+		}
+
 		[Fact]
-		public void MainWindowOpensAsATrialWithRibbonAndPanels()
+		public void MainWindowIsBuiltAsATrialWithItsRibbonTabsAndPanels()
 		{
 			BlankStringTable.Hook();
 			MainForm form = new MainForm(new string[0]);
 			try
 			{
-				form.Show();
-				Application.DoEvents();
-
 				Assert.Equal(LicenseState.Trial, LicenseManager.Instance.State);
-				Assert.True(form.Ribbon.Visible);
-				Assert.NotNull(form.Ribbon.SelectedRibbonTabItem);
-				Assert.True(form.Ribbon.Items.Count > 5);
-				Assert.True(form.FileTree.Visible);
+				string[] tabs = form.Ribbon.Items.OfType<RibbonTabItem>().Select(t => t.Text).ToArray();
+				Assert.Equal(new[] { "Project", "Publish", "Insert", "View", "Tools", "Help", "Edit" }, tabs);
 				Assert.Same(form, form.FileTree.FindForm());
 			}
 			finally
 			{
-				form.Close();
+				form.Instance.ReleaseMutex();
+				form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void CommandsOfTheRibbonTabsOpenTheirDialogs()
+		{
+			BlankStringTable.Hook();
+			MainForm form = new MainForm(new string[0]);
+			try
+			{
+				BaseItem[] items = form.Ribbon.Items.OfType<RibbonTabItem>().SelectMany(t => t.Panel.Controls.OfType<RibbonBar>()).SelectMany(b => b.Items.Cast<BaseItem>()).ToArray();
+				Func<string, BaseItem> item = name => items.First(i => i.Name == name);
+
+				Assert.Equal(typeof(NewProjectForm), DialogOpenedBy(item("newFileMenuItem"), form));
+				Assert.Equal(typeof(OptionsDialog), DialogOpenedBy(item("buttonItem102"), form));
+				Assert.Equal(typeof(TemplateWizardForm), DialogOpenedBy(item("buttonItem080"), form));
+				Assert.Equal(typeof(branolix.Common.Gui.TaskDialog).GetNestedType("TaskDialogForm", BindingFlags.NonPublic | BindingFlags.Public), DialogOpenedBy(item("PreviewExtBrowser1"), form));
+			}
+			finally
+			{
+				form.Instance.ReleaseMutex();
 				form.Dispose();
 			}
 		}

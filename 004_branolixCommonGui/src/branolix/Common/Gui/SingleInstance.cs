@@ -34,6 +34,8 @@ namespace branolix.Common.Gui
             First = created && !Send(args, 100);
             if (!created)
                 Send(args, 5000);
+            if (!First)
+                mutex.Dispose();
             if (First)
             {
                 context = SynchronizationContext.Current as WindowsFormsSynchronizationContext ?? new WindowsFormsSynchronizationContext();
@@ -48,6 +50,7 @@ namespace branolix.Common.Gui
                 return;
             closed = true;
             mutex.ReleaseMutex();
+            mutex.Dispose();
             NamedPipeServerStream current = server;
             if (current != null)
                 current.Dispose();

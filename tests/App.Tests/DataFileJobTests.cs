@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using App.Resources;
+using DevComponents.DotNetBar;
+using Xunit;
+
+namespace App.Tests
+{
+	/// <summary>
+	/// The galleries and lists the main window fills at load from the data files shipped beside
+	/// the program, each through MainForm's own reader.
+	/// </summary>
+	public class DataFileJobTests : IDisposable
+	{
+		private readonly List<string> placed = new List<string>();
+		private readonly MainForm form;
+
+		public DataFileJobTests()
+		{
+			BlankStringTable.Hook();
+			form = new MainForm(new string[0]);
+		}
+
+		public void Dispose()
+		{
+			form.Instance.ReleaseMutex();
+			form.Dispose();
+			foreach (string file in placed)
+				File.Delete(file);
+		}
+
+		/// <summary>Places a shipped data file beside the running program, where its reader looks.</summary>
+		private void Ship(string name)
+		{
+			string target = Path.Combine(MainForm.ApplicationDirectory, name);
+			if (File.Exists(target))
+				return;
+			Directory.CreateDirectory(Path.GetDirectoryName(target));
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), target);
+			placed.Add(target);
+		}
+
+		private T Field<T>(string name)
+		{
+			return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+		}
+
+		private void Call(string method, params object[] args)
+		{
+			try
+			{
+				typeof(MainForm).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+			}
+			catch (TargetInvocationException e)
+			{
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+			}
+		}
+
+		[Fact]
+		public void TagPaletteHasAButtonPerModuleWithItsTags()
+		{
+			Ship(Path.Combine("Modules", "Modules.xml"));
+			RibbonBar palette = Field<RibbonBar>("MainRibbonBar");
+			Call("LoadRibbonFromXml", palette);
+
+			ButtonItem text = (ButtonItem)palette.Items[0];
+			Assert.Contains(">Text<", text.Text);
+			Assert.Contains(text.SubItems.Cast<BaseItem>(), item => item.Text.Contains("Paragraph"));
+		}
+
+		[Fact]
+		public void SpecialCharactersGalleryHasAButtonPerEntity()
+		{
+			Ship(Path.Combine("Data", "Characters.txt"));
+			GalleryContainer gallery = Field<GalleryContainer>("gallery");
+			Call("PopulateCharGallery", gallery);
+
+			ButtonItem amp = gallery.SubItems.OfType<ButtonItem>().Single(b => b.Description == "&amp;");
+			Assert.Equal("&", amp.Text);
+			Assert.Equal(38, amp.Tag);
+		}
+
+		[Fact]
+		public void CssGalleryOffersEachDefinitionsProperties()
+		{
+			Ship(Path.Combine("cssDefinitions", "definitions.xml"));
+			ComboBoxItem definitions = Field<ComboBoxItem>("zoomComboItem");
+			Call("LoadCssComboBox", definitions);
+
+			Assert.Contains("CSS 2.1", definitions.Items.Cast<object>().Select(o => o.ToString()));
+		}
+
+		[Fact]
+		public void FrameworkGalleryHasAButtonPerFramework()
+		{
+			Ship(Path.Combine("FlavorDenerator", "FlavorDenerator.xml"));
+			GalleryContainer frameworks = Field<GalleryContainer>("fallbackGallery");
+			Call("PopulateFrameworkMenu", frameworks);
+
+			Assert.Contains(frameworks.SubItems.Cast<BaseItem>(), item => item.Text.Contains("jQuery"));
+		}
+	}
+}
