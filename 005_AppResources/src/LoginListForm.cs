@@ -57,11 +57,11 @@ namespace App.Resources
             string content = null;
             LoginEntry entry = null;
             string directory = null;
-            content = "<users>";
+            content = "<users>" + Environment.NewLine;
             foreach (LoginEntry currentEntry in entries)
             {
                 entry = currentEntry;
-                content += entry.Name + ":" + entry.PasswordHash + "\" />";
+                content += entry.Name + ":" + entry.PasswordHash + Environment.NewLine;
             }
             content += @"</users>
 ";
