@@ -151,6 +151,9 @@ namespace App.Tests
             // folder separator (StringTable 20669), and the failure box is passed with Ignore.
             Ui.PressWhenShown("Ignore");
             step("index.html", Alignment.One);
+            // A dropped connection: Retry in the failure box reconnects and deletes the file.
+            client.Disconnect();
+            Ui.PressWhenShown("Retry");
             step("old.html", Alignment.Zero);
             step("news.html", Alignment.Two);
             Assert.Equal("from the server", File.ReadAllText(Path.Combine(site, "news.html")));
@@ -193,6 +196,24 @@ namespace App.Tests
             Assert.Equal(new[] { "carl" }, LoginListForm.SelectLogins(null, file));
             List<LoginEntry> saved = new LoginListForm().LoadEntries(file);
             Assert.Equal(new[] { "anna:1111", "bob:2222", "carl:" + branolix.Common.Helper.GetMD5Hash("carl:secret") }, saved.Select(e => e.Name + ":" + e.PasswordHash));
+
+            // Deleting asks first; a login already listed is not added twice.
+            WhenShown<LoginListForm>(form =>
+            {
+                Field<ListView>(form, "loginListView").Items[1].Selected = true;
+                Ui.PressWhenShown("&Yes");
+                Field<DevComponents.DotNetBar.ButtonItem>(form, "deleteButton").RaiseClick();
+                Ui.PressWhenShown("OK", input =>
+                {
+                    Ui.FindAll<TextBox>(input).Single().Text = "anna";
+                    // The error box; were it a password prompt, a second anna would be added.
+                    Ui.PressWhenShown("OK", box => Array.ForEach(Ui.FindAll<TextBox>(box), t => t.Text = "pw"));
+                });
+                Field<DevComponents.DotNetBar.ButtonItem>(form, "addButton").RaiseClick();
+                Press(form, "okButton");
+            });
+            Assert.Empty(LoginListForm.SelectLogins(null, file));
+            Assert.Equal(new[] { "anna", "carl" }, new LoginListForm().LoadEntries(file).Select(e => e.Name));
         }
 
         private static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
