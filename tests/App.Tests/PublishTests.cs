@@ -53,7 +53,10 @@ namespace App.Tests
 
         private void Write(string name, string content) => File.WriteAllText(Path.Combine(site, name), content);
 
-        /// <summary>The local site as the scan lists it: relative path and content hash.</summary>
+        /// <summary>
+        /// The local site as the scan lists it: relative path and content hash (SyncPlanner.ScanLocalFiles
+        /// itself makes the relative path with the hidden separator StringTable 20669).
+        /// </summary>
         private List<ResourceEntry2> Local() => Directory.GetFiles(site).Select(f => new ResourceEntry2 { Tag = Path.GetFileName(f), Name = SyncPlanner.ComputeFileHash(f) }).ToList();
 
         private List<ResourceEntry2> Remote(FtpDLX ftp)
