@@ -666,7 +666,7 @@ namespace DevComponents.DotNetBar
 
         public ComboBoxItem(string name, string text) : base(name, text)
         {
-            ComboBoxEx = new Controls.ComboBoxEx();
+            ComboBoxEx = new Controls.ComboBoxEx { Text = text };
             ComboBoxEx.SelectedIndexChanged += (s, e) => SelectedIndexChanged?.Invoke(this, e);
             ComboBoxEx.TextChanged += (s, e) => { TextChanged?.Invoke(this, e); RaiseTextChanged(); };
             ComboBoxEx.LostFocus += (s, e) => LostFocus?.Invoke(this, e);
@@ -683,7 +683,9 @@ namespace DevComponents.DotNetBar
         public ComboBoxStyle DropDownStyle { get { return ComboBoxEx.DropDownStyle; } set { ComboBoxEx.DropDownStyle = value; } }
         public int ItemHeight { get { return ComboBoxEx.ItemHeight; } set { ComboBoxEx.ItemHeight = Math.Max(1, value); } }
         public string DisplayMember { get { return ComboBoxEx.DisplayMember; } set { ComboBoxEx.DisplayMember = value; } }
-        public bool FontCombo { get; set; }
+        /// <summary>A font combo lists the names of the installed font families.</summary>
+        public bool FontCombo { get { return fontCombo; } set { fontCombo = value; if (value && Items.Count == 0) Items.AddRange(FontFamily.Families.Select(f => (object)f.Name).ToArray()); } }
+        private bool fontCombo;
         public bool AlwaysShowCaption { get; set; }
 
         public event EventHandler SelectedIndexChanged;
