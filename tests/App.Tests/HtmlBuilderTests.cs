@@ -96,6 +96,12 @@ namespace App.Tests
                 Assert.False(link.Enabled);
                 Click(canvas, 20, 20);
                 Assert.Equal(new[] { "news.html", "Latest news" }, new[] { link.Text, alt.Text });
+
+                // OK then asks for the map's name and writes into the open document (none here);
+                // Delete clears every area.
+                Field<ButtonItem>(dialog, "deleteButton").RaiseClick();
+                Assert.Empty(canvas.Elements.List);
+                Assert.False(Field<ButtonItem>(dialog, "deleteButton").Enabled);
             }
         }
 
@@ -146,6 +152,18 @@ namespace App.Tests
             Assert.False(address.IsEnabled);
 
             // A page entry (IsEnabled) stops on hidden 9100: WebsiteProject.StripExtension.
+            // HtmlContentEditor: every tab offered, and the one chosen decides the kind of link.
+            ItemRecord content = new ItemRecord { IsEnabled = true, Description = "about.html" };
+            WhenShown<LinkDialog>(form =>
+            {
+                Field<DevComponents.DotNetBar.TabControl>(form, "tabStrip").SelectedPanel = Field<TabControlPanel>(form, "tabLocal");
+                Field<TextBoxX>(form, "txtLink").Text = " https://example.org/ ";
+                Field<ButtonX>(form, "btnOk").PerformClick();
+            });
+            Assert.True(LinkDialog.ShowLinkDialog(ref content, null, true));
+            Assert.Equal("https://example.org/", content.Description);
+            Assert.False(content.IsEnabled);
+
             WhenShown<LinkDialog>(form => Field<ButtonX>(form, "btnCancel").PerformClick());
             Assert.False(LinkDialog.EditLink(ref address, null));
             Assert.Equal("_self", address.Author);
