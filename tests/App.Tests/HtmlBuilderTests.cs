@@ -170,7 +170,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void GoToLineMovesTheCaretAndRefusesALineOutOfRange()
+        public void GoToLineMovesTheCaretAndRefusesALineOutOfRangeOrNotANumber()
         {
             SyntaxEditor editor = new SyntaxEditor();
             editor.Document.Text = "one\ntwo\nthree\nfour\nfive";
@@ -181,10 +181,13 @@ namespace App.Tests
                 {
                     TextBoxX line = Field<TextBoxX>(form, "txtLineNumber");
                     Assert.Equal("1", line.Text);
-                    line.Text = "9";
-                    Ui.PressWhenShown("OK");
-                    Field<ButtonX>(form, "btnOK").PerformClick();
-                    Assert.True(form.Visible);
+                    foreach (string wrong in new[] { "9", "four" })
+                    {
+                        line.Text = wrong;
+                        Ui.PressWhenShown("OK");
+                        Field<ButtonX>(form, "btnOK").PerformClick();
+                        Assert.True(form.Visible);
+                    }
                     line.Text = "4";
                     Field<ButtonX>(form, "btnOK").PerformClick();
                 });
