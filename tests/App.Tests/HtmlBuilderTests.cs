@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -15,23 +14,15 @@ using Xunit;
 namespace App.Tests
 {
     /// <summary>
-    /// The HTML-building dialogs (image map, image, font, link, menu, go to line), each opened as
-    /// the program opens it. Those that write into an open document take null for it: a document
-    /// window needs the main window's start, which still stops (README).
+    /// The HTML-building dialogs (image map, font, link, go to line), each opened as the program
+    /// opens it. Those that write into an open document take null for it: a document window needs
+    /// the main window's start, which still stops (README).
     /// </summary>
-    public class HtmlBuilderTests : IDisposable
+    public class HtmlBuilderTests
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "HtmlBuilderTests" + Guid.NewGuid().ToString("N"));
-
         public HtmlBuilderTests()
         {
             BlankStringTable.Hook();
-            Directory.CreateDirectory(folder);
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(folder, true);
         }
 
         private static T Field<T>(object owner, string name)
