@@ -160,7 +160,7 @@ namespace App.Resources
 						frm.promptLabel.Text = ImageResources.strNewElementSelector;
 						frm.tabbedPanel.SelectedTab = frm.elementTab;
 
-						frm.LoadListFromFile(frm.elementList, MainForm.ApplicationDirectory + @"Lib\html_elements.txt");
+						frm.LoadListFromFile(frm.elementList, System.IO.Path.Combine(MainForm.ApplicationDirectory, @"Lib\html_elements.txt"));
 						frm.ActiveControl = frm.elementNameBox;
 						break;
 
@@ -211,7 +211,7 @@ namespace App.Resources
 						frm.elementMenuButton.Enabled = (frm.elementMenuButton.SubItems.Count > 0);
 						frm.secondaryMenuButton.Enabled = (frm.secondaryMenuButton.SubItems.Count > 0);
 
-						frm.LoadListFromFile(frm.complexList, MainForm.ApplicationDirectory + @"Lib\html_elements.txt");
+						frm.LoadListFromFile(frm.complexList, System.IO.Path.Combine(MainForm.ApplicationDirectory, @"Lib\html_elements.txt"));
 						frm.ActiveControl = frm.complexNameBox;
 						break;
 				}

@@ -224,7 +224,7 @@ namespace App.Resources
             mouseEventButton.SubItems.Clear();
 
             XmlDocument doc = new XmlDocument();
-            doc.Load(ApplicationDirectory + "InformationField/start.xml");
+            doc.Load(Path.Combine(ApplicationDirectory, "InformationField/start.xml"));
             XmlNodeList node = doc.SelectNodes("/InformationField/button");
             foreach (XmlNode curNode in node)
             {
@@ -243,7 +243,7 @@ namespace App.Resources
             mouseEventButton.SubItems.Clear();
 
             XmlDocument doc = new XmlDocument();
-            doc.Load(ApplicationDirectory + "InformationField/en.xml");
+            doc.Load(Path.Combine(ApplicationDirectory, "InformationField/en.xml"));
 
             // When selected from the document node, this relative path matches the same nodes as
             // "/InformationField/button".
@@ -262,7 +262,7 @@ namespace App.Resources
         private void LoadTagsFromXml()
         {
             XmlDocument doc = new XmlDocument();
-            doc.Load(ApplicationDirectory + "property.xml");
+            doc.Load(Path.Combine(ApplicationDirectory, "property.xml"));
 
             // Every lookup must find a node, otherwise InnerText throws and none of the later
             // buttons get their Tag.

@@ -179,7 +179,7 @@ namespace App.Resources {
         // With no resolver, nothing external referenced by the file is fetched during Load.
         xml.XmlResolver = null;
 
-        xml.Load(MainForm.ApplicationDirectory + "resources" + @"\xml\message_headers.xml");
+        xml.Load(System.IO.Path.Combine(MainForm.ApplicationDirectory, "resources" + @"\xml\message_headers.xml"));
 
         nodelist = xml.SelectNodes("/message_headers/message_header");
 

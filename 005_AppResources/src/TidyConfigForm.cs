@@ -70,7 +70,7 @@ namespace App.Resources
                     labelXVersion.Text = string.Empty;
                     // Sizing.Zero shows no version line, unlike Sizing.One, which reads
                     // csstidy.dll's file version.
-                    _TidyOptions = new ResourceCompiler(MainForm.ApplicationDirectory + "tidyhtml.dll", MainForm.ApplicationDirectory + "tidyhtml.chm");
+                    _TidyOptions = new ResourceCompiler(System.IO.Path.Combine(MainForm.ApplicationDirectory, "tidyhtml.dll"), System.IO.Path.Combine(MainForm.ApplicationDirectory, "tidyhtml.chm"));
                     openFileDialog1.Filter = saveFileDialog1.Filter = ImageResources.strHtmlTidyFilterString;
                     openFileDialog1.DefaultExt = saveFileDialog1.DefaultExt = "*.conf";
                     checkBoxEncodingFromFile.Visible = true;
@@ -97,12 +97,12 @@ namespace App.Resources
                     labelXHTMLTidyInfo.Text = ImageResources.strCssTidyInfo;
                     // GetVersionInfo throws FileNotFoundException if csstidy.dll is not in the
                     // application directory, so the dialog cannot open for Sizing.One without it.
-                    FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(MainForm.ApplicationDirectory + "csstidy.dll");
+                    FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(System.IO.Path.Combine(MainForm.ApplicationDirectory, "csstidy.dll"));
                     labelXVersion.Text = ImageResources.strTidyVersion + " " + versionInfo.FileVersion;
                     // btnReset is wired to buttonCheck_Click, so hiding it removes the check-only
                     // action for Sizing.One.
                     btnReset.Visible = false;
-                    _TidyOptions = new ResourceBuilder(MainForm.ApplicationDirectory + "csstidy.dll", MainForm.ApplicationDirectory + "csstidy.chm");
+                    _TidyOptions = new ResourceBuilder(System.IO.Path.Combine(MainForm.ApplicationDirectory, "csstidy.dll"), System.IO.Path.Combine(MainForm.ApplicationDirectory, "csstidy.chm"));
                     openFileDialog1.Filter = saveFileDialog1.Filter = ImageResources.strCssTidyFilterString;
                     openFileDialog1.DefaultExt = saveFileDialog1.DefaultExt = "*.cnf";
                     checkBoxEncodingFromFile.Visible = false;
