@@ -103,5 +103,23 @@ namespace App.Tests
 
 			Assert.Contains(frameworks.SubItems.Cast<BaseItem>(), item => item.Text.Contains("jQuery"));
 		}
+
+		[Fact]
+		public void GettingStartedEntriesOpenTheirPageInABrowserTab()
+		{
+			Ship("web_getting_started.xml");
+			Ship("web_examples.xml");
+			AboutControl start = Field<AboutControl>("pageHost");
+			typeof(AboutControl).GetMethod("UCFirstSteps_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(start, new object[] { start, EventArgs.Empty });
+
+			ItemContainer entries = (ItemContainer)typeof(AboutControl).GetField("itemContainer2", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(start);
+			ButtonItem first = (ButtonItem)entries.SubItems[0];
+			Assert.Equal("HTML basics", first.Text);
+			first.RaiseClick();
+
+			// Mono's WebBrowser keeps no address, so only the tab that opens is seen.
+			Assert.StartsWith("https://", (string)first.Tag);
+			Assert.Single(form.MdiChildren.OfType<BrowserForm>());
+		}
 	}
 }
