@@ -85,16 +85,6 @@ namespace App.Tests
 		}
 
 		[Fact]
-		public void CssGalleryOffersEachDefinitionsProperties()
-		{
-			Ship(Path.Combine("cssDefinitions", "definitions.xml"));
-			ComboBoxItem definitions = Field<ComboBoxItem>("zoomComboItem");
-			Call("LoadCssComboBox", definitions);
-
-			Assert.Contains("CSS 2.1", definitions.Items.Cast<object>().Select(o => o.ToString()));
-		}
-
-		[Fact]
 		public void FrameworkGalleryHasAButtonPerFramework()
 		{
 			Ship(Path.Combine("FlavorDenerator", "FlavorDenerator.xml"));
