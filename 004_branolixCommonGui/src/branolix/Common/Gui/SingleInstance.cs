@@ -34,13 +34,13 @@ namespace branolix.Common.Gui
             First = created && !Send(args, 100);
             if (!created)
                 Send(args, 5000);
-            if (!First)
-                mutex.Dispose();
             if (First)
             {
                 context = SynchronizationContext.Current as WindowsFormsSynchronizationContext ?? new WindowsFormsSynchronizationContext();
                 new Thread(Listen) { IsBackground = true, Name = name }.Start();
             }
+            else
+                mutex.Dispose();
         }
 
         /// <summary>Ends the listening and frees the name for the next start (first copy only).</summary>
