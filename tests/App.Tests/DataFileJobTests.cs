@@ -73,6 +73,34 @@ namespace App.Tests
 		}
 
 		[Fact]
+		public void RightClickOnATagOpensItsHelpPageInABrowserTab()
+		{
+			Ship(Path.Combine("Modules", "Modules.xml"));
+			RibbonBar palette = Field<RibbonBar>("MainRibbonBar");
+			Call("LoadRibbonFromXml", palette);
+			ButtonItem tag = ((ButtonItem)palette.Items[0]).SubItems.OfType<ButtonItem>().First(i => i.Tag is ReportRecord);
+			string key = ((ReportRecord)tag.Tag).Key;
+
+			// The help reference the user configured: each tag's documentation address.
+			string reference = Path.Combine(Path.GetTempPath(), "help" + Guid.NewGuid().ToString("N") + ".xml");
+			File.WriteAllText(reference, "<cabinsnippets><snippet><name>Tags</name><documentation_" + key + "><url>https://example.org/" + key
+				+ "</url></documentation_" + key + "></snippet></cabinsnippets>");
+			branolix.Webarchitect.Properties.Settings.Default.OnlineHelpHtml = reference;
+			branolix.Webarchitect.Properties.Settings.Default.OpenWebLinksInternal = true;
+			try
+			{
+				typeof(BaseItem).GetMethod("RaiseMouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
+					.Invoke(tag, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Right, 1, 0, 0, 0) });
+			}
+			finally
+			{
+				branolix.Webarchitect.Properties.Settings.Default.Reload();
+				File.Delete(reference);
+			}
+			Assert.Single(form.MdiChildren.OfType<BrowserForm>());
+		}
+
+		[Fact]
 		public void SpecialCharactersGalleryHasAButtonPerEntity()
 		{
 			Ship(Path.Combine("Data", "Characters.txt"));
