@@ -249,8 +249,8 @@ namespace ActiproSoftware.SyntaxEditor
             int i = offset;
             while (i < t.Length && IsWordChar(t[i])) i++;
             while (i < t.Length && !IsWordChar(t[i])) i++;
-            if (i >= t.Length) return false;
             offset = i;
+            if (i >= t.Length) return false;
             return true;
         }
 
