@@ -716,7 +716,7 @@ namespace App.Resources
             {
                 // Each palette lives in a folder named like its .gpl file, which holds
                 // Bitmap\image.png.
-                tmpImageFullPath = m_PalettesPath + @"\" + (cboPalettes.SelectedItem as DevComponents.Editors.ComboItem).Text + @"\Bitmap\image.png";
+                tmpImageFullPath = Path.Combine(m_PalettesPath, (cboPalettes.SelectedItem as DevComponents.Editors.ComboItem).Text, "Bitmap", "image.png");
 
                 if (File.Exists(tmpImageFullPath))
                 {

@@ -73,11 +73,13 @@ namespace DevComponents.AdvTree
         }
         private bool suspendPaint;
 
+        /// <summary>Mono's TreeView forgets its selection when its form closes; the tree keeps it while the node is in it.</summary>
         public new Node SelectedNode
         {
-            get { return base.SelectedNode as Node; }
-            set { base.SelectedNode = value; }
+            get { Node node = base.SelectedNode as Node ?? keptSelection; return node != null && node.TreeView == this ? node : null; }
+            set { base.SelectedNode = keptSelection = value; }
         }
+        private Node keptSelection;
 
         /// <summary>The selected node's position among all nodes, top to bottom; -1 with none.</summary>
         public int SelectedIndex
@@ -168,6 +170,7 @@ namespace DevComponents.AdvTree
         protected override void OnAfterSelect(TreeViewEventArgs e)
         {
             base.OnAfterSelect(e);
+            keptSelection = e.Node as Node;
             AfterNodeSelect?.Invoke(this, new AdvTreeNodeEventArgs(e.Action == TreeViewAction.Unknown ? eTreeAction.Code : eTreeAction.Mouse, e.Node as Node));
             SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
             SelectionChanged?.Invoke(this, EventArgs.Empty);
