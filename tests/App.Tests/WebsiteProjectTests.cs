@@ -1,0 +1,193 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using App.Resources;
+using DevComponents.AdvTree;
+using Xunit;
+
+namespace App.Tests
+{
+	/// <summary>
+	/// The website project's jobs as the main window joins them: a new project, its pages in the
+	/// project tree and the site's files in the file explorer panel.
+	/// </summary>
+	public class WebsiteProjectTests : IDisposable
+	{
+		private readonly string folder = Path.Combine(Path.GetTempPath(), "websiteprojecttests-" + Guid.NewGuid().ToString("N"));
+		private readonly MainForm form;
+
+		public WebsiteProjectTests()
+		{
+			Directory.CreateDirectory(folder);
+			BlankStringTable.Hook();
+			form = new MainForm(new string[0]);
+		}
+
+		public void Dispose()
+		{
+			form.Instance.ReleaseMutex();
+			form.Dispose();
+			if (Directory.Exists(folder))
+				Directory.Delete(folder, true);
+		}
+
+		private static object Call(object owner, string method, params object[] args)
+		{
+			try
+			{
+				return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+			}
+			catch (TargetInvocationException e)
+			{
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+				throw;
+			}
+		}
+
+		private static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+		}
+
+		/// <summary>Answers the input dialog with the text, as a user typing it and pressing OK.</summary>
+		private static void Type(string text)
+		{
+			Ui.PressWhenShown("OK", dialog => Ui.FindAll<TextBox>(dialog)[0].Text = text);
+		}
+
+		/// <summary>A project in the test folder with one page, added as the New page command adds it.</summary>
+		private Node ProjectWithPage(string title)
+		{
+			form.CurrentDocument.CreateProject(folder, "Site");
+			form.FileTree.SelectedNode = form.CurrentDocument.RootNode;
+			Type(title);
+			// The new page's editor then opens and stops: its image list is read by a hidden key (16710).
+			Record.Exception(() => Call(form, "OnNewPageClick", form, EventArgs.Empty));
+			return form.FileTree.SelectedNode.Nodes.Cast<Node>().Last();
+		}
+
+		/// <summary>Presses the message box's button whose text, without its access key, is the given one.</summary>
+		private static void Answer(string buttonText)
+		{
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += delegate
+			{
+				foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
+				{
+					Button button = Ui.FindAll<Button>(dialog).FirstOrDefault(b => b.Text.Replace("&", "") == buttonText);
+					if (button == null)
+						continue;
+					timer.Stop();
+					button.PerformClick();
+					return;
+				}
+			};
+			timer.Start();
+		}
+
+		[Fact]
+		public void NewPageCommandAddsAPageNamedForTheWeb()
+		{
+			Node page = ProjectWithPage("About Us");
+
+			Assert.Equal("About Us", page.Text);
+			Assert.Equal("about_us", ((WebPage)page.DataKey).Label);
+			Assert.Same(form.CurrentDocument.RootNode, page.Parent);
+			Assert.Equal(Anchor.Two, form.CurrentDocument.State);
+		}
+
+		[Fact]
+		public void RenameCommandRenamesThePageFileButKeepsItsTitle()
+		{
+			Node page = ProjectWithPage("About Us");
+			File.WriteAllText(Path.Combine(folder, "about_us"), "<html></html>");
+			Type("contact");
+			// Links to the page are not followed; a message says so.
+			Answer("Close");
+
+			Assert.True((bool)Call(form, "RenameNode", page, true));
+			Assert.Equal("contact", ((WebPage)page.DataKey).Label);
+			Assert.Equal("About Us", page.Text);
+			Assert.Equal("<html></html>", File.ReadAllText(Path.Combine(folder, "contact")));
+			Assert.False(File.Exists(Path.Combine(folder, "about_us")));
+		}
+
+		[Fact]
+		public void VerifyCommandDisablesPagesWithoutAFileAndDeleteRemovesThem()
+		{
+			Node page = ProjectWithPage("About Us");
+			Node saved = ProjectPage("Contact");
+			File.WriteAllText(Path.Combine(folder, "contact"), "<html></html>");
+			form.FileTree.SelectedNode = form.CurrentDocument.RootNode;
+			Answer("Close");
+			Call(form, "OnVerifyProjectClick", form, EventArgs.Empty);
+			Assert.False(page.Enabled);
+			Assert.True(saved.Enabled);
+
+			// A page whose file is gone is removed without a question.
+			form.FileTree.SelectedNode = page;
+			Call(form, "OnDeleteItemClick", form, EventArgs.Empty);
+			Assert.Equal(new[] { saved }, form.CurrentDocument.RootNode.Nodes.Cast<Node>());
+		}
+
+		/// <summary>Adds one more page to the open project through the New page command.</summary>
+		private Node ProjectPage(string title)
+		{
+			form.FileTree.SelectedNode = form.CurrentDocument.RootNode;
+			Type(title);
+			Record.Exception(() => Call(form, "OnNewPageClick", form, EventArgs.Empty));
+			return form.CurrentDocument.RootNode.Nodes.Cast<Node>().Last();
+		}
+
+		/// <summary>The file explorer panel showing the test folder, as the Publish command points it at the project.</summary>
+		private FileExplorerControl Explorer()
+		{
+			FileExplorerControl explorer = form.AutoRefreshEnabled;
+			explorer.LocalPath = folder;
+			return explorer;
+		}
+
+		private static string[] Listed(FileExplorerControl explorer)
+		{
+			return Field<Jam.Shell.ShellListView>(explorer, "slv").Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t).ToArray();
+		}
+
+		[Fact]
+		public void FileExplorerListsTheSiteFolderAndDeletesTheSelectedFile()
+		{
+			File.WriteAllText(Path.Combine(folder, "index.html"), "x");
+			File.WriteAllText(Path.Combine(folder, "style.css"), "x");
+			Directory.CreateDirectory(Path.Combine(folder, "images"));
+			FileExplorerControl explorer = Explorer();
+			// Folders show in the tree beside the list only.
+			Assert.Equal(new[] { "index.html", "style.css" }, Listed(explorer));
+
+			Jam.Shell.ShellListView list = Field<Jam.Shell.ShellListView>(explorer, "slv");
+			list.Items.Cast<ListViewItem>().Single(i => i.Text == "style.css").Selected = true;
+			Call(explorer, "slv_Enter", list, EventArgs.Empty);
+			Answer("Yes");
+			Call(explorer, "SlvDelete", explorer, EventArgs.Empty);
+
+			Assert.False(File.Exists(Path.Combine(folder, "style.css")));
+			Assert.Equal(new[] { "index.html" }, Listed(explorer));
+		}
+
+		[Fact]
+		public void FileExplorerMakesANewFolderAndRenamesIt()
+		{
+			FileExplorerControl explorer = Explorer();
+			Call(explorer, "OnNewFolder", explorer, EventArgs.Empty);
+			Assert.Equal(new[] { "New folder" }, Directory.GetDirectories(folder).Select(Path.GetFileName));
+
+			Jam.Shell.ShellTreeView tree = Field<Jam.Shell.ShellTreeView>(explorer, "sh");
+			tree.SelectedNode?.EndEdit(true);
+			Call(explorer, "SlvRename", explorer, EventArgs.Empty);
+			Ui.FindAll<TextBox>(tree).Single().Text = "images";
+			tree.SelectedNode.EndEdit(false);
+
+			Assert.Equal(new[] { "images" }, Directory.GetDirectories(folder).Select(Path.GetFileName));
+		}
+	}
+}
