@@ -17,6 +17,7 @@ namespace App.Tests
 	{
 		private readonly string folder = Path.Combine(Path.GetTempPath(), "websiteprojecttests-" + Guid.NewGuid().ToString("N"));
 		private readonly MainForm form;
+		private static readonly System.Collections.Generic.List<Timer> timers = new System.Collections.Generic.List<Timer>();
 
 		public WebsiteProjectTests()
 		{
@@ -27,6 +28,8 @@ namespace App.Tests
 
 		public void Dispose()
 		{
+			foreach (Timer timer in timers)
+				timer.Stop();
 			form.Instance.ReleaseMutex();
 			form.Dispose();
 			if (Directory.Exists(folder))
@@ -72,6 +75,7 @@ namespace App.Tests
 		private static void Answer(string buttonText)
 		{
 			Timer timer = new Timer { Interval = 50 };
+			timers.Add(timer);
 			timer.Tick += delegate
 			{
 				foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
@@ -155,7 +159,7 @@ namespace App.Tests
 		}
 
 		[Fact]
-		public void FileExplorerListsTheSiteFolderAndDeletesTheSelectedFile()
+		public void FileExplorerListsTheSiteFolderAndDeletesTheSelectedFolder()
 		{
 			File.WriteAllText(Path.Combine(folder, "index.html"), "x");
 			File.WriteAllText(Path.Combine(folder, "style.css"), "x");
@@ -164,14 +168,13 @@ namespace App.Tests
 			// Folders show in the tree beside the list only.
 			Assert.Equal(new[] { "index.html", "style.css" }, Listed(explorer));
 
-			Jam.Shell.ShellListView list = Field<Jam.Shell.ShellListView>(explorer, "slv");
-			list.Items.Cast<ListViewItem>().Single(i => i.Text == "style.css").Selected = true;
-			Call(explorer, "slv_Enter", list, EventArgs.Empty);
+			explorer.LocalPath = Path.Combine(folder, "images");
+			Call(explorer, "sh_Enter", explorer, EventArgs.Empty);
 			Answer("Yes");
 			Call(explorer, "SlvDelete", explorer, EventArgs.Empty);
 
-			Assert.False(File.Exists(Path.Combine(folder, "style.css")));
-			Assert.Equal(new[] { "index.html" }, Listed(explorer));
+			Assert.False(Directory.Exists(Path.Combine(folder, "images")));
+			Assert.Equal(folder, explorer.LocalPath);
 		}
 
 		[Fact]
