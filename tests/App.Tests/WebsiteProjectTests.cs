@@ -192,5 +192,45 @@ namespace App.Tests
 
 			Assert.Equal(new[] { "images" }, Directory.GetDirectories(folder).Select(Path.GetFileName));
 		}
+
+		[Fact]
+		public void NewProjectCommandRefusesAnInvalidNameThenCreatesTheProjectFolder()
+		{
+			string defaultFolder = branolix.Webarchitect.Properties.Settings.Default.ProjectDefaultFolder;
+			branolix.Webarchitect.Properties.Settings.Default.ProjectDefaultFolder = folder;
+			bool refused = false;
+			Timer timer = new Timer { Interval = 50 };
+			timers.Add(timer);
+			timer.Tick += delegate
+			{
+				NewProjectForm dialog = Application.OpenForms.OfType<NewProjectForm>().FirstOrDefault(f => f.Visible);
+				if (dialog == null)
+					return;
+				timer.Stop();
+				Field<TextBox>(dialog, "_txtNewProjectDomain").Text = "My Site";
+				Field<Button>(dialog, "_btnCreateWebProject").PerformClick();
+				refused = dialog.Visible;
+				Field<TextBox>(dialog, "_txtNewProjectDomain").Text = "MySite";
+				// The project file's save then stops on hidden strings and says so.
+				Answer("OK");
+				Field<Button>(dialog, "_btnCreateWebProject").PerformClick();
+			};
+			timer.Start();
+			try
+			{
+				form.NewProjectItemClick(form, EventArgs.Empty);
+			}
+			finally
+			{
+				branolix.Webarchitect.Properties.Settings.Default.ProjectDefaultFolder = defaultFolder;
+			}
+
+			Assert.True(refused);
+			Assert.Equal("MySite", form.CurrentDocument.RootNode.Text);
+			Assert.True(Directory.Exists(Path.Combine(folder, "MySite")));
+			Assert.Equal(Path.Combine(folder, "MySite"), form.CurrentDocument.ProjectDirectory);
+			// The new project heads the recent projects.
+			Assert.Equal(form.CurrentDocument.ProjectFilePath, form.RecentFiles.RecentProjects.SaveFileListToString().Split('\n')[0]);
+		}
 	}
 }
