@@ -17,13 +17,27 @@ namespace App.Tests
 	{
 		private readonly string folder = Path.Combine(Path.GetTempPath(), "websiteprojecttests-" + Guid.NewGuid().ToString("N"));
 		private readonly MainForm form;
-		private static readonly System.Collections.Generic.List<Timer> timers = new System.Collections.Generic.List<Timer>();
+		private readonly System.Collections.Generic.List<Timer> timers = new System.Collections.Generic.List<Timer>();
 
 		public WebsiteProjectTests()
 		{
 			Directory.CreateDirectory(folder);
 			BlankStringTable.Hook();
 			form = new MainForm(new string[0]);
+			// A way out: a dialog nobody answered is cancelled after a few seconds.
+			Form waiting = null;
+			int ticks = 0;
+			Timer safety = new Timer { Interval = 1000 };
+			timers.Add(safety);
+			safety.Tick += delegate
+			{
+				Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Visible && f.Modal);
+				ticks = dialog != null && dialog == waiting ? ticks + 1 : 0;
+				waiting = dialog;
+				if (ticks == 5)
+					dialog.DialogResult = DialogResult.Cancel;
+			};
+			safety.Start();
 		}
 
 		public void Dispose()
@@ -72,7 +86,7 @@ namespace App.Tests
 		}
 
 		/// <summary>Presses the message box's button whose text, without its access key, is the given one.</summary>
-		private static void Answer(string buttonText)
+		private void Answer(string buttonText)
 		{
 			Timer timer = new Timer { Interval = 50 };
 			timers.Add(timer);
