@@ -38,7 +38,7 @@ namespace App.Resources
             //Fetch Node-Possitions And Its Values
             HtmlAgilityPack.HtmlDocument document = new HtmlAgilityPack.HtmlDocument();
             document.LoadHtml(html);
-            HtmlAgilityPack.HtmlNodeCollection nodes = document.DocumentNode.SelectNodes("[@href=\"\"] | //[@href=\"\"]");
+            HtmlAgilityPack.HtmlNodeCollection nodes = document.DocumentNode.SelectNodes("//*[@href or @src or @class or @template-url]");
             // SelectNodes gives null rather than an empty collection when nothing matches, so the
             // input is returned unchanged.
             if (nodes == null)

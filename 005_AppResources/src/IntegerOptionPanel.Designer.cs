@@ -38,6 +38,8 @@ namespace App.Resources
 			this.addButton = new ButtonItem();
 			this.deleteButton = new ButtonItem();
 			this.imageList = new ImageList(this.components);
+			// Enabled link, disabled link, item menu, breadcrumb menu, custom menu: the indexes the code uses.
+			this.imageList.Images.AddRange(new System.Drawing.Image[] { ImageResources.check, ImageResources.anchor, ImageResources.books, ImageResources.branch, ImageResources.book_yellow });
 			this.iconPicture = new PictureBox();
 			this.moveUpButton = new ButtonItem();
 			this.moveDownButton = new ButtonItem();
