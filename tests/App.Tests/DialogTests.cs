@@ -22,6 +22,7 @@ namespace App.Tests
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "DialogTests" + Guid.NewGuid().ToString("N"));
         private static readonly FieldInfo LicenseInstance = typeof(LicenseManager).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static);
+        private readonly System.Collections.Generic.List<Timer> timers = new System.Collections.Generic.List<Timer>();
 
         public DialogTests()
         {
@@ -31,6 +32,8 @@ namespace App.Tests
 
         public void Dispose()
         {
+            // A way-out timer left running would cancel a later test's dialog.
+            timers.ForEach(t => t.Dispose());
             LicenseInstance.SetValue(null, null);
             if (Directory.Exists(folder))
                 Directory.Delete(folder, true);
@@ -45,7 +48,7 @@ namespace App.Tests
         /// Once a visible form of the type is open, runs act on it; a modal form still open five
         /// seconds later is cancelled, so that a dialog the act did not close cannot hang the run.
         /// </summary>
-        private static void WhenShown(Type type, Action<Form> act)
+        private void WhenShown(Type type, Action<Form> act)
         {
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
@@ -55,6 +58,7 @@ namespace App.Tests
                     return;
                 timer.Stop();
                 Timer wayOut = new Timer { Interval = 5000 };
+                timers.Add(wayOut);
                 wayOut.Tick += delegate
                 {
                     wayOut.Stop();
@@ -67,7 +71,7 @@ namespace App.Tests
             timer.Start();
         }
 
-        private static void WhenShown<T>(Action<T> act) where T : Form
+        private void WhenShown<T>(Action<T> act) where T : Form
         {
             WhenShown(typeof(T), form => act((T)form));
         }
