@@ -25,12 +25,12 @@ namespace App.Resources
         }
 
         /// <summary>
-        /// The window is kept as the parent to be; it becomes the MDI parent only when the
-        /// document is shown, so MdiParent is null while the derived constructor runs.
+        /// The main window becomes the MDI parent at once: the derived constructors read MdiParent.
         /// </summary>
         public EditorFormBase(Form parent)
         {
             parentWindow = parent;
+            MdiParent = parent;
         }
 
         /// <summary>The edit state: Two while the document holds unsaved changes.</summary>

@@ -225,7 +225,7 @@ namespace branolix.Webarchitect.Properties {
 
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CSS 2.1")]
         public string CssDefinition {
             get {
                 return ((string)(this["CssDefinition"]));
