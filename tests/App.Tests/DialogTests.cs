@@ -215,5 +215,44 @@ namespace App.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void MenuEditorRefusesAMenuWithoutContentAndEditsCopiesOfTheTemplatesMenus()
+        {
+            ProjectFile template = new ProjectFile();
+            template.Items.Add(new ScriptResource { Path = "Footer" });
+            Timer answer = new Timer { Interval = 50 };
+            timers.Add(answer);
+            bool warned = false;
+            answer.Tick += delegate
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "TaskDialogForm" && f.Visible);
+                if (box == null)
+                    return;
+                warned = true;
+                box.DialogResult = DialogResult.OK;
+            };
+            answer.Start();
+            using (MenuEditorForm editor = new MenuEditorForm(template, folder))
+            {
+                ListView menus = Field<ListView>(editor, "listviewMenus");
+                Assert.NotEqual(IntPtr.Zero, menus.Handle); // under Mono a ListView reports its selection once it has a handle
+                menus.Items[0].Selected = true;
+                MethodInfo confirm = typeof(MenuEditorForm).GetMethod("cmdConfirm_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+
+                confirm.Invoke(editor, new object[] { null, EventArgs.Empty });
+                Assert.True(warned);
+                Assert.Equal(DialogResult.None, editor.DialogResult);
+
+                TextBoxX content = Field<TextBoxX>(editor, "cMENUsNAVlink");
+                content.Text = "<a href=\"index.html\">Home</a>";
+                typeof(MenuEditorForm).GetMethod("cmenusNAVtext_ModifiedChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { content, EventArgs.Empty });
+                confirm.Invoke(editor, new object[] { null, EventArgs.Empty });
+
+                Assert.Equal(DialogResult.OK, editor.DialogResult);
+                Assert.Equal("<a href=\"index.html\">Home</a>", ((ScriptResource)editor.GetMenuEntries().Single()).Description);
+                Assert.Equal(string.Empty, ((ScriptResource)template.Items[0]).Description);
+            }
+        }
     }
 }
