@@ -8,7 +8,7 @@ namespace App.Tests
     internal static class Ui
     {
         /// <summary>
-        /// Once a dialog with the button is open, runs prepare on it and presses the button, as a
+        /// Once a shown dialog with the button is open, runs prepare on it and presses the button, as a
         /// user would.
         /// </summary>
         internal static void PressWhenShown(string buttonText, Action<Form> prepare = null)
@@ -16,7 +16,7 @@ namespace App.Tests
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += delegate
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
                 {
                     Button button = FindAll<Button>(form).FirstOrDefault(b => b.Text == buttonText && b.Enabled);
                     if (button == null)

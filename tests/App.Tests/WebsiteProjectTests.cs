@@ -92,7 +92,7 @@ namespace App.Tests
 			timers.Add(timer);
 			timer.Tick += delegate
 			{
-				foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
+				foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
 				{
 					Button button = Ui.FindAll<Button>(dialog).FirstOrDefault(b => b.Text.Replace("&", "") == buttonText);
 					if (button == null)
