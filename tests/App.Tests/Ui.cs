@@ -11,7 +11,7 @@ namespace App.Tests
         /// Once a shown dialog with the button is open, runs prepare on it and presses the button, as a
         /// user would.
         /// </summary>
-        internal static void PressWhenShown(string buttonText, Action<Form> prepare = null)
+        internal static System.Windows.Forms.Timer PressWhenShown(string buttonText, Action<Form> prepare = null)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += delegate
@@ -28,6 +28,7 @@ namespace App.Tests
                 }
             };
             timer.Start();
+            return timer;
         }
 
         internal static T[] FindAll<T>(Control parent) where T : Control
