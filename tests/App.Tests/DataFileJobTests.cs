@@ -32,17 +32,6 @@ namespace App.Tests
 				File.Delete(file);
 		}
 
-		/// <summary>Places a shipped data file beside the running program, where its reader looks.</summary>
-		private void Ship(string name)
-		{
-			string target = Path.Combine(MainForm.ApplicationDirectory, name);
-			if (File.Exists(target))
-				return;
-			Directory.CreateDirectory(Path.GetDirectoryName(target));
-			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), target);
-			placed.Add(target);
-		}
-
 		private T Field<T>(string name)
 		{
 			return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
@@ -63,7 +52,7 @@ namespace App.Tests
 		[Fact]
 		public void TagPaletteHasAButtonPerModuleWithItsTags()
 		{
-			Ship(Path.Combine("Modules", "Modules.xml"));
+			Ui.Ship(placed, Path.Combine("Modules", "Modules.xml"));
 			RibbonBar palette = Field<RibbonBar>("MainRibbonBar");
 			Call("LoadRibbonFromXml", palette);
 
@@ -75,7 +64,7 @@ namespace App.Tests
 		[Fact]
 		public void RightClickOnATagOpensItsHelpPageInABrowserTab()
 		{
-			Ship(Path.Combine("Modules", "Modules.xml"));
+			Ui.Ship(placed, Path.Combine("Modules", "Modules.xml"));
 			RibbonBar palette = Field<RibbonBar>("MainRibbonBar");
 			Call("LoadRibbonFromXml", palette);
 			ButtonItem tag = ((ButtonItem)palette.Items[0]).SubItems.OfType<ButtonItem>().First(i => i.Tag is ReportRecord);
@@ -103,7 +92,7 @@ namespace App.Tests
 		[Fact]
 		public void SpecialCharactersGalleryHasAButtonPerEntity()
 		{
-			Ship(Path.Combine("Data", "Characters.txt"));
+			Ui.Ship(placed, Path.Combine("Data", "Characters.txt"));
 			GalleryContainer gallery = Field<GalleryContainer>("gallery");
 			Call("PopulateCharGallery", gallery);
 
@@ -115,7 +104,7 @@ namespace App.Tests
 		[Fact]
 		public void FrameworkGalleryHasAButtonPerFramework()
 		{
-			Ship(Path.Combine("FlavorDenerator", "FlavorDenerator.xml"));
+			Ui.Ship(placed, Path.Combine("FlavorDenerator", "FlavorDenerator.xml"));
 			GalleryContainer frameworks = Field<GalleryContainer>("fallbackGallery");
 			Call("PopulateFrameworkMenu", frameworks);
 
@@ -125,8 +114,8 @@ namespace App.Tests
 		[Fact]
 		public void GettingStartedEntriesOpenTheirPageInABrowserTab()
 		{
-			Ship("web_getting_started.xml");
-			Ship("web_examples.xml");
+			Ui.Ship(placed, "web_getting_started.xml");
+			Ui.Ship(placed, "web_examples.xml");
 			AboutControl start = Field<AboutControl>("pageHost");
 			typeof(AboutControl).GetMethod("UCFirstSteps_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(start, new object[] { start, EventArgs.Empty });
 

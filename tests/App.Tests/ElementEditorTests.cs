@@ -39,7 +39,7 @@ namespace App.Tests
             project = form.CurrentDocument;
             project.CreateProject(folder, "Site");
             foreach (string language in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Languages")))
-                Ship(Path.Combine("Languages", Path.GetFileName(language)));
+                Ui.Ship(placed, Path.Combine("Languages", Path.GetFileName(language)));
             // The first HTML editor of a session stops while it links the embedded languages
             // (hidden state names 211425, 11285); the HTML language it loaded before stopping
             // stays cached and serves every later editor.
@@ -59,17 +59,6 @@ namespace App.Tests
                 act(dialog);
             };
             Application.Idle += idle;
-        }
-
-        /// <summary>Places a shipped data file beside the running program, where its reader looks.</summary>
-        private void Ship(string name)
-        {
-            string target = Path.Combine(MainForm.ApplicationDirectory, name);
-            if (File.Exists(target))
-                return;
-            Directory.CreateDirectory(Path.GetDirectoryName(target));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), target);
-            placed.Add(target);
         }
 
         public void Dispose()

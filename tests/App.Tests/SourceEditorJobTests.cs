@@ -37,9 +37,9 @@ namespace App.Tests
 			// selects the saved definition (the default), which the command states read. The style
 			// gallery it loads then is read under a named culture: under the invariant one its
 			// path is only hidden strings 28012/28037.
-			Ship(Path.Combine("cssDefinitions", "definitions.xml"));
+			Ui.Ship(placed, Path.Combine("cssDefinitions", "definitions.xml"));
 			foreach (string language in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Languages")))
-				Ship(Path.Combine("Languages", Path.GetFileName(language)));
+				Ui.Ship(placed, Path.Combine("Languages", Path.GetFileName(language)));
 			Settings.Default.CssDefinition = (string)Settings.Default.Properties["CssDefinition"].DefaultValue;
 			var culture = System.Threading.Thread.CurrentThread.CurrentUICulture;
 			System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-US");
@@ -76,17 +76,6 @@ namespace App.Tests
 			Directory.Delete(folder, true);
 			foreach (string file in placed)
 				File.Delete(file);
-		}
-
-		/// <summary>Places a shipped data file beside the running program, where its reader looks.</summary>
-		private void Ship(string name)
-		{
-			string target = Path.Combine(MainForm.ApplicationDirectory, name);
-			if (File.Exists(target))
-				return;
-			Directory.CreateDirectory(Path.GetDirectoryName(target));
-			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), target);
-			placed.Add(target);
 		}
 
 		private static T Field<T>(object owner, string name)

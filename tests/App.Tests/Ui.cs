@@ -31,6 +31,17 @@ namespace App.Tests
             return timer;
         }
 
+        /// <summary>Places a shipped data file beside the running program, where its reader looks; notes it in placed, to be removed.</summary>
+        internal static void Ship(System.Collections.Generic.List<string> placed, string name)
+        {
+            string target = System.IO.Path.Combine(App.Resources.MainForm.ApplicationDirectory, name);
+            if (System.IO.File.Exists(target))
+                return;
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(target));
+            System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), target);
+            placed.Add(target);
+        }
+
         internal static T[] FindAll<T>(Control parent) where T : Control
         {
             return parent.Controls.Cast<Control>().SelectMany(c => (c is T ? new[] { (T)c } : new T[0]).Concat(FindAll<T>(c))).ToArray();
