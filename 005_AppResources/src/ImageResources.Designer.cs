@@ -25,7 +25,7 @@ namespace App.Resources {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceManager, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("My.Resources.Resources", typeof(ImageResources).Assembly);
+                    global::System.Resources.ResourceManager temp = new BlankNameResourceManager("My.Resources.Resources", typeof(ImageResources).Assembly);
                     resourceManager = temp;
                 }
                 return resourceManager;

@@ -167,8 +167,8 @@ namespace App.Resources
                     LoadTagsFromXml();
                     PopulateFrameworkMenu(fallbackGallery);
 
-                    LoadMenuFromXml(ApplicationDirectory + StringTable.ReadString(210398));
-                    scriptRunner.LoadTemplateMenu(ApplicationDirectory + StringTable.ReadString(210445));
+                    if (StringTable.ReadString(210398) != string.Empty) LoadMenuFromXml(ApplicationDirectory + StringTable.ReadString(210398));
+                    if (StringTable.ReadString(210445) != string.Empty) scriptRunner.LoadTemplateMenu(ApplicationDirectory + StringTable.ReadString(210445));
 
                     CopySubItems(exportHtmlButton, splitViewButton);
                     CopySubItems(printButton, zoomButton);

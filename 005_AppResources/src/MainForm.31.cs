@@ -122,7 +122,7 @@ namespace App.Resources
                     DirectoryInfo di = Directory.CreateDirectory(AppDataDirectory + StringTable.ReadString(216048));
                 }
                 
-                arr = Directory.GetFiles(AppDataDirectory + StringTable.ReadString(216048), StringTable.ReadString(216105));
+                arr = StringTable.ReadString(216105) == "" ? new string[0] : Directory.GetFiles(AppDataDirectory + StringTable.ReadString(216048), StringTable.ReadString(216105));
                 
                 for (i = 0; i <= arr.Length - 1; i++) {
                     bi = new ButtonItem();

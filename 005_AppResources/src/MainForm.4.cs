@@ -133,7 +133,7 @@ namespace App.Resources
                             this.Text = this.ProductName + StringTable.ReadString(9316) + ImageResources.strTrial + StringTable.ReadString(9321);
                             // The placeholder in the label text is replaced by the remaining trial
                             // period.
-                            this.trialLabel.Text = this.trialLabel.Text.Replace(StringTable.ReadString(72339), this.License.RemainingTrialPeriodLength.ToString());
+                            this.trialLabel.Text = this.trialLabel.Text.ReplaceHidden(StringTable.ReadString(72339), this.License.RemainingTrialPeriodLength.ToString());
                             this.trialLabel.Visible = true;
                             this.RibbonControl.Refresh();
                             break;

@@ -115,14 +115,14 @@ namespace App.Resources
 			{
 				AutoRefreshEnabled.RestoreSettings();
 
-				SaveAsDialog.Filter = ImageResources.strFilterDialogString.Replace(StringTable.ReadString(67468), Settings.Default.WebFileTypeFilter);
+				SaveAsDialog.Filter = ImageResources.strFilterDialogString.ReplaceHidden(StringTable.ReadString(67468), Settings.Default.WebFileTypeFilter);
 				if (Settings.Default.UseHtmAsFileExtension)
 				{
-					SaveAsDialog.Filter = ImageResources.strFilterDialogString.Replace(StringTable.ReadString(67468), Settings.Default.WebFileTypeFilter).Replace(StringTable.ReadString(210624), StringTable.ReadString(189341));
+					SaveAsDialog.Filter = ImageResources.strFilterDialogString.ReplaceHidden(StringTable.ReadString(67468), Settings.Default.WebFileTypeFilter).ReplaceHidden(StringTable.ReadString(210624), StringTable.ReadString(189341));
 				}
 				else
 				{
-					SaveAsDialog.Filter = ImageResources.strFilterDialogString.Replace(StringTable.ReadString(67468), Settings.Default.WebFileTypeFilter).Replace(StringTable.ReadString(210624), StringTable.ReadString(189352));
+					SaveAsDialog.Filter = ImageResources.strFilterDialogString.ReplaceHidden(StringTable.ReadString(67468), Settings.Default.WebFileTypeFilter).ReplaceHidden(StringTable.ReadString(210624), StringTable.ReadString(189352));
 				}
 
 				PopulateMenuItems(Settings.Default.ExtAppList, sftpMenuItem);

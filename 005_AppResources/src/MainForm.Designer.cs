@@ -1570,6 +1570,7 @@ namespace App.Resources
             this.buttonItem227.Name = "buttonItem227";
             this.buttonItem227.Text = "Button Item227";
             this.trialLabel.Name = "trialLabel";
+            this.trialLabel.Text = "Trial Label";
             this.buttonItem228.Name = "buttonItem228";
             this.buttonItem228.Text = "Button Item228";
             this.buttonItem229.Name = "buttonItem229";

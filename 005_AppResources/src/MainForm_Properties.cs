@@ -96,7 +96,7 @@ namespace App.Resources
         {
             ButtonItem button = new ButtonItem();
 
-            XmlNode subNode = curNode.SelectSingleNode(StringTable.ReadString(28012) + branolix.Common.Helper.GetLanguage(true).ToLower() + StringTable.ReadString(28037));
+            XmlNode subNode = curNode.SelectHidden(StringTable.ReadString(28012) + branolix.Common.Helper.GetLanguage(true).ToLower() + StringTable.ReadString(28037));
             // Falls back to the plain name child when no language-specific child exists. A css
             // node with neither throws where Text is set.
             if (subNode == null) { subNode = curNode.SelectSingleNode("name"); }
@@ -263,6 +263,7 @@ namespace App.Resources
         {
             XmlDocument doc = new XmlDocument();
             doc.Load(Path.Combine(ApplicationDirectory, "property.xml"));
+            if (StringTable.ReadString(213268) == string.Empty) return;
 
             // Every lookup must find a node, otherwise InnerText throws and none of the later
             // buttons get their Tag.

@@ -17,6 +17,8 @@ namespace App.Resources
             AppDomain.CurrentDomain.ResourceResolve += ServeBlankStringTable;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // An exception that escapes a command's handler is reported, and the program goes on.
+            Application.ThreadException += (sender, e) => MainForm.ReportMessage(string.Empty, e.Exception);
             Run(args);
         }
 
