@@ -16,12 +16,16 @@ using static App.Tests.Ui;
 
 namespace App.Tests
 {
-    public class CommonGuiTests
+    public class CommonGuiTests : IDisposable
     {
+        private readonly Dialogs dialogs = new Dialogs();
+
+        public void Dispose() => dialogs.Dispose();
+
         [Fact]
         public void TaskDialogReturnsTheButtonPressed()
         {
-            PressWhenShown("&Retry");
+            dialogs.Press(Box, "&Retry");
             DialogResult result = TaskDialog.MessageBox(null, "App", "Settings could not be read", "Try again?", eTaskDialogButtons.Retry | eTaskDialogButtons.Cancel, eSysIcons.Error);
             Assert.Equal(DialogResult.Retry, result);
         }
@@ -29,12 +33,12 @@ namespace App.Tests
         [Fact]
         public void CommandBoxReturnsTheCommandIndexAndTheCheckBox()
         {
-            PressWhenShown("Skip", form => FindAll<CheckBox>(form).Single().Checked = true);
+            dialogs.Press(Box, "Skip", form => FindAll<CheckBox>(form).Single().Checked = true);
             int index = TaskDialog.ShowCommandBox(null, "App", "Import failed", "x.html", "", "", "Skip all errors", "Retry|Skip|Stop", true, eSysIcons.Warning, eSysIcons.Warning);
             Assert.Equal(1, index);
             Assert.True(TaskDialog.VerificationChecked);
 
-            PressWhenShown("Cancel");
+            dialogs.Press(Box, "Cancel");
             Assert.Equal(-1, TaskDialog.ShowCommandBox(null, "App", "Save changes?", "", "Save|Discard", true));
             Assert.False(TaskDialog.VerificationChecked);
         }
@@ -43,11 +47,11 @@ namespace App.Tests
         public void InputDialogReturnsTheTypedText()
         {
             string name = "new";
-            PressWhenShown("OK", form => FindAll<TextBox>(form).Single().Text = "Home page");
+            dialogs.Press<InputForm>("OK", form => FindAll<TextBox>(form).Single().Text = "Home page");
             Assert.True(InputDialog.ShowDialog("Page name:", "Create new page", ref name));
             Assert.Equal("Home page", name);
 
-            PressWhenShown("Cancel", form => FindAll<TextBox>(form).Single().Text = "changed");
+            dialogs.Press<InputForm>("Cancel", form => FindAll<TextBox>(form).Single().Text = "changed");
             Assert.False(InputDialog.ShowDialog(null, "Page name:", "Create new page", ref name));
             Assert.Equal("Home page", name);
         }
@@ -57,7 +61,7 @@ namespace App.Tests
         {
             string title = "Old title";
             bool okEnabledWhenEmpty = true;
-            PressWhenShown("OK", form =>
+            dialogs.Press<InputForm>("OK", form =>
             {
                 TextBox box = FindAll<TextBox>(form).Single();
                 box.Text = string.Empty;
@@ -133,8 +137,8 @@ namespace App.Tests
             {
                 OnlineFeedbackForm.ServerUrl = url;
                 OnlineFeedbackForm.UserName = "Ann";
-                PressWhenShown("OK");
-                PressWhenShown("Send", form => FindAll<TextBox>(form).Single(t => t.Multiline).Text = "Saved a page");
+                dialogs.Press(Box, "OK");
+                dialogs.Press<OnlineFeedbackForm>("Send", form => FindAll<TextBox>(form).Single(t => t.Multiline).Text = "Saved a page");
                 OnlineFeedbackForm.SendErrorDialog("webeditor", "1.2.3", 2, "en", "KEY-1", "NullReferenceException", new[] { log });
 
                 Assert.True(receiver.Join(10000));

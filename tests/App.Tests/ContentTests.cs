@@ -13,8 +13,12 @@ using static App.Tests.Ui;
 
 namespace App.Tests
 {
-    public class ContentTests
+    public class ContentTests : IDisposable
     {
+        private readonly Dialogs dialogs = new Dialogs();
+
+        public void Dispose() => dialogs.Dispose();
+
         /// <summary>The smallest editor: one text property, generated as a paragraph.</summary>
         private class TextElementEditor : ContentElementEditor
         {
@@ -89,7 +93,7 @@ namespace App.Tests
         [Fact]
         public void WorkerDialogReportsACancelledJob()
         {
-            PressWhenShown("Cancel");
+            dialogs.Press<WorkerDialog>("Cancel");
             bool done = WorkerDialog.ShowDialog("Sync", "Reading files", true, true, delegate (object sender, DoWorkEventArgs e)
             {
                 BackgroundWorker worker = (BackgroundWorker)sender;
@@ -103,7 +107,7 @@ namespace App.Tests
         [Fact]
         public void LipsumDialogMakesTheParagraphsAsked()
         {
-            PressWhenShown("OK", form => FindAll<NumericUpDown>(form).Single().Value = 2);
+            dialogs.Press<LipsumForm>("OK", form => FindAll<NumericUpDown>(form).Single().Value = 2);
             Assert.True(LipsumForm.ShowLipsumDialog());
             string[] paragraphs = LipsumForm.LastResult.Split(new[] { Environment.NewLine + Environment.NewLine }, StringSplitOptions.None);
             Assert.Equal(2, paragraphs.Length);
@@ -121,7 +125,7 @@ namespace App.Tests
                 ContainerEditor editor = new ContainerEditor();
                 editor.SetImportedFile(layout);
                 editor.Entries = new List<ResourceEntry> { new ResourceEntry { Path = "main", Label = "Main", IsMatch = true } };
-                PressWhenShown("OK", form => FindAll<CheckedListBox>(form).Single().SetItemChecked(2, true));
+                dialogs.Press<ContainerEditor>("OK", form => FindAll<CheckedListBox>(form).Single().SetItemChecked(2, true));
                 Assert.Equal(DialogResult.OK, editor.ShowDialog());
                 List<ResourceEntry> entries = editor.Entries;
                 Assert.Equal(new[] { "main", "footer" }, entries.Select(e => e.Path));

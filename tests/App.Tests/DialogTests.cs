@@ -13,7 +13,6 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
 using Xunit;
-using Timer = System.Windows.Forms.Timer;
 
 namespace App.Tests
 {
@@ -22,7 +21,8 @@ namespace App.Tests
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "DialogTests" + Guid.NewGuid().ToString("N"));
         private static readonly FieldInfo LicenseInstance = typeof(LicenseManager).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static);
-        private readonly System.Collections.Generic.List<Timer> timers = new System.Collections.Generic.List<Timer>();
+        private readonly Ui.Dialogs dialogs = new Ui.Dialogs();
+        private readonly System.Collections.Generic.List<string> placed = new System.Collections.Generic.List<string>();
 
         public DialogTests()
         {
@@ -32,11 +32,11 @@ namespace App.Tests
 
         public void Dispose()
         {
-            // A way-out timer left running would cancel a later test's dialog.
-            timers.ForEach(t => t.Dispose());
             LicenseInstance.SetValue(null, null);
+            placed.ForEach(File.Delete);
             if (Directory.Exists(folder))
                 Directory.Delete(folder, true);
+            dialogs.Dispose();
         }
 
         private static T Field<T>(object form, string name)
@@ -44,42 +44,10 @@ namespace App.Tests
             return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
         }
 
-        /// <summary>
-        /// Once a visible form of the type is open, runs act on it; a modal form still open five
-        /// seconds later is cancelled, so that a dialog the act did not close cannot hang the run.
-        /// </summary>
-        private void WhenShown(Type type, Action<Form> act)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => type.IsInstanceOfType(f) && f.Visible);
-                if (form == null)
-                    return;
-                timer.Stop();
-                Timer wayOut = new Timer { Interval = 5000 };
-                timers.Add(wayOut);
-                wayOut.Tick += delegate
-                {
-                    wayOut.Stop();
-                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).Reverse().ToList())
-                        open.DialogResult = DialogResult.Cancel;
-                };
-                wayOut.Start();
-                act(form);
-            };
-            timer.Start();
-        }
-
-        private void WhenShown<T>(Action<T> act) where T : Form
-        {
-            WhenShown(typeof(T), form => act((T)form));
-        }
-
         [Fact]
         public void DateDialogGivesTheDateInTheChosenFormatAndCulture()
         {
-            WhenShown<DateFormatDialog>(form =>
+            dialogs.WhenShown<DateFormatDialog>(form =>
             {
                 Field<DateTimeInput>(form, "dateTimeInputConverterDate").Value = new DateTime(2024, 3, 5, 14, 7, 9);
                 Field<ComboBoxEx>(form, "comboBoxExCulture").Text = "de-DE";
@@ -94,7 +62,7 @@ namespace App.Tests
         public void DateDialogGivesAUnixTimestampWhateverTheCultureAndCancelKeepsTheLastResult()
         {
             DateTime date = new DateTime(2024, 3, 5, 14, 7, 9);
-            WhenShown<DateFormatDialog>(form =>
+            dialogs.WhenShown<DateFormatDialog>(form =>
             {
                 Field<DateTimeInput>(form, "dateTimeInputConverterDate").Value = date;
                 Field<ComboBoxEx>(form, "comboBoxExCulture").Text = "no-such-culture";
@@ -105,7 +73,7 @@ namespace App.Tests
             Assert.Equal(((long)(date.ToUniversalTime() - new DateTime(1970, 1, 1)).TotalSeconds).ToString(), DateFormatDialog.LastResult);
 
             string last = DateFormatDialog.LastResult;
-            WhenShown<DateFormatDialog>(form =>
+            dialogs.WhenShown<DateFormatDialog>(form =>
             {
                 Field<ComboBoxEx>(form, "comboBoxExFormat").SelectedIndex = 0;
                 Field<ButtonX>(form, "buttonXCancel").PerformClick();
@@ -127,7 +95,7 @@ namespace App.Tests
                 image.Save(Path.Combine(folder, "Warm", "Bitmap", "image.png"), System.Drawing.Imaging.ImageFormat.Png);
             }
 
-            WhenShown<ColorPickerForm2>(form =>
+            dialogs.WhenShown<ColorPickerForm2>(form =>
             {
                 typeof(ColorPickerForm2).GetMethod("pbxImage_MouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(form, new object[] { Field<PictureBox>(form, "pbxImage"), new MouseEventArgs(MouseButtons.Left, 1, 3, 3, 0) });
@@ -140,7 +108,7 @@ namespace App.Tests
         [Fact]
         public void CssValueDialogGivesTheEnteredValue()
         {
-            WhenShown<CssValueDialog>(form =>
+            dialogs.WhenShown<CssValueDialog>(form =>
             {
                 Field<IntegerInput>(form.valueEditor, "numOpacity").Value = 40;
                 Field<ButtonX>(form, "okButton").PerformClick();
@@ -153,7 +121,7 @@ namespace App.Tests
         {
             SyntaxEditor editor = new SyntaxEditor();
             editor.Document.Text = "one\n\n  \"two\"  ";
-            WhenShown<PrefixSuffixDialog>(form =>
+            dialogs.WhenShown<PrefixSuffixDialog>(form =>
             {
                 Field<ComboBoxEx>(form, "prefixComboBox").Text = "<li>";
                 Field<TextBoxX>(form, "suffixTextBox").Text = "</li>";
@@ -170,7 +138,7 @@ namespace App.Tests
         [Fact]
         public void ValuePickerGivesTheNumberWithItsUnit()
         {
-            WhenShown<ValuePickerDialog>(form =>
+            dialogs.WhenShown<ValuePickerDialog>(form =>
             {
                 Field<TextBoxX>(form, "txtNumericValue").Text = "12";
                 Field<ComboBoxEx>(form, "cbNumericUnit").SelectedItem = "em";
@@ -192,13 +160,12 @@ namespace App.Tests
                 main.FileTree.Nodes.Add(root);
 
                 bool refused = false;
-                WhenShown<FolderPickerForm>(form =>
+                dialogs.WhenShown<FolderPickerForm>(form =>
                 {
                     AdvTree tree = Field<AdvTree>(form, "folderTree");
                     ButtonX ok = Field<ButtonX>(form, "okButton");
                     tree.SelectedNode = tree.Nodes[0].Nodes[1];
-                    WhenShown(typeof(branolix.Common.Gui.TaskDialog).GetNestedType("TaskDialogForm", BindingFlags.NonPublic | BindingFlags.Public),
-                        box => box.DialogResult = DialogResult.OK);
+                    dialogs.WhenShown(Ui.Box, box => box.DialogResult = DialogResult.OK);
                     ok.PerformClick();
                     refused = form.Visible;
                     tree.SelectedNode = tree.Nodes[0].Nodes[0];
@@ -221,18 +188,14 @@ namespace App.Tests
         {
             ProjectFile template = new ProjectFile();
             template.Items.Add(new ScriptResource { Path = "Footer" });
-            Timer answer = new Timer { Interval = 50 };
-            timers.Add(answer);
+            // The editor's XML language is read from the program's folder.
+            Ui.Ship(placed, Path.Combine("Languages", "Xml.xml"));
             bool warned = false;
-            answer.Tick += delegate
+            dialogs.WhenShown(Ui.Box, box =>
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "TaskDialogForm" && f.Visible);
-                if (box == null)
-                    return;
                 warned = true;
                 box.DialogResult = DialogResult.OK;
-            };
-            answer.Start();
+            });
             using (MenuEditorForm editor = new MenuEditorForm(template, folder))
             {
                 ListView menus = Field<ListView>(editor, "listviewMenus");

@@ -58,26 +58,17 @@ namespace App.Tests
 			OpenFileDialog dialog = (OpenFileDialog)typeof(DictionarySettingsControl).GetField("dictionaryFileDialog", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form.Browser);
 			dialog.FileName = zip;
 			List<string> opened = new List<string>();
-			Timer timer = new Timer { Interval = 50 };
-			timer.Tick += delegate
+			using (Ui.Dialogs dialogs = new Ui.Dialogs())
 			{
-				Form shown = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Visible && f.Modal && !f.IsDisposed);
-				if (shown == null)
-					return;
-				opened.Add(string.Join(" | ", Ui.FindAll<Control>(shown).Select(c => c.Text)));
-				if (shown.AcceptButton == null)
-					shown.DialogResult = DialogResult.Cancel;
-				else
-					((Button)shown.AcceptButton).PerformClick();
-			};
-			timer.Start();
-			try
-			{
+				dialogs.EachShown(typeof(Form), shown =>
+				{
+					opened.Add(string.Join(" | ", Ui.FindAll<Control>(shown).Select(c => c.Text)));
+					if (shown.AcceptButton == null)
+						shown.DialogResult = DialogResult.Cancel;
+					else
+						((Button)shown.AcceptButton).PerformClick();
+				});
 				Call("ImportDictionary_Click");
-			}
-			finally
-			{
-				timer.Stop();
 			}
 			return opened;
 		}

@@ -29,6 +29,7 @@ namespace App.Tests
         private readonly MainForm form;
         private readonly WebsiteProject project;
         private readonly System.Collections.Generic.List<string> placed = new System.Collections.Generic.List<string>();
+        private readonly Dialogs dialogs = new Dialogs();
 
         public ElementEditorTests()
         {
@@ -47,20 +48,6 @@ namespace App.Tests
             catch (NullReferenceException) { }
         }
 
-        /// <summary>Once a T is shown, acts on it as a user would.</summary>
-        private static void WhenShown<T>(Action<T> act) where T : Form
-        {
-            EventHandler idle = null;
-            idle = (s, e) =>
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (dialog == null) return;
-                Application.Idle -= idle;
-                act(dialog);
-            };
-            Application.Idle += idle;
-        }
-
         public void Dispose()
         {
             form.Instance.ReleaseMutex();
@@ -70,6 +57,7 @@ namespace App.Tests
                 File.Delete(file);
             if (Directory.Exists(folder))
                 Directory.Delete(folder, true);
+            dialogs.Dispose();
         }
 
         /// <summary>What ShowEditor does with the editor CreateEditor(key) makes for the element.</summary>
@@ -165,7 +153,7 @@ namespace App.Tests
             images.SelectedIndex = 0;
             Call(editor, "btnDelete_Click");
             // The script wrap installs the element's scripts first; this copy has no data folder for them.
-            PressWhenShown("OK");
+            dialogs.Press(typeof(Form), "OK");
             Field<RadioButton>(editor, "rbWrapScript").Checked = true;
 
             Assert.Equal("Our logo", element.GetProperty("altTag"));
@@ -201,7 +189,7 @@ namespace App.Tests
             IntegerOptionPanel designer = new IntegerOptionPanel(form);
             try
             {
-                WhenShown<AddMenuItemDialog>(dialog =>
+                dialogs.WhenShown<AddMenuItemDialog>(dialog =>
                 {
                     FindAll<TextBoxX>(dialog).Single().Text = "Main";
                     FindAll<ComboBoxEx>(dialog).Single().SelectedIndex = 1;
@@ -215,7 +203,7 @@ namespace App.Tests
                 Assert.Equal("Main", menu.Label);
                 Assert.Equal("Main", Field<TextBoxX>(designer, "nameTextBox").Text);
 
-                WhenShown<LinkDialog>(dialog =>
+                dialogs.WhenShown<LinkDialog>(dialog =>
                 {
                     Field<TextBoxX>(dialog, "txtLink").Text = "two.html";
                     Field<TextBoxX>(dialog, "txtText").Text = "Two";

@@ -37,14 +37,9 @@ namespace App.Tests
         {
             BlankStringTable.Hook();
             MainForm form = new MainForm(new string[0]);
-            // Answers the message boxes of the run, from whichever thread shows them.
-            Timer answer = new Timer { Interval = 200 };
-            answer.Tick += delegate
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "TaskDialogForm").ToList())
-                    box.Close();
-            };
-            answer.Start();
+            // Answers the message boxes of the run.
+            Ui.Dialogs dialogs = new Ui.Dialogs();
+            dialogs.EachShown(Ui.Box, box => box.Close());
             try
             {
                 WebsiteProject project = form.CurrentDocument;
@@ -91,9 +86,9 @@ namespace App.Tests
             }
             finally
             {
-                answer.Stop();
                 form.Instance.ReleaseMutex();
                 form.Dispose();
+                dialogs.Dispose();
             }
         }
     }

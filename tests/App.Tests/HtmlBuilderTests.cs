@@ -18,30 +18,20 @@ namespace App.Tests
     /// opens it. Those that write into an open document take null for it: a document window needs
     /// the main window's start, which still stops (README).
     /// </summary>
-    public class HtmlBuilderTests
+    public class HtmlBuilderTests : IDisposable
     {
+        private readonly Ui.Dialogs dialogs = new Ui.Dialogs();
+
         public HtmlBuilderTests()
         {
             BlankStringTable.Hook();
         }
 
+        public void Dispose() => dialogs.Dispose();
+
         private static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
-        /// <summary>Once a form of type T shows, runs act on it (which presses its buttons).</summary>
-        private static void WhenShown<T>(Action<T> act) where T : Form
-        {
-            EventHandler idle = null;
-            idle = (s, e) =>
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form == null) return;
-                Application.Idle -= idle;
-                act(form);
-            };
-            Application.Idle += idle;
         }
 
         private static void Mouse(ImageCanvas canvas, string what, int x, int y)
@@ -67,7 +57,7 @@ namespace App.Tests
                 ImageCanvas canvas = Field<ImageCanvas>(dialog, "imageCanvas");
                 Assert.Equal(new Size(100, 80), canvas.BackgroundImage.Size);
 
-                Ui.PressWhenShown("OK");
+                dialogs.Press(Ui.Box, "OK");
                 Field<ButtonItem>(dialog, "okButton").RaiseClick();
                 Assert.Equal(DialogResult.None, dialog.DialogResult);
 
@@ -105,7 +95,7 @@ namespace App.Tests
             {
                 ListBox fonts = Field<ListBox>(dialog, "cLstFonts");
                 string installed = null;
-                WhenShown<FontPickerForm>(form =>
+                dialogs.WhenShown<FontPickerForm>(form =>
                 {
                     installed = Field<DevComponents.DotNetBar.ComboBoxItem>(form, "comComboBoxItemFonts").SelectedItem as string;
                     Field<ButtonX>(form, "cBtnAddFont").PerformClick();
@@ -130,7 +120,7 @@ namespace App.Tests
         {
             // IntegerOptionPanel: EditLink on a navigation entry.
             ItemRecord address = new ItemRecord { Author = "_blank", Description = "http://old.example/", Title = "Old", Version = "nav", Url = "Old site" };
-            WhenShown<LinkDialog>(form =>
+            dialogs.WhenShown<LinkDialog>(form =>
             {
                 Assert.Equal("http://old.example/", Field<TextBoxX>(form, "txtLink").Text);
                 Field<TextBoxX>(form, "txtLink").Text = "https://example.org/new";
@@ -145,7 +135,7 @@ namespace App.Tests
             // A page entry (IsEnabled) stops on hidden 9100: WebsiteProject.StripExtension.
             // HtmlContentEditor: every tab offered, and the one chosen decides the kind of link.
             ItemRecord content = new ItemRecord { IsEnabled = true, Description = "about.html" };
-            WhenShown<LinkDialog>(form =>
+            dialogs.WhenShown<LinkDialog>(form =>
             {
                 Field<DevComponents.DotNetBar.TabControl>(form, "tabStrip").SelectedPanel = Field<TabControlPanel>(form, "tabLocal");
                 Field<TextBoxX>(form, "txtLink").Text = " https://example.org/ ";
@@ -155,7 +145,7 @@ namespace App.Tests
             Assert.Equal("https://example.org/", content.Description);
             Assert.False(content.IsEnabled);
 
-            WhenShown<LinkDialog>(form => Field<ButtonX>(form, "btnCancel").PerformClick());
+            dialogs.WhenShown<LinkDialog>(form => Field<ButtonX>(form, "btnCancel").PerformClick());
             Assert.False(LinkDialog.EditLink(ref address, null));
             Assert.Equal("_self", address.Author);
         }
@@ -168,14 +158,14 @@ namespace App.Tests
             // MainForm.ShowEditorDialog over the active document's editor.
             using (EditorDialog dialog = new EditorDialog(editor))
             {
-                WhenShown<EditorDialog>(form =>
+                dialogs.WhenShown<EditorDialog>(form =>
                 {
                     TextBoxX line = Field<TextBoxX>(form, "txtLineNumber");
                     Assert.Equal("1", line.Text);
                     foreach (string wrong in new[] { "9", "four" })
                     {
                         line.Text = wrong;
-                        Ui.PressWhenShown("OK");
+                        dialogs.Press(typeof(Form), "OK");
                         Field<ButtonX>(form, "btnOK").PerformClick();
                         Assert.True(form.Visible);
                     }

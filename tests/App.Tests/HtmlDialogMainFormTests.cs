@@ -8,22 +8,11 @@ using Xunit;
 namespace App.Tests
 {
     /// <summary>Dialogs that the program opens from its main window, driven through their own code.</summary>
-    public class HtmlDialogMainFormTests
+    public class HtmlDialogMainFormTests : IDisposable
     {
-        /// <summary>Presses the named button of the first open form of type T once it is shown.</summary>
-        static void PressWhenShown<T>(string button, Action<T> fill = null) where T : Form
-        {
-            EventHandler idle = null;
-            idle = (s, e) =>
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault();
-                if (form == null || !form.Visible) return;
-                Application.Idle -= idle;
-                fill?.Invoke(form);
-                ((Button)typeof(T).GetField(button, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).PerformClick();
-            };
-            Application.Idle += idle;
-        }
+        private readonly Ui.Dialogs dialogs = new Ui.Dialogs();
+
+        public void Dispose() => dialogs.Dispose();
 
         [Fact]
         public void TableDialogReturnsAGridOfTheChosenSize()
@@ -32,7 +21,7 @@ namespace App.Tests
             int rows = 3, cols = 4;
             string xml = null;
             bool header = true;
-            PressWhenShown<TableSizeDialog>("buttonOk");
+            dialogs.WhenShown<TableSizeDialog>(form => ((Button)typeof(TableSizeDialog).GetField("buttonOk", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).PerformClick());
             Assert.Equal(DialogResult.OK, TableSizeDialog.ShowTableDialog(null, ref rows, ref cols, ref xml, ref header));
             Assert.Equal(3, rows);
             Assert.Equal(4, cols);

@@ -13,12 +13,16 @@ using Xunit;
 
 namespace App.Tests
 {
-    public class ImagingTests
+    public class ImagingTests : IDisposable
     {
+        private readonly Ui.Dialogs dialogs = new Ui.Dialogs();
+
         public ImagingTests()
         {
             BlankStringTable.Hook();
         }
+
+        public void Dispose() => dialogs.Dispose();
 
         private static T Field<T>(object owner, string name)
         {
@@ -28,21 +32,6 @@ namespace App.Tests
         private static void Call(object owner, string name)
         {
             owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { owner, EventArgs.Empty });
-        }
-
-        /// <summary>Once a form of the type is open, runs act on it (as the user would).</summary>
-        private static void WhenShown<TForm>(Action<TForm> act) where TForm : Form
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                TForm form = Application.OpenForms.OfType<TForm>().FirstOrDefault();
-                if (form == null)
-                    return;
-                timer.Stop();
-                act(form);
-            };
-            timer.Start();
         }
 
         [Fact]
@@ -174,7 +163,7 @@ namespace App.Tests
             SyntaxEditor editor = EditorWithStyle(out style);
             using (FontColorsForm form = new FontColorsForm(editor))
             {
-                WhenShown<FontColorsForm>(f =>
+                dialogs.WhenShown<FontColorsForm>(f =>
                 {
                     Field<CheckBox>(f, "boldCheck").Checked = true;
                     Field<ColorSwatchPicker>(f, "foreColorPicker").SelectedColor = Color.Navy;
@@ -193,7 +182,7 @@ namespace App.Tests
             SyntaxEditor editor = EditorWithStyle(out style);
             using (FontColorsForm form = new FontColorsForm(editor))
             {
-                WhenShown<FontColorsForm>(f =>
+                dialogs.WhenShown<FontColorsForm>(f =>
                 {
                     Field<CheckBox>(f, "italicCheck").Checked = true;
                     Field<Button>(f, "cancelButton").PerformClick();

@@ -29,22 +29,18 @@ namespace App.Tests
 		}
 
 		/// <summary>Clicks the item and answers the first window it opens with Cancel; gives that window's type.</summary>
-		private static Type DialogOpenedBy(BaseItem item, Form owner)
+		private static Type DialogOpenedBy(BaseItem item)
 		{
 			Type opened = null;
-			Timer timer = new Timer { Interval = 50 };
-			timer.Tick += delegate
+			using (Ui.Dialogs dialogs = new Ui.Dialogs())
 			{
-				Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != owner && f.Visible && f.Modal);
-				if (dialog == null)
-					return;
-				timer.Stop();
-				opened = dialog.GetType();
-				dialog.DialogResult = DialogResult.Cancel;
-			};
-			timer.Start();
-			item.RaiseClick();
-			timer.Stop();
+				dialogs.WhenShown(typeof(Form), dialog =>
+				{
+					opened = dialog.GetType();
+					dialog.DialogResult = DialogResult.Cancel;
+				});
+				item.RaiseClick();
+			}
 			return opened;
 		}
 
@@ -77,10 +73,10 @@ namespace App.Tests
 				BaseItem[] items = form.Ribbon.Items.OfType<RibbonTabItem>().SelectMany(t => t.Panel.Controls.OfType<RibbonBar>()).SelectMany(b => b.Items.Cast<BaseItem>()).ToArray();
 				Func<string, BaseItem> item = name => items.First(i => i.Name == name);
 
-				Assert.Equal(typeof(NewProjectForm), DialogOpenedBy(item("newFileMenuItem"), form));
-				Assert.Equal(typeof(OptionsDialog), DialogOpenedBy(item("buttonItem102"), form));
-				Assert.Equal(typeof(TemplateWizardForm), DialogOpenedBy(item("buttonItem080"), form));
-				Assert.Equal(typeof(branolix.Common.Gui.TaskDialog).GetNestedType("TaskDialogForm", BindingFlags.NonPublic | BindingFlags.Public), DialogOpenedBy(item("PreviewExtBrowser1"), form));
+				Assert.Equal(typeof(NewProjectForm), DialogOpenedBy(item("newFileMenuItem")));
+				Assert.Equal(typeof(OptionsDialog), DialogOpenedBy(item("buttonItem102")));
+				Assert.Equal(typeof(TemplateWizardForm), DialogOpenedBy(item("buttonItem080")));
+				Assert.Equal(typeof(branolix.Common.Gui.TaskDialog).GetNestedType("TaskDialogForm", BindingFlags.NonPublic | BindingFlags.Public), DialogOpenedBy(item("PreviewExtBrowser1")));
 			}
 			finally
 			{

@@ -187,24 +187,14 @@ namespace App.Tests
 			panel.RootPath = Path.Combine(folder, "site");
 			panel.CurrentUrl = "http://localhost:8080/site";
 			bool told = false;
-			System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 };
-			answer.Tick += delegate
+			using (Ui.Dialogs dialogs = new Ui.Dialogs())
 			{
-				Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
-				if (dialog == null)
-					return;
-				answer.Stop();
-				told = true;
-				dialog.DialogResult = DialogResult.OK;
-			};
-			answer.Start();
-			try
-			{
+				dialogs.WhenShown(typeof(Form), dialog =>
+				{
+					told = true;
+					dialog.DialogResult = DialogResult.OK;
+				});
 				panel.LaunchProcess(browser, string.Empty, page);
-			}
-			finally
-			{
-				answer.Dispose();
 			}
 
 			Assert.True(told);

@@ -23,6 +23,7 @@ namespace App.Tests
         private readonly string site;
         private FtpClient client;
         private string remote;
+        private readonly Ui.Dialogs dialogs = new Ui.Dialogs();
 
         public PublishTests()
         {
@@ -38,6 +39,7 @@ namespace App.Tests
                 client.Disconnect();
             }
             Directory.Delete(root, true);
+            dialogs.Dispose();
         }
 
         /// <summary>Connects as the publishing user and makes an empty remote folder for this test.</summary>
@@ -152,11 +154,11 @@ namespace App.Tests
 
             // The upload reaches the server; the step after it, AddParentPath, stops on the hidden
             // folder separator (StringTable 20669), and the failure box is passed with Ignore.
-            Ui.PressWhenShown("Ignore");
+            dialogs.Press(typeof(Form), "Ignore");
             step("index.html", Alignment.One);
             // A dropped connection: Retry in the failure box reconnects and deletes the file.
             client.Disconnect();
-            Ui.PressWhenShown("Retry");
+            dialogs.Press(typeof(Form), "Retry");
             step("old.html", Alignment.Zero);
             step("news.html", Alignment.Two);
             Assert.Equal("from the server", File.ReadAllText(Path.Combine(site, "news.html")));
@@ -165,7 +167,7 @@ namespace App.Tests
             Assert.Contains("old.html", log.Text);
 
             // A failing step asks the user: Abort cancels the publishing.
-            Ui.PressWhenShown("Abort");
+            dialogs.Press(typeof(Form), "Abort");
             Exception error = Assert.Throws<TargetInvocationException>(() => step("old.html", Alignment.Zero)).InnerException;
             Assert.Equal(ImageResources.strPublishingWasCanceledByUser, error.Message);
         }
@@ -177,7 +179,7 @@ namespace App.Tests
             string file = Path.Combine(root, "skin.pref");
             File.WriteAllText(file, "anna:1111\nbob:2222\n");
 
-            WhenShown<LoginListForm>(form =>
+            dialogs.WhenShown<LoginListForm>(form =>
             {
                 Field<ListView>(form, "loginListView").Items[1].Selected = true;
                 Press(form, "okButton");
@@ -185,12 +187,12 @@ namespace App.Tests
             Assert.Equal(new[] { "bob" }, LoginListForm.SelectLogins(null, file));
 
             // A new login: its name, then its password; it is saved with the hash of both.
-            WhenShown<LoginListForm>(form =>
+            dialogs.WhenShown<LoginListForm>(form =>
             {
-                Ui.PressWhenShown("OK", input =>
+                dialogs.Press<branolix.Common.Gui.InputForm>("OK", input =>
                 {
                     Ui.FindAll<TextBox>(input).Single().Text = "carl";
-                    Ui.PressWhenShown("OK", password => Ui.FindAll<TextBox>(password).Single().Text = "secret");
+                    dialogs.Press<branolix.Common.Gui.InputForm>("OK", password => Ui.FindAll<TextBox>(password).Single().Text = "secret");
                 });
                 Field<DevComponents.DotNetBar.ButtonItem>(form, "addButton").RaiseClick();
                 Field<ListView>(form, "loginListView").Items[2].Selected = true;
@@ -201,16 +203,16 @@ namespace App.Tests
             Assert.Equal(new[] { "anna:1111", "bob:2222", "carl:" + branolix.Common.Helper.GetMD5Hash("carl:secret") }, saved.Select(e => e.Name + ":" + e.PasswordHash));
 
             // Deleting asks first; a login already listed is not added twice.
-            WhenShown<LoginListForm>(form =>
+            dialogs.WhenShown<LoginListForm>(form =>
             {
                 Field<ListView>(form, "loginListView").Items[1].Selected = true;
-                Ui.PressWhenShown("&Yes");
+                dialogs.Press(Ui.Box, "&Yes");
                 Field<DevComponents.DotNetBar.ButtonItem>(form, "deleteButton").RaiseClick();
-                Ui.PressWhenShown("OK", input =>
+                dialogs.Press<branolix.Common.Gui.InputForm>("OK", input =>
                 {
                     Ui.FindAll<TextBox>(input).Single().Text = "anna";
                     // The error box; were it a password prompt, a second anna would be added.
-                    Ui.PressWhenShown("OK", box => Array.ForEach(Ui.FindAll<TextBox>(box), t => t.Text = "pw"));
+                    dialogs.Press(typeof(Form), "OK", box => Array.ForEach(Ui.FindAll<TextBox>(box), t => t.Text = "pw"));
                 });
                 Field<DevComponents.DotNetBar.ButtonItem>(form, "addButton").RaiseClick();
                 Press(form, "okButton");
@@ -223,18 +225,5 @@ namespace App.Tests
 
         private static void Press(Form form, string button) => Field<Button>(form, button).PerformClick();
 
-        /// <summary>Once a form of type T shows, runs the action on it (as the user would).</summary>
-        private static void WhenShown<T>(Action<T> act) where T : Form
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form == null) return;
-                timer.Stop();
-                act(form);
-            };
-            timer.Start();
-        }
     }
 }

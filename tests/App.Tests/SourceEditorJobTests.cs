@@ -23,7 +23,7 @@ namespace App.Tests
 		private readonly string folder = Path.Combine(Path.GetTempPath(), "SourceEditorJobTests" + Guid.NewGuid().ToString("N"));
 		private readonly List<string> placed = new List<string>();
 		private readonly List<string> messages = new List<string>();
-		private readonly Timer answer = new Timer { Interval = 50 };
+		private readonly Ui.Dialogs dialogs = new Ui.Dialogs();
 		private readonly MainForm form;
 
 		public SourceEditorJobTests()
@@ -55,20 +55,15 @@ namespace App.Tests
 			// it reads): the user's option is turned off while a test runs.
 			Settings.Default.OfflineIncludesReadOnly = false;
 			// Any message box the editor raises is noted and closed, so no test hangs on it.
-			answer.Tick += delegate
+			dialogs.EachShown(Ui.Box, dialog =>
 			{
-				foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name == "TaskDialogForm").ToList())
-				{
-					messages.Add(string.Join(" | ", Ui.FindAll<Control>(dialog).Select(c => c.Text).Where(t => t != string.Empty)));
-					dialog.DialogResult = DialogResult.Cancel;
-				}
-			};
-			answer.Start();
+				messages.Add(string.Join(" | ", Ui.FindAll<Control>(dialog).Select(c => c.Text).Where(t => t != string.Empty)));
+				dialog.DialogResult = DialogResult.Cancel;
+			});
 		}
 
 		public void Dispose()
 		{
-			answer.Dispose();
 			Settings.Default.OfflineIncludesReadOnly = true;
 			form.Instance.ReleaseMutex();
 			form.Dispose();
@@ -76,6 +71,7 @@ namespace App.Tests
 			Directory.Delete(folder, true);
 			foreach (string file in placed)
 				File.Delete(file);
+			dialogs.Dispose();
 		}
 
 		private static T Field<T>(object owner, string name)
@@ -94,22 +90,6 @@ namespace App.Tests
 				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
 				throw;
 			}
-		}
-
-		/// <summary>Once a T is shown, prepares it and presses its OK button, as a user would.</summary>
-		private static void PressOkWhenShown<T>(Action<T> prepare) where T : Form
-		{
-			Timer timer = new Timer { Interval = 50 };
-			timer.Tick += delegate
-			{
-				T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-				if (dialog == null)
-					return;
-				timer.Dispose();
-				prepare(dialog);
-				Field<Button>(dialog, "btnOK").PerformClick();
-			};
-			timer.Start();
 		}
 
 		private string Write(string name, byte[] content)
@@ -216,17 +196,11 @@ namespace App.Tests
 			// With OK the selection is wrapped, which stops on hidden string 9787 (the caret marker).
 			SourceEditorForm editor = Open("font.html", "<html><body>Hello</body></html>");
 			editor.Editor.SelectedView.Selection.SelectRange(12, 5);
-			Timer timer = new Timer { Interval = 50 };
-			timer.Tick += delegate
+			dialogs.WhenShown<InsertDialog>(dialog =>
 			{
-				InsertDialog dialog = Application.OpenForms.OfType<InsertDialog>().FirstOrDefault(f => f.Visible);
-				if (dialog == null)
-					return;
-				timer.Dispose();
 				Field<CheckBox>(dialog, "rbBodyFont").Checked = true;
 				dialog.DialogResult = DialogResult.Cancel;
-			};
-			timer.Start();
+			});
 
 			Assert.False(InsertDialog.ShowInsertDialog(editor));
 			Assert.Equal("<html><body>Hello</body></html>", editor.Editor.Document.Text);
@@ -239,10 +213,11 @@ namespace App.Tests
 				"<xs:schema xmlns:xs=\"http://www.w3.org/2001/XMLSchema\"><xs:element name=\"note\"><xs:complexType><xs:sequence>" +
 				"<xs:element name=\"to\" type=\"xs:string\"/></xs:sequence></xs:complexType></xs:element></xs:schema>"));
 			SourceEditorForm editor = Open("note.xml", "<note><from>me</from></note>");
-			PressOkWhenShown<SchemaSettingsForm>(dialog =>
+			dialogs.WhenShown<SchemaSettingsForm>(dialog =>
 			{
 				Field<CheckBox>(dialog, "chkUseXmlSchema").Checked = true;
 				Field<TextBox>(dialog, "txtSchema").Text = schema;
+				Field<Button>(dialog, "btnOK").PerformClick();
 			});
 
 			// What the validate command does with an XML document.

@@ -1,2 +1,29 @@
 // WinForms under Mono runs one message loop at a time reliably: the test classes run one after another.
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace App.Tests
+{
+    internal static class TestHost
+    {
+        /// <summary>
+        /// A second copy of the program (SingleInstance finds the first by its pipe in the temp folder)
+        /// ends its process. The test host's main windows keep their pipes in a folder of its own, so
+        /// that a copy running elsewhere on the machine, or in another test run, does not end the run.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void OwnPipeFolder()
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "App.Tests-" + System.Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            System.AppDomain.CurrentDomain.DomainUnload += delegate { System.IO.Directory.Delete(folder, true); };
+            typeof(System.IO.Pipes.PipeStream).GetField("s_pipePrefix", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                .SetValue(null, System.IO.Path.Combine(folder, "CoreFxPipe_"));
+        }
+    }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>Marks a module initializer (C# 9); net48 does not hold the attribute.</summary>
+    internal sealed class ModuleInitializerAttribute : Attribute { }
+}

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 
 namespace App.Tests
@@ -7,28 +10,96 @@ namespace App.Tests
     /// <summary>Drives dialogs under Xvfb as a user would.</summary>
     internal static class Ui
     {
+        /// <summary>The form of TaskDialog's message and command boxes.</summary>
+        internal static readonly Type Box = typeof(branolix.Common.Gui.TaskDialog).GetNestedType("TaskDialogForm", System.Reflection.BindingFlags.NonPublic);
+
         /// <summary>
-        /// Once a shown dialog with the button is open, runs prepare on it and presses the button, as a
-        /// user would.
+        /// A test's answers to its own dialogs; the test disposes it when it ends. Each answer waits (ten
+        /// seconds at most) for a form of its type that was not shown when the answer was set, acts on it
+        /// once, and cancels that form if it is still open ten seconds later. Dispose stops every timer
+        /// and rethrows what an answer threw.
         /// </summary>
-        internal static System.Windows.Forms.Timer PressWhenShown(string buttonText, Action<Form> prepare = null)
+        internal sealed class Dialogs : IDisposable
         {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += delegate
+            private const int Bound = 10000;
+            private readonly List<Timer> timers = new List<Timer>();
+            private Exception failed;
+
+            /// <summary>Once a new form of type T shows, runs act on it.</summary>
+            internal void WhenShown<T>(Action<T> act) where T : Form => WhenShown(typeof(T), form => act((T)form));
+
+            /// <summary>Once a new form of the type shows, runs act on it.</summary>
+            internal void WhenShown(Type type, Action<Form> act) => Answer(type, null, act, false);
+
+            /// <summary>Once a new form of type T shows with an enabled button of the text (access key aside), runs prepare on it and presses the button.</summary>
+            internal void Press<T>(string button, Action<T> prepare = null) where T : Form => Press(typeof(T), button, form => prepare?.Invoke((T)form));
+
+            /// <summary>Once a new form of the type shows with an enabled button of the text (access key aside), runs prepare on it and presses the button.</summary>
+            internal void Press(Type type, string button, Action<Form> prepare = null) => Answer(type, button, form =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                prepare?.Invoke(form);
+                Button(form, button)?.PerformClick();
+            }, false);
+
+            /// <summary>Runs act on every form of the type that shows until the test ends.</summary>
+            internal void EachShown(Type type, Action<Form> act) => Answer(type, null, act, true);
+
+            private static Button Button(Form form, string text)
+            {
+                return FindAll<Button>(form).FirstOrDefault(b => b.Enabled && b.Text.Replace("&", "") == text.Replace("&", ""));
+            }
+
+            private void Answer(Type type, string button, Action<Form> act, bool each)
+            {
+                HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>().Where(f => f.Visible));
+                Stopwatch waiting = Stopwatch.StartNew();
+                Timer timer = Start(50);
+                timer.Tick += delegate
                 {
-                    Button button = FindAll<Button>(form).FirstOrDefault(b => b.Text == buttonText && b.Enabled);
-                    if (button == null)
-                        continue;
-                    timer.Stop();
-                    prepare?.Invoke(form);
-                    button.PerformClick();
-                    return;
-                }
-            };
-            timer.Start();
-            return timer;
+                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => type.IsInstanceOfType(f) && f.Visible && !seen.Contains(f) && (button == null || Button(f, button) != null));
+                    if (form == null)
+                    {
+                        if (!each && waiting.ElapsedMilliseconds > Bound)
+                            timer.Stop();
+                        return;
+                    }
+                    seen.Add(form);
+                    if (!each)
+                        timer.Stop();
+                    Timer wayOut = Start(Bound);
+                    wayOut.Tick += delegate
+                    {
+                        wayOut.Stop();
+                        if (form.Visible && form.Modal)
+                            form.DialogResult = DialogResult.Cancel;
+                    };
+                    try
+                    {
+                        act(form);
+                    }
+                    catch (Exception e)
+                    {
+                        failed = failed ?? e;
+                        form.DialogResult = DialogResult.Cancel;
+                    }
+                };
+            }
+
+            private Timer Start(int interval)
+            {
+                Timer timer = new Timer { Interval = interval };
+                timers.Add(timer);
+                timer.Start();
+                return timer;
+            }
+
+            public void Dispose()
+            {
+                timers.ForEach(t => t.Dispose());
+                timers.Clear();
+                if (failed != null)
+                    ExceptionDispatchInfo.Capture(failed).Throw();
+            }
         }
 
         /// <summary>Places a shipped data file beside the running program, where its reader looks; notes it in placed, to be removed.</summary>

@@ -17,37 +17,22 @@ namespace App.Tests
 	{
 		private readonly string folder = Path.Combine(Path.GetTempPath(), "websiteprojecttests-" + Guid.NewGuid().ToString("N"));
 		private readonly MainForm form;
-		private readonly System.Collections.Generic.List<Timer> timers = new System.Collections.Generic.List<Timer>();
+		private readonly Ui.Dialogs dialogs = new Ui.Dialogs();
 
 		public WebsiteProjectTests()
 		{
 			Directory.CreateDirectory(folder);
 			BlankStringTable.Hook();
 			form = new MainForm(new string[0]);
-			// A way out: a dialog nobody answered is cancelled after a few seconds.
-			Form waiting = null;
-			int ticks = 0;
-			Timer safety = new Timer { Interval = 1000 };
-			timers.Add(safety);
-			safety.Tick += delegate
-			{
-				Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Visible && f.Modal);
-				ticks = dialog != null && dialog == waiting ? ticks + 1 : 0;
-				waiting = dialog;
-				if (ticks == 5)
-					dialog.DialogResult = DialogResult.Cancel;
-			};
-			safety.Start();
 		}
 
 		public void Dispose()
 		{
-			foreach (Timer timer in timers)
-				timer.Stop();
 			form.Instance.ReleaseMutex();
 			form.Dispose();
 			if (Directory.Exists(folder))
 				Directory.Delete(folder, true);
+			dialogs.Dispose();
 		}
 
 		private static object Call(object owner, string method, params object[] args)
@@ -71,8 +56,7 @@ namespace App.Tests
 		/// <summary>Answers the input dialog with the text, as a user typing it and pressing OK.</summary>
 		private void Type(string text)
 		{
-			// Stopped with the test, so that a dialog that never opened can't take a later test's text.
-			timers.Add(Ui.PressWhenShown("OK", dialog => Ui.FindAll<TextBox>(dialog)[0].Text = text));
+			dialogs.Press<branolix.Common.Gui.InputForm>("OK", dialog => Ui.FindAll<TextBox>(dialog)[0].Text = text);
 		}
 
 		/// <summary>A project in the test folder with one page, added as the New page command adds it.</summary>
@@ -89,21 +73,7 @@ namespace App.Tests
 		/// <summary>Presses the message box's button whose text, without its access key, is the given one.</summary>
 		private void Answer(string buttonText)
 		{
-			Timer timer = new Timer { Interval = 50 };
-			timers.Add(timer);
-			timer.Tick += delegate
-			{
-				foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
-				{
-					Button button = Ui.FindAll<Button>(dialog).FirstOrDefault(b => b.Text.Replace("&", "") == buttonText);
-					if (button == null)
-						continue;
-					timer.Stop();
-					button.PerformClick();
-					return;
-				}
-			};
-			timer.Start();
+			dialogs.Press(typeof(Form), buttonText);
 		}
 
 		[Fact]
@@ -133,7 +103,7 @@ namespace App.Tests
 			Assert.False(File.Exists(Path.Combine(folder, "about_us")));
 		}
 
-		[Fact(Skip = "Flaky under Mono and Xvfb: the second New page dialog at times does not open, so the second page is missing")]
+		[Fact]
 		public void VerifyCommandDisablesPagesWithoutAFileAndDeleteRemovesThem()
 		{
 			Node page = ProjectWithPage("About Us");
@@ -214,14 +184,8 @@ namespace App.Tests
 			string defaultFolder = branolix.Webarchitect.Properties.Settings.Default.ProjectDefaultFolder;
 			branolix.Webarchitect.Properties.Settings.Default.ProjectDefaultFolder = folder;
 			bool refused = false;
-			Timer timer = new Timer { Interval = 50 };
-			timers.Add(timer);
-			timer.Tick += delegate
+			dialogs.WhenShown<NewProjectForm>(dialog =>
 			{
-				NewProjectForm dialog = Application.OpenForms.OfType<NewProjectForm>().FirstOrDefault(f => f.Visible);
-				if (dialog == null)
-					return;
-				timer.Stop();
 				Field<TextBox>(dialog, "_txtNewProjectDomain").Text = "My Site";
 				Field<Button>(dialog, "_btnCreateWebProject").PerformClick();
 				refused = dialog.Visible;
@@ -229,8 +193,7 @@ namespace App.Tests
 				// The project file's save then stops on hidden strings and says so.
 				Answer("OK");
 				Field<Button>(dialog, "_btnCreateWebProject").PerformClick();
-			};
-			timer.Start();
+			});
 			try
 			{
 				form.NewProjectItemClick(form, EventArgs.Empty);
