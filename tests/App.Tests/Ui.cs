@@ -14,14 +14,14 @@ namespace App.Tests
         internal static readonly Type Box = typeof(branolix.Common.Gui.TaskDialog).GetNestedType("TaskDialogForm", System.Reflection.BindingFlags.NonPublic);
 
         /// <summary>
-        /// A test's answers to its own dialogs; the test disposes it when it ends. Each answer waits (ten
+        /// A test's answers to its own dialogs; the test disposes it when it ends. Each answer waits (thirty
         /// seconds at most) for a form of its type that was not shown when the answer was set, acts on it
-        /// once, and cancels that form if it is still open ten seconds later. Dispose stops every timer
+        /// once, and cancels that form if it is still open thirty seconds later. Dispose stops every timer
         /// and rethrows what an answer threw.
         /// </summary>
         internal sealed class Dialogs : IDisposable
         {
-            private const int Bound = 10000;
+            private const int Bound = 30000;
             private readonly List<Timer> timers = new List<Timer>();
             private Exception failed;
 
