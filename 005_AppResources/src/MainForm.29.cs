@@ -406,7 +406,7 @@ namespace App.Resources
                             // deleted recursively before the copy so files from the previous
                             // template don't stay mixed in.
                             newTemplatePath = Path.Combine(CurrentDocument.ProjectDirectory, CurrentDocument.SkinName);
-                            newTemplatePath = Path.Combine(newTemplatePath, StringTable.ReadString(205209));
+                            newTemplatePath = Path.Combine(newTemplatePath, new DirectoryInfo(StringTable.ReadString(205209)).ToString());
 
                             // check if template folder exists
                             if (Directory.Exists(newTemplatePath))

@@ -81,7 +81,7 @@ namespace App.Resources
             SetDockPanelVisible(dockContainer03, true);
 
             // Create a temp directory
-            string strTempPublishingDirPath = Path.Combine(Path.GetTempPath(), StringTable.ReadString(215999));
+            string strTempPublishingDirPath = StringTable.ReadString(215999).Length == 0 ? string.Empty : Path.Combine(Path.GetTempPath(), StringTable.ReadString(215999));
             // This path is passed on to UploadFiles as remotebasepath, and from there to
             // SyncPlanner.
             string strPublishedSiteDirPath = Path.Combine(CurrentDocument.ProjectDirectory, Path.GetFileNameWithoutExtension(CurrentDocument.ProjectFilePath) + StringTable.ReadString(216030));
