@@ -45,6 +45,38 @@ namespace App.Tests
 		}
 
 		[Fact]
+		public void TheStartShowsTheMainWindowAsATrialWithTheBlankStringTable()
+		{
+			var placed = new System.Collections.Generic.List<string>();
+			var boxes = new System.Collections.Generic.List<string>();
+			MainForm form = null;
+			using (Ui.Dialogs dialogs = new Ui.Dialogs())
+			{
+				dialogs.EachShown(typeof(Form), shown =>
+				{
+					if (!shown.Modal)
+						return;
+					boxes.Add(shown.GetType().Name);
+					shown.DialogResult = DialogResult.Cancel;
+				});
+				try
+				{
+					form = Ui.Start(placed);
+					Assert.True(form.Visible && !form.IsDisposed);
+					Assert.False((bool)typeof(MainForm).GetField("hasStartupError", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+					Assert.Contains(ImageResources.strTrial, form.Text);
+					Assert.Empty(boxes);
+				}
+				finally
+				{
+					form?.Instance.ReleaseMutex();
+					form?.Dispose();
+					placed.ForEach(File.Delete);
+				}
+			}
+		}
+
+		[Fact]
 		public void MainWindowIsBuiltAsATrialWithItsRibbonTabsAndPanels()
 		{
 			BlankStringTable.Hook();

@@ -25,6 +25,9 @@ namespace App.Tests
             private readonly List<Timer> timers = new List<Timer>();
             private Exception failed;
 
+            /// <summary>A quit message that an earlier test left (a main window calls Application.Exit when it closes) would end this test's first modal loop at once: it is taken here.</summary>
+            internal Dialogs() { Application.DoEvents(); }
+
             /// <summary>Once a new form of type T shows, runs act on it.</summary>
             internal void WhenShown<T>(Action<T> act) where T : Form => WhenShown(typeof(T), form => act((T)form));
 
@@ -111,6 +114,26 @@ namespace App.Tests
             System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(target));
             System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), target);
             placed.Add(target);
+        }
+
+        /// <summary>Places every data file the program ships (005_AppResources/app) beside the running program, as it is installed; notes each in placed.</summary>
+        internal static void ShipAll(System.Collections.Generic.List<string> placed)
+        {
+            string app = System.IO.Path.GetFullPath(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../005_AppResources/app"));
+            foreach (string file in System.IO.Directory.GetFiles(app, "*", System.IO.SearchOption.AllDirectories).Where(f => !f.EndsWith(".dll")))
+                Ship(placed, file.Substring(app.Length + 1));
+        }
+
+        /// <summary>Starts the main window as Program.Main does (the blank string table, the program's data files beside it) and shows it, so that both Load handlers run.</summary>
+        internal static App.Resources.MainForm Start(System.Collections.Generic.List<string> placed)
+        {
+            BlankStringTable.Hook();
+            ShipAll(placed);
+            App.Resources.MainForm form = new App.Resources.MainForm(new string[0]);
+            form.Show();
+            for (Stopwatch clock = Stopwatch.StartNew(); clock.ElapsedMilliseconds < 300; System.Threading.Thread.Sleep(10))
+                Application.DoEvents();
+            return form;
         }
 
         internal static T[] FindAll<T>(Control parent) where T : Control
