@@ -104,8 +104,8 @@ namespace App.Tests
 		[Fact]
 		public void ImportedZipIsExtractedIntoTheDictionaryFolder()
 		{
-			// The success message needs hidden strings 100754/100807; with a blank table its
-			// format is missing and the failure message shows instead. The listing needs 125685.
+			// The success message needs hidden strings 100754/100807; with a blank table it shows
+			// blank. The listing needs 125685.
 			Import(Zip("en_US", "en_US.aff", "en_US.dic"));
 
 			Assert.True(File.Exists(MainForm.AppDataDirectory + @"Dictionaries\en_US\en_US.aff"));

@@ -123,9 +123,9 @@ namespace App.Tests
             planner.BuildActions();
             Assert.Equal(new Dictionary<string, Alignment> { { "a.html", Alignment.Three }, { "b.html", Alignment.Two }, { "c.html", Alignment.Four } }, Plan(planner));
 
-            // The conflict dialog (ConflictResolutionForm.ShowConflictDialog) stops here: its choices
+            // The conflict dialog (ConflictResolutionForm.ShowConflictDialog) shows its choices
             // ImageResources.strConflictIgnore, strConflictOverwriteLocal and strConflictOverwriteRemote
-            // are read under hidden names (StringTable 96668, 96758, 96809) and read null.
+            // blank: they are read under hidden names (StringTable 96668, 96758, 96809).
         }
 
         [Theory]
