@@ -56,16 +56,16 @@ namespace App.Tests
 				{
 					if (!shown.Modal)
 						return;
-					boxes.Add(shown.GetType().Name);
+					boxes.Add(shown.GetType().Name + ": " + string.Join(" | ", Ui.FindAll<Control>(shown).Select(c => c.Text)));
 					shown.DialogResult = DialogResult.Cancel;
 				});
 				try
 				{
 					form = Ui.Start(placed);
-					Assert.True(form.Visible && !form.IsDisposed);
-					Assert.False((bool)typeof(MainForm).GetField("hasStartupError", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
-					Assert.Contains(ImageResources.strTrial, form.Text);
 					Assert.Empty(boxes);
+					Assert.False((bool)typeof(MainForm).GetField("hasStartupError", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+					Assert.True(form.Visible && !form.IsDisposed);
+					Assert.Contains(ImageResources.strTrial, form.Text);
 				}
 				finally
 				{

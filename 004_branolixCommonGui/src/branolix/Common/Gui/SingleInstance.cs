@@ -18,6 +18,7 @@ namespace branolix.Common.Gui
         private readonly Mutex mutex;
         private readonly SynchronizationContext context;
         private NamedPipeServerStream server;
+        private readonly object sync = new object();
         private volatile bool closed;
 
         /// <summary>True for the copy that runs; false for a later start.</summary>
@@ -48,10 +49,15 @@ namespace branolix.Common.Gui
         {
             if (!First || closed)
                 return;
-            closed = true;
+            NamedPipeServerStream current;
+            // Under the lock, so that the listener opens no pipe after this one is closed.
+            lock (sync)
+            {
+                closed = true;
+                current = server;
+            }
             mutex.ReleaseMutex();
             mutex.Dispose();
-            NamedPipeServerStream current = server;
             if (current != null)
                 current.Dispose();
         }
@@ -87,7 +93,13 @@ namespace branolix.Common.Gui
             {
                 try
                 {
-                    using (server = new NamedPipeServerStream(name, PipeDirection.In, 1))
+                    lock (sync)
+                    {
+                        if (closed)
+                            return;
+                        server = new NamedPipeServerStream(name, PipeDirection.In, 1);
+                    }
+                    using (server)
                     {
                         server.WaitForConnection();
                         BinaryReader reader = new BinaryReader(server);
