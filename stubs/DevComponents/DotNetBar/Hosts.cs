@@ -415,13 +415,15 @@ namespace DevComponents.DotNetBar
         internal override void FillItems() { }
     }
 
-    /// <summary>A group of commands on a ribbon tab: its items on a strip, its caption below.</summary>
+    /// <summary>A group of commands on a ribbon tab: its items in rows on a strip, its caption below.</summary>
     public class RibbonBar : ItemHostControl
     {
         private readonly Label caption = new Label { Dock = DockStyle.Bottom, TextAlign = ContentAlignment.MiddleCenter, Height = 16 };
 
         public RibbonBar()
         {
+            Strip.Dock = DockStyle.Top;
+            Strip.LayoutStyle = ToolStripLayoutStyle.Flow;
             Controls.Add(caption);
             caption.SendToBack();
             Strip.MouseUp += (s, e) =>
@@ -442,6 +444,13 @@ namespace DevComponents.DotNetBar
         {
             get { return base.Text; }
             set { base.Text = value; caption.Text = value; }
+        }
+
+        /// <summary>The height that shows the items in rows of the bar's width, and the caption.</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            if (!IsHandleCreated) FillItems();
+            return new Size(Width, Strip.GetPreferredSize(new Size(Width, 0)).Height + caption.Height);
         }
 
         private RibbonControl FindRibbon()
@@ -504,11 +513,13 @@ namespace DevComponents.DotNetBar
         public event EventHandler ExpandedChanged;
         public event EventHandler SelectedRibbonTabChanged;
 
+        /// <summary>Choosing a tab closes the backstage.</summary>
         public RibbonTabItem SelectedRibbonTabItem
         {
             get { return selectedTab; }
             set
             {
+                foreach (var b in Items.OfType<Office2007StartButton>()) b.Expanded = false;
                 if (selectedTab == value) return;
                 selectedTab = value;
                 foreach (var t in Items.OfType<RibbonTabItem>()) t.Checked = t == value;
@@ -531,6 +542,13 @@ namespace DevComponents.DotNetBar
                 ShowSelectedPanel();
                 ExpandedChanged?.Invoke(this, EventArgs.Empty);
             }
+        }
+
+        /// <summary>The quick-access strip and the tab strip, and below them, while expanded, the highest ribbon bar of the tabs.</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            int bars = Controls.OfType<RibbonPanel>().SelectMany(p => p.Controls.OfType<RibbonBar>()).Select(b => b.GetPreferredSize(Size.Empty).Height).DefaultIfEmpty(0).Max();
+            return new Size(proposedSize.Width, qatStrip.Height + Strip.Height + (expanded ? bars : 0));
         }
 
         /// <summary>The names of the quick-access items, comma separated.</summary>
