@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -64,6 +66,44 @@ namespace App.Tests
 			{
 				form.Instance.ReleaseMutex();
 				form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void EachRibbonTabOfTheShownWindowShowsItsBarsBelowTheTabStrip()
+		{
+			BlankStringTable.Hook();
+			List<string> placed = new List<string>();
+			foreach (string name in new[] { "Modules/Modules.xml", "Data/Characters.txt", "cssDefinitions/definitions.xml", "FlavorDenerator/FlavorDenerator.xml", "web_getting_started.xml", "web_examples.xml", "Browsers.xml", "prev-addresses.xml", "InformationField/start.xml", "InformationField/en.xml", "WAEditor_Colors.xml", "Autocompletion/HTMLActions.xml", "Lib/html_elements.txt", "CSS/box.xml", "resources/xml/message_headers.xml" })
+				Ui.Ship(placed, name);
+			MainForm form = new MainForm(new string[0]);
+			try
+			{
+				form.Show();
+				Application.DoEvents();
+				foreach (RibbonTabItem tab in form.Ribbon.Items.OfType<RibbonTabItem>().Where(t => t.Visible).ToList())
+				{
+					form.AppButton.RaiseClick();
+					tab.RaiseClick();
+					Application.DoEvents();
+					Assert.False(form.AppButton.BackstageTab.Visible, tab.Text);
+					ToolStrip tabStrip = form.Ribbon.Controls.OfType<ToolStrip>().Single(s => s.Items.Cast<ToolStripItem>().Any(i => i.Tag == tab));
+					Rectangle panel = form.RectangleToClient(tab.Panel.RectangleToScreen(tab.Panel.ClientRectangle));
+					Assert.True(panel.Top >= form.RectangleToClient(tabStrip.RectangleToScreen(tabStrip.ClientRectangle)).Bottom, tab.Text);
+					Assert.NotEqual(0, panel.Height);
+					RibbonBar bar = tab.Panel.Controls.OfType<RibbonBar>().OrderBy(b => b.Left).First();
+					foreach (ToolStripItem button in Ui.FindAll<ToolStrip>(bar).SelectMany(s => s.Items.Cast<ToolStripItem>()).Where(i => i.Tag is BaseItem && ((BaseItem)i.Tag).Visible))
+					{
+						Assert.True(button.Visible, tab.Text + ": " + button.Text);
+						Assert.True(form.ClientRectangle.Contains(form.RectangleToClient(button.Owner.RectangleToScreen(button.Bounds))), tab.Text + ": " + button.Text);
+					}
+				}
+			}
+			finally
+			{
+				form.Instance.ReleaseMutex();
+				form.Dispose();
+				placed.ForEach(File.Delete);
 			}
 		}
 
