@@ -100,15 +100,10 @@ namespace App.Tests
 		[Fact]
 		public void EachRibbonTabOfTheShownWindowShowsItsBarsBelowTheTabStrip()
 		{
-			BlankStringTable.Hook();
 			List<string> placed = new List<string>();
-			foreach (string name in new[] { "Modules/Modules.xml", "Data/Characters.txt", "cssDefinitions/definitions.xml", "FlavorDenerator/FlavorDenerator.xml", "web_getting_started.xml", "web_examples.xml", "Browsers.xml", "prev-addresses.xml", "InformationField/start.xml", "InformationField/en.xml", "WAEditor_Colors.xml", "Autocompletion/HTMLActions.xml", "Lib/html_elements.txt", "CSS/box.xml", "resources/xml/message_headers.xml" })
-				Ui.Ship(placed, name);
-			MainForm form = new MainForm(new string[0]);
+			MainForm form = Ui.Start(placed);
 			try
 			{
-				form.Show();
-				Application.DoEvents();
 				foreach (RibbonTabItem tab in form.Ribbon.Items.OfType<RibbonTabItem>().Where(t => t.Visible).ToList())
 				{
 					form.AppButton.RaiseClick();
