@@ -74,7 +74,7 @@ namespace App.Resources
         /// match.
         /// </summary>
         private System.EventHandler optionsClickHandler;
-        private char[] accessKeys;
+        private char[] accessKeys = new char[0];
         /// <summary>
         /// isDirty2 and isDirty below are separate flags. Setting one does not change the other.
         /// </summary>

@@ -288,7 +288,7 @@ namespace App.Resources
 			int startOffset = default(int), endOffset = default(int);
 			try
 			{
-				if (highlightReadOnly)
+				if (highlightReadOnly && StringTable.ReadString(9809) != string.Empty)
 				{
 					// Add the indicators to the document (if not already there)
 					if ((indicatorLayer == null))

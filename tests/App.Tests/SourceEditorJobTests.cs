@@ -51,9 +51,6 @@ namespace App.Tests
 			{
 				System.Threading.Thread.CurrentThread.CurrentUICulture = culture;
 			}
-			// Highlighting the read-only parts stops on hidden strings (9790, 9809: the resource
-			// it reads): the user's option is turned off while a test runs.
-			Settings.Default.OfflineIncludesReadOnly = false;
 			// Any message box the editor raises is noted and closed, so no test hangs on it.
 			dialogs.EachShown(Ui.Box, dialog =>
 			{
@@ -64,7 +61,6 @@ namespace App.Tests
 
 		public void Dispose()
 		{
-			Settings.Default.OfflineIncludesReadOnly = true;
 			form.Instance.ReleaseMutex();
 			form.Dispose();
 			LicenseInstance.SetValue(null, null);
