@@ -13,7 +13,7 @@ namespace App.Tests
     {
         static string Shipped(string name)
         {
-            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name);
+            return Path.Combine(Ui.TestFolder, name);
         }
 
         [Fact]

@@ -39,7 +39,7 @@ namespace App.Tests
             form = new MainForm(new string[0]);
             project = form.CurrentDocument;
             project.CreateProject(folder, "Site");
-            foreach (string language in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Languages")))
+            foreach (string language in Directory.GetFiles(Path.Combine(Ui.TestFolder, "Languages")))
                 Ui.Ship(placed, Path.Combine("Languages", Path.GetFileName(language)));
             // The first HTML editor of a session stops while it links the embedded languages
             // (hidden state names 211425, 11285); the HTML language it loaded before stopping

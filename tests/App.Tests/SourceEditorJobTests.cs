@@ -38,7 +38,7 @@ namespace App.Tests
 			// gallery it loads then is read under a named culture: under the invariant one its
 			// path is only hidden strings 28012/28037.
 			Ui.Ship(placed, Path.Combine("cssDefinitions", "definitions.xml"));
-			foreach (string language in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Languages")))
+			foreach (string language in Directory.GetFiles(Path.Combine(Ui.TestFolder, "Languages")))
 				Ui.Ship(placed, Path.Combine("Languages", Path.GetFileName(language)));
 			Settings.Default.CssDefinition = (string)Settings.Default.Properties["CssDefinition"].DefaultValue;
 			var culture = System.Threading.Thread.CurrentThread.CurrentUICulture;

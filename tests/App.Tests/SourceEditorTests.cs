@@ -23,7 +23,7 @@ namespace App.Tests
     /// </summary>
     public class SourceEditorTests
     {
-        private static readonly string LanguagesFolder = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
+        private static readonly string LanguagesFolder = Ui.TestFolder;
 
         private static T Field<T>(object owner, string name)
         {

@@ -12,7 +12,7 @@ namespace App.Tests
         static ResourceCompiler HtmlTidy()
         {
             BlankStringTable.Hook();
-            string folder = AppDomain.CurrentDomain.BaseDirectory;
+            string folder = Ui.TestFolder;
             return new ResourceCompiler(Path.Combine(folder, "tidyhtml.dll"), Path.Combine(folder, "tidyhtml.chm"));
         }
 

@@ -10,6 +10,9 @@ namespace App.Tests
     /// <summary>Drives dialogs under Xvfb as a user would.</summary>
     internal static class Ui
     {
+        /// <summary>The folder of the built tests, where the program's data files are copied.</summary>
+        internal static readonly string TestFolder = System.IO.Path.GetDirectoryName(typeof(Ui).Assembly.Location);
+
         /// <summary>The form of TaskDialog's message and command boxes.</summary>
         internal static readonly Type Box = typeof(branolix.Common.Gui.TaskDialog).GetNestedType("TaskDialogForm", System.Reflection.BindingFlags.NonPublic);
 
@@ -112,14 +115,14 @@ namespace App.Tests
             if (System.IO.File.Exists(target))
                 return;
             System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(target));
-            System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), target);
+            System.IO.File.Copy(System.IO.Path.Combine(Ui.TestFolder, name), target);
             placed.Add(target);
         }
 
         /// <summary>Places every data file the program ships (005_AppResources/app) beside the running program, as it is installed; notes each in placed.</summary>
         internal static void ShipAll(System.Collections.Generic.List<string> placed)
         {
-            string app = System.IO.Path.GetFullPath(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../005_AppResources/app"));
+            string app = System.IO.Path.GetFullPath(System.IO.Path.Combine(Ui.TestFolder, "../../../../../005_AppResources/app"));
             foreach (string file in System.IO.Directory.GetFiles(app, "*", System.IO.SearchOption.AllDirectories).Where(f => !f.EndsWith(".dll")))
                 Ship(placed, file.Substring(app.Length + 1));
         }
