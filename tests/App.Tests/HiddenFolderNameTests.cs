@@ -21,7 +21,7 @@ namespace App.Tests
         private readonly string folder = Path.Combine(Path.GetTempPath(), "hiddenfoldernametests-" + Guid.NewGuid().ToString("N"));
         private readonly string site;
         private readonly MainForm form;
-        private readonly List<Timer> timers = new List<Timer>();
+        private readonly Ui.Dialogs dialogs = new Ui.Dialogs();
 
         public HiddenFolderNameTests()
         {
@@ -35,8 +35,7 @@ namespace App.Tests
 
         public void Dispose()
         {
-            foreach (Timer timer in timers)
-                timer.Stop();
+            dialogs.Dispose();
             LicenseInstance.SetValue(null, null);
             form.Instance.ReleaseMutex();
             form.Dispose();
@@ -45,29 +44,6 @@ namespace App.Tests
         }
 
         private T Field<T>(string name) => (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-
-        /// <summary>Presses the button of the message box that shows it (and the other button, if given); gives the texts of that box.</summary>
-        private List<string> Answer(string buttonText, string besides = null)
-        {
-            List<string> texts = new List<string>();
-            Timer timer = new Timer { Interval = 50 };
-            timers.Add(timer);
-            timer.Tick += delegate
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != form).ToList())
-                {
-                    Button button = Ui.FindAll<Button>(box).FirstOrDefault(b => b.Text == buttonText);
-                    if (button == null || (besides != null && !Ui.FindAll<Button>(box).Any(b => b.Text == besides)))
-                        continue;
-                    timer.Stop();
-                    texts.AddRange(Ui.FindAll<Label>(box).Select(l => l.Text));
-                    button.PerformClick();
-                    return;
-                }
-            };
-            timer.Start();
-            return texts;
-        }
 
         [Fact]
         public void PublishLeavesTheTempFolderAndLogsItsFailure()
@@ -100,8 +76,8 @@ namespace App.Tests
             Directory.CreateDirectory(template);
             File.WriteAllText(Path.Combine(template, "template.xml"), "<template/>");
             Field<GalleryContainer>("bookmarkGallery").SubItems.Add(new ButtonItem { Tag = Path.Combine(template, "template.xml"), Checked = true });
-            Answer("&Yes");
-            List<string> reported = Answer("Cancel", "&Retry");
+            List<string> reported = new List<string>();
+            dialogs.Press(Ui.Box, "&Yes", question => dialogs.Press(Ui.Box, "Cancel", error => reported.AddRange(Ui.FindAll<Label>(error).Select(l => l.Text))));
 
             Field<ButtonItem>("buttonItem024").RaiseClick();
 
