@@ -59,8 +59,6 @@ namespace App.Tests
             {
                 HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>().Where(f => f.Visible));
                 Stopwatch waiting = Stopwatch.StartNew();
-                Stopwatch shown = new Stopwatch();
-                Form found = null;
                 Timer timer = Start(50);
                 timer.Tick += delegate
                 {
@@ -71,16 +69,6 @@ namespace App.Tests
                             timer.Stop();
                         return;
                     }
-                    // Under Mono a timer can tick while a dialog is being shown, before its modal loop
-                    // runs; closed then, the dialog is disposed under ShowDialog. It is answered once it
-                    // has been visible for a while.
-                    if (form != found)
-                    {
-                        found = form;
-                        shown.Restart();
-                    }
-                    if (shown.ElapsedMilliseconds < 150)
-                        return;
                     seen.Add(form);
                     if (!each)
                         timer.Stop();
