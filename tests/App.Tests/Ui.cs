@@ -28,18 +28,8 @@ namespace App.Tests
             private readonly List<Timer> timers = new List<Timer>();
             private Exception failed;
 
-            /// <summary>
-            /// A quit message that an earlier test left (a main window calls Application.Exit when it closes)
-            /// would end this test's first modal loop at once: it is taken here. The forms that earlier tests
-            /// left to the collector are finalized here too, not on the finalizer thread while this test's
-            /// dialogs run (Mono's Windows Forms is not safe across threads).
-            /// </summary>
-            internal Dialogs()
-            {
-                Application.DoEvents();
-                GC.Collect();
-                GC.WaitForPendingFinalizers();
-            }
+            /// <summary>A quit message that an earlier test left (a main window calls Application.Exit when it closes) would end this test's first modal loop at once: it is taken here.</summary>
+            internal Dialogs() { Application.DoEvents(); }
 
             /// <summary>Once a new form of type T shows, runs act on it.</summary>
             internal void WhenShown<T>(Action<T> act) where T : Form => WhenShown(typeof(T), form => act((T)form));
