@@ -136,7 +136,17 @@ namespace App.Tests
             var css = Load(strings_languages.css_language_css) as CssDynamicSyntaxLanguage;
             Assert.NotNull(css);
             Assert.NotNull(css.LexicalStates[strings_languages.css_lexical_any]);
-            css.LoadPropertyTypeNames();
+            // The property values are read from the CSS language file beside the running program.
+            List<string> placed = new List<string>();
+            Ui.Ship(placed, Path.Combine("Languages", "Css.xml"));
+            try
+            {
+                css.LoadPropertyTypeNames();
+            }
+            finally
+            {
+                placed.ForEach(File.Delete);
+            }
             SyntaxEditor editor = Editor("p {\n  color: ");
             editor.Document.Language = css;
             editor.Caret.Offset = editor.Document.Length;

@@ -20,12 +20,13 @@ namespace App.Tests
         /// A test's answers to its own dialogs; the test disposes it when it ends. Each answer waits (thirty
         /// seconds at most) for a form of its type that was not shown when the answer was set, acts on it
         /// once, and cancels that form if it is still open thirty seconds later. Dispose stops every timer
-        /// and rethrows what an answer threw.
+        /// and answer, and rethrows what an answer threw.
         /// </summary>
         internal sealed class Dialogs : IDisposable
         {
             private const int Bound = 30000;
             private readonly List<Timer> timers = new List<Timer>();
+            private readonly List<EventHandler> idles = new List<EventHandler>();
             private Exception failed;
 
             /// <summary>A quit message that an earlier test left (a main window calls Application.Exit when it closes) would end this test's first modal loop at once: it is taken here.</summary>
@@ -55,23 +56,30 @@ namespace App.Tests
                 return FindAll<Button>(form).FirstOrDefault(b => b.Enabled && b.Text.Replace("&", "") == text.Replace("&", ""));
             }
 
+            /// <summary>
+            /// Acts when the message loop that shows the form is idle, as a user can act only then: Mono
+            /// raises Application.Idle in a running loop but not in Application.DoEvents, which a dialog's
+            /// Load handler may call while ShowDialog has not yet started its loop (answered there, the
+            /// dialog could close before its loop began). The timer only wakes the loop.
+            /// </summary>
             private void Answer(Type type, string button, Action<Form> act, bool each)
             {
                 HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>().Where(f => f.Visible));
                 Stopwatch waiting = Stopwatch.StartNew();
-                Timer timer = Start(50);
-                timer.Tick += delegate
+                Start(50);
+                EventHandler idle = null;
+                idle = delegate
                 {
                     Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => type.IsInstanceOfType(f) && f.Visible && !seen.Contains(f) && (button == null || Button(f, button) != null));
                     if (form == null)
                     {
                         if (!each && waiting.ElapsedMilliseconds > Bound)
-                            timer.Stop();
+                            Application.Idle -= idle;
                         return;
                     }
                     seen.Add(form);
                     if (!each)
-                        timer.Stop();
+                        Application.Idle -= idle;
                     Timer wayOut = Start(Bound);
                     wayOut.Tick += delegate
                     {
@@ -89,6 +97,8 @@ namespace App.Tests
                         form.DialogResult = DialogResult.Cancel;
                     }
                 };
+                idles.Add(idle);
+                Application.Idle += idle;
             }
 
             private Timer Start(int interval)
@@ -103,6 +113,8 @@ namespace App.Tests
             {
                 timers.ForEach(t => t.Dispose());
                 timers.Clear();
+                idles.ForEach(idle => Application.Idle -= idle);
+                idles.Clear();
                 if (failed != null)
                     ExceptionDispatchInfo.Capture(failed).Throw();
             }
