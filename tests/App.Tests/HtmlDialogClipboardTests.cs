@@ -29,24 +29,32 @@ namespace App.Tests
             // is a hidden string (StringTable 86695), so painting it stops with a null image.
             using (var history = new ClipboardHistoryControl())
             {
-                ListBox list = Field<ListBox>(history, "listBox1");
-                Clipboard.SetText("<p>first</p>");
-                WaitFor(() => list.Items.Count > 0 && (string)list.Items[0] == "<p>first</p>");
-                Clipboard.SetText("<p>second</p>");
-                WaitFor(() => (string)list.Items[0] == "<p>second</p>");
-                Assert.Equal(new object[] { "<p>second</p>", "<p>first</p>" }, new object[] { list.Items[0], list.Items[1] });
+                try
+                {
+                    ListBox list = Field<ListBox>(history, "listBox1");
+                    Clipboard.SetText("<p>first</p>");
+                    WaitFor(() => list.Items.Count > 0 && (string)list.Items[0] == "<p>first</p>");
+                    Clipboard.SetText("<p>second</p>");
+                    WaitFor(() => (string)list.Items[0] == "<p>second</p>");
+                    Assert.Equal(new object[] { "<p>second</p>", "<p>first</p>" }, new object[] { list.Items[0], list.Items[1] });
 
-                string inserted = null;
-                history.TextSelected += (s, e) => inserted = e.Text;
-                list.SelectedIndex = 1;
-                Field<DevComponents.DotNetBar.ButtonItem>(history, "buttonItemInsert").RaiseClick();
-                Assert.Equal("<p>first</p>", inserted);
+                    string inserted = null;
+                    history.TextSelected += (s, e) => inserted = e.Text;
+                    list.SelectedIndex = 1;
+                    Field<DevComponents.DotNetBar.ButtonItem>(history, "buttonItemInsert").RaiseClick();
+                    Assert.Equal("<p>first</p>", inserted);
 
-                // Copying an entry back puts it on the clipboard without adding it again.
-                Field<DevComponents.DotNetBar.ButtonItem>(history, "buttonItemCopy").RaiseClick();
-                WaitFor(() => list.Items.Count > 2);
-                Assert.Equal("<p>first</p>", Clipboard.GetText());
-                Assert.Equal(2, list.Items.Count);
+                    // Copying an entry back puts it on the clipboard without adding it again.
+                    Field<DevComponents.DotNetBar.ButtonItem>(history, "buttonItemCopy").RaiseClick();
+                    WaitFor(() => list.Items.Count > 2);
+                    Assert.Equal("<p>first</p>", Clipboard.GetText());
+                    Assert.Equal(2, list.Items.Count);
+                }
+                finally
+                {
+                    // A later main window's history would list the text and draw it with that null image.
+                    Clipboard.Clear();
+                }
             }
         }
     }

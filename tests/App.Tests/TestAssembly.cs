@@ -13,6 +13,11 @@ namespace App.Tests
         [System.Runtime.CompilerServices.ModuleInitializer]
         internal static void OwnPipeFolder()
         {
+            // An exception that escapes a message handler (a paint, a timer's tick) is handled as Program.Main
+            // has the program handle it: it is reported and the program goes on. Unhandled, Mono calls
+            // Application.Exit, which closes every open form of the running test and leaves a quit message
+            // that ends the next modal loop at once.
+            System.Windows.Forms.Application.ThreadException += (sender, e) => System.Console.Error.WriteLine(e.Exception);
             string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "App.Tests-" + System.Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(folder);
             System.AppDomain.CurrentDomain.DomainUnload += delegate { System.IO.Directory.Delete(folder, true); };

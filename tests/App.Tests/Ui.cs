@@ -18,9 +18,8 @@ namespace App.Tests
 
         /// <summary>
         /// A test's answers to its own dialogs; the test disposes it when it ends. Each answer waits (thirty
-        /// seconds at most) for a form of its type that was not shown when the answer was set, acts on it
-        /// once, and cancels that form if it is still open thirty seconds later. Dispose stops every timer
-        /// and answer, and rethrows what an answer threw.
+        /// seconds at most) for a form of its type that was not shown when the answer was set, and acts on
+        /// it once. Dispose stops every timer and answer, and rethrows what an answer threw.
         /// </summary>
         internal sealed class Dialogs : IDisposable
         {
@@ -29,8 +28,30 @@ namespace App.Tests
             private readonly List<EventHandler> idles = new List<EventHandler>();
             private Exception failed;
 
-            /// <summary>A quit message that an earlier test left (a main window calls Application.Exit when it closes) would end this test's first modal loop at once: it is taken here.</summary>
-            internal Dialogs() { Application.DoEvents(); }
+            /// <summary>
+            /// A quit message that an earlier test left (a main window calls Application.Exit when it closes)
+            /// would end this test's first modal loop at once: it is taken here. A modal form still open
+            /// thirty seconds after it showed, answered or not, is cancelled and fails the test, which
+            /// would otherwise wait for it for ever.
+            /// </summary>
+            internal Dialogs()
+            {
+                Application.DoEvents();
+                Dictionary<Form, Stopwatch> open = new Dictionary<Form, Stopwatch>();
+                Start(1000).Tick += delegate
+                {
+                    foreach (Form form in OpenForms().Where(f => f.Visible && f.Modal))
+                    {
+                        if (!open.ContainsKey(form))
+                            open[form] = Stopwatch.StartNew();
+                        else if (open[form].ElapsedMilliseconds > Bound)
+                        {
+                            failed = failed ?? new TimeoutException(form.GetType().Name + " stayed open: " + string.Join(" | ", FindAll<Control>(form).Select(c => c.Text)));
+                            form.DialogResult = DialogResult.Cancel;
+                        }
+                    }
+                };
+            }
 
             /// <summary>Once a new form of type T shows, runs act on it.</summary>
             internal void WhenShown<T>(Action<T> act) where T : Form => WhenShown(typeof(T), form => act((T)form));
@@ -64,13 +85,13 @@ namespace App.Tests
             /// </summary>
             private void Answer(Type type, string button, Action<Form> act, bool each)
             {
-                HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>().Where(f => f.Visible));
+                HashSet<Form> seen = new HashSet<Form>(OpenForms().Where(f => f.Visible));
                 Stopwatch waiting = Stopwatch.StartNew();
                 Start(50);
                 EventHandler idle = null;
                 idle = delegate
                 {
-                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => type.IsInstanceOfType(f) && f.Visible && !seen.Contains(f) && (button == null || Button(f, button) != null));
+                    Form form = OpenForms().FirstOrDefault(f => type.IsInstanceOfType(f) && f.Visible && !seen.Contains(f) && (button == null || Button(f, button) != null));
                     if (form == null)
                     {
                         if (!each && waiting.ElapsedMilliseconds > Bound)
@@ -80,13 +101,6 @@ namespace App.Tests
                     seen.Add(form);
                     if (!each)
                         Application.Idle -= idle;
-                    Timer wayOut = Start(Bound);
-                    wayOut.Tick += delegate
-                    {
-                        wayOut.Stop();
-                        if (form.Visible && form.Modal)
-                            form.DialogResult = DialogResult.Cancel;
-                    };
                     try
                     {
                         act(form);
@@ -99,6 +113,13 @@ namespace App.Tests
                 };
                 idles.Add(idle);
                 Application.Idle += idle;
+            }
+
+            /// <summary>The open forms, copied under the lock with which a form that another thread shows is added.</summary>
+            private static Form[] OpenForms()
+            {
+                lock (Application.OpenForms)
+                    return Application.OpenForms.Cast<Form>().ToArray();
             }
 
             private Timer Start(int interval)
