@@ -37,6 +37,8 @@ namespace App.Tests
             internal Dialogs()
             {
                 Application.DoEvents();
+                // Wakes the message loop, so that its Idle event, where the answers act, comes often.
+                Start(50);
                 Dictionary<Form, Stopwatch> open = new Dictionary<Form, Stopwatch>();
                 Start(1000).Tick += delegate
                 {
@@ -81,13 +83,12 @@ namespace App.Tests
             /// Acts when the message loop that shows the form is idle, as a user can act only then: Mono
             /// raises Application.Idle in a running loop but not in Application.DoEvents, which a dialog's
             /// Load handler may call while ShowDialog has not yet started its loop (answered there, the
-            /// dialog could close before its loop began). The timer only wakes the loop.
+            /// dialog could close before its loop began).
             /// </summary>
             private void Answer(Type type, string button, Action<Form> act, bool each)
             {
                 HashSet<Form> seen = new HashSet<Form>(OpenForms().Where(f => f.Visible));
                 Stopwatch waiting = Stopwatch.StartNew();
-                Start(50);
                 EventHandler idle = null;
                 idle = delegate
                 {
