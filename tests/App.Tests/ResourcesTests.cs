@@ -43,5 +43,30 @@ namespace App.Tests
                 settings.Reset();
             }
         }
+
+        [Fact]
+        public void DefaultsSurviveUpgradeSaveAndReload()
+        {
+            // A new user: the settings provider's user.config is removed (its path is known once the
+            // settings are read). Then the start upgrades, as CallUpgrade asks, and Exit saves.
+            Settings settings = Settings.Default;
+            Assert.NotNull(settings.IndexFilename);
+            System.IO.File.Delete((string)typeof(System.Configuration.LocalFileSettingsProvider).Assembly.GetType("System.Configuration.CustomizableFileSettingsProvider")
+                .GetProperty("UserLocalFullPath", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null));
+            settings.Upgrade();
+            settings.CallUpgrade = false;
+            settings.Save();
+            settings.Reload();
+            try
+            {
+                Assert.Equal("https://validator.w3.org/check", settings.W3CMarkupValidatorUrl);
+                Assert.True(settings.AutoCompleteEndTags);
+                Assert.Equal(5, settings.AutoSaveFilesInterval);
+            }
+            finally
+            {
+                settings.Reset();
+            }
+        }
     }
 }

@@ -19,14 +19,13 @@ namespace branolix.Webarchitect.Properties {
         }
 
         public Settings() {
-            // Mono writes a collection that still holds its default instance as the default, even
-            // after items were added to it: before each save the collections are handed back, so
-            // that what was changed in place is written too.
+            // Mono writes a value still at its default, or never read (as after Upgrade), as empty,
+            // and a collection that still holds its default instance as the default, even after items
+            // were added to it: before each save every value is handed back, so that each is written
+            // as what it holds.
             this.SettingsSaving += (sender, e) => {
-                foreach (string name in new[] { "FileExtSyntaxSchemes", "PrefixSuffixList" }) {
-                    global::System.Configuration.SettingsPropertyValue value = this.PropertyValues[name];
-                    if (value != null) value.PropertyValue = value.PropertyValue;
-                }
+                foreach (global::System.Configuration.SettingsPropertyValue value in this.PropertyValues)
+                    value.PropertyValue = value.PropertyValue;
             };
         }
 
