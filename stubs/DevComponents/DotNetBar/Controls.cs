@@ -420,7 +420,7 @@ namespace DevComponents.DotNetBar
             page.Dock = DockStyle.Fill;
             Controls.Add(page);
             page.BringToFront();
-            if (selected == null) SelectedPage = page; else page.Visible = false;
+            if (selected == null) SelectedPage = page; else { page.Visible = false; next.Enabled = true; }
         }
     }
 
