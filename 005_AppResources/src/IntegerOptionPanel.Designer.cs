@@ -1,6 +1,7 @@
 // The designer part of IntegerOptionPanel (the menu editor), in its plainest working form: every
-// control the code uses, in the order the fields are declared, each panel a flowing list;
-// wired to the handlers the other parts hold.
+// control the code uses, in the order the fields are declared, each panel a flowing list (the
+// menu list and the details are docked beside and below the tabs); wired to the handlers the
+// other parts hold.
 using System.Windows.Forms;
 using DevComponents.Editors;
 using DevComponents.DotNetBar;
@@ -204,16 +205,18 @@ namespace App.Resources
 			optionsPanelFlow.Controls.Add(this.integerInput);
 			optionsPanelFlow.Controls.Add(this.heightInput);
 			optionsPanelFlow.Controls.Add(this.iconPicture);
-			this.menuPanel.Size = new System.Drawing.Size(480, 200);
-			optionsPanelFlow.Controls.Add(this.menuPanel);
 			this.optionsPanel.Controls.Add(optionsPanelFlow);
-			FlowLayoutPanel menuPanelFlow = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true };
-			this.menuList.Size = new System.Drawing.Size(480, 200);
-			menuPanelFlow.Controls.Add(this.menuList);
-			menuPanelFlow.Controls.Add(this.menuBar);
-			this.detailsPanel.Size = new System.Drawing.Size(480, 200);
-			menuPanelFlow.Controls.Add(this.detailsPanel);
-			this.menuPanel.Controls.Add(menuPanelFlow);
+			// The menu list and its bar lie beside the tabs (which stay hidden while no menu is
+			// selected), the details below them.
+			this.menuPanel.Dock = DockStyle.Left;
+			this.menuPanel.Width = 220;
+			this.menuList.Dock = DockStyle.Fill;
+			this.menuBar.Dock = DockStyle.Top;
+			this.menuBar.Height = 28;
+			this.menuPanel.Controls.Add(this.menuList);
+			this.menuPanel.Controls.Add(this.menuBar);
+			this.detailsPanel.Dock = DockStyle.Bottom;
+			this.detailsPanel.Height = 200;
 			FlowLayoutPanel detailsPanelFlow = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true };
 			this.detailsTabs.Size = new System.Drawing.Size(480, 200);
 			detailsPanelFlow.Controls.Add(this.detailsTabs);
@@ -279,9 +282,9 @@ namespace App.Resources
 			this.moveUpButton.Text = "moveUp";
 			this.moveDownButton.Text = "moveDown";
 			this.menuBar.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] { this.menuAddButton, this.menuDeleteButton, this.menuEditButton });
-			this.menuAddButton.Text = "menuAdd";
-			this.menuDeleteButton.Text = "menuDelete";
-			this.menuEditButton.Text = "menuEdit";
+			this.menuAddButton.Text = "Add";
+			this.menuDeleteButton.Text = "Delete";
+			this.menuEditButton.Text = "Rename";
 			this.linkToolBar.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] { this.newPageButton, this.newFolderButton, this.newLinkButton, this.newScriptButton, this.moveItemButton, this.sortButton, this.refreshButton, this.hintLabelItem, this.helpButton, this.countLabelItem, this.pageContainer, this.folderContainer, this.linkContainer, this.scriptContainer, this.exitButton, this.saveButton, this.cancelButton, this.applyButton, this.newItemContainer });
 			this.newPageButton.Text = "newPage";
 			this.newFolderButton.Text = "newFolder";
@@ -300,6 +303,7 @@ namespace App.Resources
 			this.linkList.SmallImageList = this.imageList;
 			this.menuList.View = View.Details;
 			this.menuList.HideSelection = false;
+			this.menuNameColumn.Text = "Menus";
 			this.menuList.Columns.Add(this.menuNameColumn);
 			this.menuList.SmallImageList = this.imageList;
 
@@ -327,6 +331,8 @@ namespace App.Resources
 
 			this.mainTabs.Dock = DockStyle.Fill;
 			this.Controls.Add(this.mainTabs);
+			this.Controls.Add(this.detailsPanel);
+			this.Controls.Add(this.menuPanel);
 			this.ClientSize = new System.Drawing.Size(720, 560);
 			this.ResumeLayout(false);
 		}
