@@ -157,7 +157,7 @@ namespace ActiproSoftware.SyntaxEditor
 
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Box.Focus(); }
 
-        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); if (Box != null) Box.Font = Font; }
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); if (Box != null) { Box.Font = Font; PerformLayout(); } }
 
         internal void RaiseButtonLink(EditorViewButtonCommand command) => ViewButtonLinkClicked?.Invoke(this, new EditorViewButtonLinkEventArgs(new EditorViewLink(command)));
         internal void RaiseSmartTagClicked() => IntelliPromptSmartTagClicked?.Invoke(this, EventArgs.Empty);

@@ -85,6 +85,14 @@ namespace DevComponents.DotNetBar.Controls
         public bool UseCustomBackColor { get; set; }
         public string WatermarkText { get; set; }
         public bool FocusHighlightEnabled { get; set; }
+
+        /// <summary>An owner-drawn list draws each item's text, as the library's list does.</summary>
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0) TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.VerticalCenter);
+            base.OnDrawItem(e);
+        }
     }
 
     /// <summary>A list view with a styled border.</summary>
