@@ -177,6 +177,37 @@ namespace App.Tests
 		}
 
 		[Fact]
+		public void TheBackstageFtpPageShowsItsConnectAndProfileButtonsBesideTheBrowser()
+		{
+			List<string> placed = new List<string>();
+			int backstagePage = branolix.Webarchitect.Properties.Settings.Default.BackstagePage;
+			MainForm form = Ui.Start(placed);
+			try
+			{
+				form.ShowBackstageInfoTab();
+				Application.DoEvents();
+				FtpBrowserView page = Ui.FindAll<FtpBrowserView>(form).Single();
+				Rectangle browser = page.RectangleToClient(page.Browser.RectangleToScreen(page.Browser.ClientRectangle));
+				Assert.True(page.Visible && browser.Width > page.Width / 2 && browser.Height > page.Height / 2, browser.ToString());
+				foreach (ButtonX button in Ui.FindAll<ButtonX>(page))
+				{
+					Rectangle bounds = page.RectangleToClient(button.RectangleToScreen(button.ClientRectangle));
+					Assert.True(button.Visible && page.ClientRectangle.Contains(bounds), button.Name + " " + bounds);
+					Assert.False(bounds.IntersectsWith(browser), button.Name + " " + bounds);
+				}
+				Assert.Equal(2, Ui.FindAll<ButtonX>(page).Length);
+			}
+			finally
+			{
+				form.Instance.ReleaseMutex();
+				form.Dispose();
+				placed.ForEach(File.Delete);
+				// Showing the page made it the next start's page; a start on the FTP page stops on its profile label (UpdateProfileLabel before the page's Load).
+				branolix.Webarchitect.Properties.Settings.Default.BackstagePage = backstagePage;
+			}
+		}
+
+		[Fact]
 		public void CommandsOfTheRibbonTabsOpenTheirDialogs()
 		{
 			BlankStringTable.Hook();

@@ -186,7 +186,7 @@ namespace DevComponents.DotNetBar
                     case eDockSide.Right: Dock = DockStyle.Right; break;
                     case eDockSide.Top: Dock = DockStyle.Top; break;
                     case eDockSide.Bottom: Dock = DockStyle.Bottom; break;
-                    case eDockSide.Document: Dock = DockStyle.Fill; break;
+                    case eDockSide.Document: break; // a bar in its form's content keeps the Dock its form gives it
                     default: Dock = DockStyle.None; break;
                 }
                 (value == eDockSide.None ? BarUndock : BarDock)?.Invoke(this, EventArgs.Empty);
