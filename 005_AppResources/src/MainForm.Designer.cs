@@ -2230,12 +2230,13 @@ namespace App.Resources
             this.Ribbon.QatLayoutChanged += new System.EventHandler(this.SaveQatLayout);
             this.Ribbon.BeforeRibbonCustomize += new RibbonCustomizeEventHandler(this.OnRibbonCustomizing);
             this.RibbonToggleButton.Click += new System.EventHandler(this.ToggleRibbonExpanded);
+            this.AutoNavigateItem.Click += new System.EventHandler(this.ToggleFullScreen);
             this.panesMenuItem.PopupOpen += new PopupOpenEventHandler(this.RefreshViewMenuChecks);
             this.logMenuItem.PopupOpen += new PopupOpenEventHandler(this.UpdateLogMenuState);
             this.dictionaryMenuItem.PopupOpen += new PopupOpenEventHandler(this.PopulateDictionaryMenu);
             this.styleMenuItem.PopupOpen += new PopupOpenEventHandler(this.OnSubMenuPopupOpen);
             this.workspacesMenuItem.PopupOpen += new PopupOpenEventHandler(this.OnPopupOpen);
-            foreach (ButtonItem pane in new ButtonItem[] { this.exportPdfButton, this.closeTabButton, this.statisticsMenuItem, this.newTabButton, this.outlineMenuItem, this.notesMenuItem })
+            foreach (ButtonItem pane in new ButtonItem[] { this.exportPdfButton, this.closeTabButton, this.statisticsMenuItem, this.newTabButton, this.outlineMenuItem, this.notesMenuItem, this.AutoNavigateItem })
                 pane.AutoCheckOnClick = true;
             this.ColorPicker.ExpandChange += new System.EventHandler(this.OnColorPickerExpandedChanged);
             this.ColorPicker.ColorPreview += new ColorPreviewEventHandler(this.PreviewColorTint);
@@ -2262,9 +2263,9 @@ namespace App.Resources
             this.bar02.DockSide = eDockSide.Left;
             this.bar02.Width = 260;
             AddDockWindow(this.bar02, this.dockContainerItem, this.panelDock02, "Project", this.FileTree);
-            AddDockWindow(this.bar02, this.SidePanelItem, this.panelDock05, "Explorer", this.AutoRefreshEnabled);
+            AddDockWindow(this.bar02, this.DockContainer01, this.panelDock05, "Explorer", this.AutoRefreshEnabled);
             AddDockWindow(this.bar02, this.dockPanelItem, this.panelDock04, "Clipboard", this.SnippetTreeView);
-            AddDockWindow(this.bar02, this.DockContainer01, this.panelDock06, "Outline", this.TreeView02);
+            AddDockWindow(this.bar02, this.SidePanelItem, this.panelDock06, "Outline", this.TreeView02);
             this.leftDockSite.Controls.Add(this.bar02);
             // Bottom dock windows: log and preview.
             this.bottomDockSite.Dock = DockStyle.Bottom;

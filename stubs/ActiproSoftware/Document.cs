@@ -164,11 +164,12 @@ namespace ActiproSoftware.SyntaxEditor
             Version++;
             Lines.Rebuild(startLine, endLine, m.InsertedText.Count(c => c == '\n'));
             foreach (SpanIndicatorLayer layer in SpanIndicatorLayers) layer.Shift(m);
-            if (record) UndoRedo.Record(m);
             Modified = true;
             var e = new DocumentModificationEventArgs(m);
             language.OnDocumentTextChangedCore(this, e);
             TextChanged?.Invoke(this, e);
+            // Recorded once the editors' carets and selections follow the new text, as undo-state handlers read them.
+            if (record) UndoRedo.Record(m);
         }
 
         internal void RaiseUndoRedoStateChanged(bool undo) => UndoRedoStateChanged?.Invoke(this, new UndoRedoStateChangedEventArgs(undo));

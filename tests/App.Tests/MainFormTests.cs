@@ -124,6 +124,108 @@ namespace App.Tests
 			}
 		}
 
+		/// <summary>The ribbon's command of the name, as a user finds it on its tab.</summary>
+		private static BaseItem Command(MainForm form, string name)
+		{
+			return form.Ribbon.Items.OfType<RibbonTabItem>().SelectMany(t => t.Panel.Controls.OfType<RibbonBar>()).SelectMany(b => b.Items.Cast<BaseItem>()).First(i => i.Name == name);
+		}
+
+		[Fact]
+		public void TheCloseQuestionsSecondCommandClosesAChangedProjectWithoutSaving()
+		{
+			List<string> placed = new List<string>();
+			Directory.CreateDirectory(folder);
+			MainForm form = Ui.Start(placed);
+			using (Ui.Dialogs dialogs = new Ui.Dialogs())
+			{
+				try
+				{
+					// New Project, whose save then stops on hidden strings and says so.
+					branolix.Webarchitect.Properties.Settings.Default.ProjectDefaultFolder = folder;
+					dialogs.WhenShown<NewProjectForm>(dialog =>
+					{
+						dialogs.Press(Ui.Box, "OK");
+						((TextBox)typeof(NewProjectForm).GetField("_txtNewProjectDomain", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = "Site";
+						((Button)typeof(NewProjectForm).GetField("_btnCreateWebProject", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+					});
+					Command(form, "newFileMenuItem").RaiseClick();
+					Assert.Equal(Anchor.Two, form.CurrentDocument.State);
+					dialogs.WhenShown(Ui.Box, box => Ui.FindAll<Button>(box).Where(b => b.DialogResult == DialogResult.OK).ElementAt(1).PerformClick());
+					form.Close();
+					Assert.True(form.IsDisposed);
+					Assert.Empty(Directory.GetFiles(Path.Combine(folder, "Site")));
+				}
+				finally
+				{
+					// The close saved the settings, the project folder among them.
+					branolix.Webarchitect.Properties.Settings.Default.Reset();
+					form.Instance.ReleaseMutex();
+					form.Dispose();
+					placed.ForEach(File.Delete);
+				}
+			}
+		}
+
+		[Fact]
+		public void ApplyDefaultWorkspaceSettingsShowsTheExplorerOnTheDocumentsFolder()
+		{
+			List<string> placed = new List<string>();
+			Directory.CreateDirectory(folder);
+			string page = Path.Combine(folder, "page.html");
+			File.WriteAllText(page, "<p>page</p>");
+			MainForm form = Ui.Start(placed);
+			try
+			{
+				form.ActivateOrOpenDocument(page);
+				Command(form, "buttonItem010").RaiseClick();
+				Application.DoEvents();
+				Assert.True(form.AutoRefreshEnabled.Visible);
+			}
+			finally
+			{
+				form.Instance.ReleaseMutex();
+				form.Dispose();
+				placed.ForEach(File.Delete);
+			}
+		}
+
+		[Fact]
+		public void ReloadShowsTheShorterTextOfAFileChangedOnDiskWithTheCaretAtTheOldEnd()
+		{
+			List<string> placed = new List<string>();
+			Directory.CreateDirectory(folder);
+			string page = Path.Combine(folder, "page.html");
+			File.WriteAllText(page, "<html>\n<body>\n<p>The old and longer text</p>\n</body>\n</html>\n");
+			MainForm form = Ui.Start(placed);
+			List<string> reports = new List<string>();
+			using (Ui.Dialogs dialogs = new Ui.Dialogs())
+			{
+				try
+				{
+					dialogs.EachShown(typeof(Form), shown =>
+					{
+						if (!shown.Modal)
+							return;
+						reports.Add(string.Join(" | ", Ui.FindAll<Control>(shown).Select(c => c.Text)));
+						shown.DialogResult = DialogResult.Cancel;
+					});
+					SourceEditorForm editor = form.ActivateOrOpenDocument(page);
+					editor.Editor.Caret.Offset = editor.Editor.Document.Length;
+					File.WriteAllText(page, "<p>new</p>\n");
+					Command(form, "buttonItem097").RaiseClick();
+					Application.DoEvents();
+					Assert.Empty(reports);
+					Assert.Equal("<p>new</p>\n", editor.Editor.Document.Text);
+				}
+				finally
+				{
+					form.Instance.ReleaseMutex();
+					form.Dispose();
+					placed.ForEach(File.Delete);
+				}
+			}
+		}
+
 		[Fact]
 		public void MainWindowIsBuiltAsATrialWithItsRibbonTabsAndPanels()
 		{

@@ -426,6 +426,7 @@ namespace DevComponents.DotNetBar
             Strip.LayoutStyle = ToolStripLayoutStyle.Flow;
             Controls.Add(caption);
             caption.SendToBack();
+            ItemContainer.SubItems = Items;
             Strip.MouseUp += (s, e) =>
             {
                 if (e.Button != MouseButtons.Right) return;
@@ -435,6 +436,8 @@ namespace DevComponents.DotNetBar
             };
         }
 
+        /// <summary>The container item that holds the bar's items, as their Parent.</summary>
+        internal readonly ItemContainer ItemContainer = new ItemContainer();
         public bool CanCustomize { get; set; } = true;
         public bool AutoOverflowEnabled { get; set; }
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
@@ -460,9 +463,10 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    /// <summary>The panel of a ribbon tab, holding its ribbon bars.</summary>
+    /// <summary>The panel of a ribbon tab, holding its ribbon bars; it scrolls to the bars past its width.</summary>
     public class RibbonPanel : PanelEx
     {
+        public RibbonPanel() { AutoScroll = true; }
         public RibbonTabItem RibbonTabItem { get; internal set; }
     }
 

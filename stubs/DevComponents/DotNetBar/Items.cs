@@ -47,8 +47,8 @@ namespace DevComponents.DotNetBar
         public int Height { get; set; }
         public Size Size { get { return new Size(Width, Height); } }
 
-        /// <summary>The item that holds this one in its SubItems; null at the top of a host.</summary>
-        public BaseItem Parent { get { return Collection?.Owner as BaseItem; } }
+        /// <summary>The item that holds this one in its SubItems (a ribbon bar holds its items in a container item); null at the top of other hosts.</summary>
+        public BaseItem Parent { get { return Collection?.Owner as BaseItem ?? (Collection?.Owner as RibbonBar)?.ItemContainer; } }
 
         /// <summary>The control that shows this item (a bar, ribbon bar, panel or menu).</summary>
         public Control ContainerControl
@@ -68,7 +68,7 @@ namespace DevComponents.DotNetBar
         internal string SuperTooltipText { get { return superTooltip; } set { superTooltip = value; UpdateViews(); } }
         private string superTooltip;
 
-        public SubItemsCollection SubItems { get; }
+        public SubItemsCollection SubItems { get; internal set; }
         public ShortcutsCollection Shortcuts { get; }
 
         public virtual string Text { get { return text; } set { text = value; UpdateViews(); } }
