@@ -2260,6 +2260,7 @@ namespace App.Resources
 
             // Left dock windows: project tree, file explorer, clipboard history, outline.
             this.leftDockSite.Dock = DockStyle.Left;
+            this.bar02.Name = "bar02";
             this.bar02.DockSide = eDockSide.Left;
             this.bar02.Width = 260;
             AddDockWindow(this.bar02, this.dockContainerItem, this.panelDock02, "Project", this.FileTree);
@@ -2269,6 +2270,7 @@ namespace App.Resources
             this.leftDockSite.Controls.Add(this.bar02);
             // Bottom dock windows: log and preview.
             this.bottomDockSite.Dock = DockStyle.Bottom;
+            this.bar03.Name = "bar03";
             this.bar03.DockSide = eDockSide.Bottom;
             this.bar03.Height = 200;
             AddDockWindow(this.bar03, this.dockContainer03, this.panelDock01, "Log", this.logBox);

@@ -534,12 +534,20 @@ namespace DevComponents.DotNetBar
     public class Office2007StartButton : ButtonItem
     {
         private SuperTabControl backstage;
+        private bool formShown;
 
-        /// <summary>The backstage view (a tab control over the form) that the button shows while expanded.</summary>
+        /// <summary>
+        /// The backstage view (a tab control over the form) that the button shows while expanded. Until
+        /// its form has shown it stays visible, so that the pages its form's Load selects are loaded.
+        /// </summary>
         public SuperTabControl BackstageTab
         {
             get { return backstage; }
-            set { backstage = value; if (value != null) value.Visible = Expanded; }
+            set
+            {
+                backstage = value;
+                if (value != null) value.ParentChanged += (s, e) => { Form form = value.Parent as Form; if (form != null) form.Shown += (s2, e2) => { formShown = true; Expanded = Expanded; }; };
+            }
         }
 
         public override bool Expanded
@@ -548,7 +556,7 @@ namespace DevComponents.DotNetBar
             set
             {
                 base.Expanded = value;
-                if (backstage == null) return;
+                if (backstage == null || !formShown) return;
                 backstage.Visible = value;
                 if (value) backstage.BringToFront();
             }
