@@ -119,8 +119,8 @@ namespace App.Resources {
 				// 
 				this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(e.GetObject(StringTable.ReadString(16710))));
 				this.imageList.TransparentColor = System.Drawing.Color.Transparent;
-				this.imageList.Images.SetKeyName(0, StringTable.ReadString(16763));
-				this.imageList.Images.SetKeyName(1, StringTable.ReadString(16790));
+				if (StringTable.ReadString(16710) != string.Empty) this.imageList.Images.SetKeyName(0, StringTable.ReadString(16763));
+				if (StringTable.ReadString(16710) != string.Empty) this.imageList.Images.SetKeyName(1, StringTable.ReadString(16790));
 				// 
 				// pictureBox
 				// 

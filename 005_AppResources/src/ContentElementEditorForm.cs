@@ -170,7 +170,7 @@ namespace App.Resources
             isLoading = false;
             // The string-table text inside the check box caption is replaced with the product
             // name.
-            publishedCheck.Text = publishedCheck.Text.Replace(StringTable.ReadString(20217), Application.ProductName);
+            publishedCheck.Text = publishedCheck.Text.ReplaceHidden(StringTable.ReadString(20217), Application.ProductName);
 
             contentProvider = parent.CurrentDocument;
 
@@ -321,7 +321,7 @@ namespace App.Resources
                 }
                 // A parent keyed "root" leaves parentkey empty, so the root fallback below
                 // applies. Any other parent must carry a ResourceEntry for its Path to be read.
-                if (nodeParent.DataKeyString != "root")
+                if (nodeParent.DataKeyString != "root" && nodeParent.DataKeyString != string.Empty)
                 {
                     parentkey = (nodeParent.DataKey as ResourceEntry).Path;
                 }

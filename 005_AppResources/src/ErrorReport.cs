@@ -265,7 +265,7 @@ namespace App.Resources
             {
                 // An empty string leaves every field as it was. Only non-empty input resets the
                 // fields.
-                if (xml != string.Empty)
+                if (xml != string.Empty && StringTable.ReadString(208146) != string.Empty)
                 {
                     doc = new System.Xml.XmlDocument();
                     // With no resolver, the parser does not fetch external DTDs or entities named

@@ -767,6 +767,7 @@ namespace App.Resources
             this.buttonItem004.Text = "Add Script File";
             this.buttonItem005.Name = "buttonItem005";
             this.buttonItem005.Text = "Add Element";
+            this.buttonItem005.Tag = StringTable.ReadString(27444);
             this.buttonItem006.Name = "buttonItem006";
             this.buttonItem006.Text = "Apply Alternate Style";
             this.buttonItem007.Name = "buttonItem007";
@@ -2060,7 +2061,7 @@ namespace App.Resources
             this.MainRibbonBar.Text = "Project 3";
             this.MainRibbonBar.Dock = DockStyle.Left;
             this.MainRibbonBar.Width = 330;
-            this.MainRibbonBar.Items.AddRange(new BaseItem[] { this.buttonItem101, this.buttonItem102, this.buttonItem106, this.buttonItem107, this.buttonItem130, this.buttonItem131, this.buttonItem132, this.buttonItem148 });
+            this.MainRibbonBar.Items.AddRange(new BaseItem[] { this.buttonItem101, this.buttonItem102, this.buttonItem106, this.buttonItem107, this.buttonItem130, this.buttonItem131, this.buttonItem132, this.buttonItem148, this.buttonItem005 });
             this.ribbonPanelHome.Controls.Add(this.MainRibbonBar);
             this.MainRibbonBar.BringToFront();
             this.publishTab.Text = "Publish";
@@ -2086,7 +2087,7 @@ namespace App.Resources
             this.ribbonBar06.Text = "Insert 1";
             this.ribbonBar06.Dock = DockStyle.Left;
             this.ribbonBar06.Width = 330;
-            this.ribbonBar06.Items.AddRange(new BaseItem[] { this.buttonItem004, this.buttonItem005, this.buttonItem007, this.buttonItem011, this.buttonItem033, this.buttonItem034, this.buttonItem046, this.buttonItem067, this.buttonItem068, this.buttonItem069, this.buttonItem070, this.buttonItem071, this.buttonItem072, this.buttonItem073 });
+            this.ribbonBar06.Items.AddRange(new BaseItem[] { this.buttonItem004, this.buttonItem007, this.buttonItem011, this.buttonItem033, this.buttonItem034, this.buttonItem046, this.buttonItem067, this.buttonItem068, this.buttonItem069, this.buttonItem070, this.buttonItem071, this.buttonItem072, this.buttonItem073 });
             this.ribbonPanelFormat.Controls.Add(this.ribbonBar06);
             this.ribbonBar06.BringToFront();
             this.ribbonBar07.Text = "Insert 2";

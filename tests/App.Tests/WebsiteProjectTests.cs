@@ -65,8 +65,7 @@ namespace App.Tests
 			form.CurrentDocument.CreateProject(folder, "Site");
 			form.FileTree.SelectedNode = form.CurrentDocument.RootNode;
 			Type(title);
-			// The new page's editor then opens and stops: its image list is read by a hidden key (16710).
-			Record.Exception(() => Call(form, "OnNewPageClick", form, EventArgs.Empty));
+			Call(form, "OnNewPageClick", form, EventArgs.Empty);
 			return form.FileTree.SelectedNode.Nodes.Cast<Node>().Last();
 		}
 
@@ -109,6 +108,8 @@ namespace App.Tests
 			Node page = ProjectWithPage("About Us");
 			Node saved = ProjectPage("Contact");
 			File.WriteAllText(Path.Combine(folder, "contact"), "<html></html>");
+			// The page editor saved each new page's file; this one is then deleted outside the program.
+			File.Delete(Path.Combine(folder, "about_us"));
 			form.FileTree.SelectedNode = form.CurrentDocument.RootNode;
 			Answer("Close");
 			Call(form, "OnVerifyProjectClick", form, EventArgs.Empty);
@@ -121,12 +122,36 @@ namespace App.Tests
 			Assert.Equal(new[] { saved }, form.CurrentDocument.RootNode.Nodes.Cast<Node>());
 		}
 
+		[Fact]
+		public void NewPageOpensInThePageEditorWhereAnAddedElementShowsItsEditor()
+		{
+			ProjectWithPage("About Us");
+			ContentElementEditorForm editor = form.MdiChildren.OfType<ContentElementEditorForm>().Single();
+			AdvTree tree = Field<AdvTree>(editor, "contentTree");
+			// A new project has no layout: its pages hold only unassigned content.
+			tree.SelectedNode = tree.Nodes.Cast<Node>().Single();
+
+			// What the Add Element and Save commands do with the active editor (the window is not shown here).
+			editor.AddElement((string)Field<DevComponents.DotNetBar.ButtonItem>(form, "buttonItem005").Tag);
+			// The first HTML editor of a session stops while it links the embedded languages (211425, 11285);
+			// the HTML language it loaded stays cached and serves the element's editor.
+			try { MainForm.ApplyEditorLanguage(new ActiproSoftware.SyntaxEditor.SyntaxEditor(), branolix.Webarchitect.SupportedSyntaxLanguage.HTML); }
+			catch (NullReferenceException) { }
+			tree.SelectedNode = tree.SelectedNode.Nodes.Cast<Node>().Single();
+			// The tree of a window never shown raises no selection event: its handler is called as the tree calls it.
+			Call(editor, "OnTreeSelectionChanged", tree, EventArgs.Empty);
+			Assert.Single(Field<Panel>(editor, "bottomPanel").Controls.OfType<branolix.Webarchitect.Content.ContentElementEditor>());
+
+			Assert.True(editor.IsPageValid());
+			Assert.Contains("<page ", File.ReadAllText(Path.Combine(folder, "about_us")));
+		}
+
 		/// <summary>Adds one more page to the open project through the New page command.</summary>
 		private Node ProjectPage(string title)
 		{
 			form.FileTree.SelectedNode = form.CurrentDocument.RootNode;
 			Type(title);
-			Record.Exception(() => Call(form, "OnNewPageClick", form, EventArgs.Empty));
+			Call(form, "OnNewPageClick", form, EventArgs.Empty);
 			return form.CurrentDocument.RootNode.Nodes.Cast<Node>().Last();
 		}
 

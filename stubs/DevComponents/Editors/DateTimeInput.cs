@@ -24,6 +24,21 @@ namespace DevComponents.Editors.DateTimeAdv
             InputButtons.Host(this, ButtonCustom2, "...", delegate { ButtonCustom2Click?.Invoke(this, EventArgs.Empty); });
         }
 
+        private bool empty;
+
+        /// <summary>As in the library, DateTime.MinValue is the empty input (a page's details that set no date).</summary>
+        public new DateTime Value
+        {
+            get { return empty ? DateTime.MinValue : base.Value; }
+            set { empty = value == DateTime.MinValue; if (!empty) base.Value = value; }
+        }
+
+        protected override void OnValueChanged(EventArgs e)
+        {
+            empty = false;
+            base.OnValueChanged(e);
+        }
+
         public new eDateTimePickerFormat Format
         {
             get { return format; }
