@@ -107,7 +107,7 @@ namespace App.Resources
             // The HTML language is loaded once and kept on MainForm for later dialogs.
             if (MainForm.HtmlLanguage2 == null)
             {
-                MainForm.HtmlLanguage2 = MainForm.LoadLanguage(MainForm.ApplicationDirectory + StringTable.ReadString(51247));
+                if (StringTable.ReadString(51247) != string.Empty) MainForm.HtmlLanguage2 = MainForm.LoadLanguage(MainForm.ApplicationDirectory + StringTable.ReadString(51247));
             }
             syntaxEditorResult.Document.Language = MainForm.HtmlLanguage2;
 

@@ -310,6 +310,50 @@ namespace App.Tests
 		}
 
 		[Fact]
+		public void TheSnippetManagerAddsASnippetWhoseEditsAreSaved()
+		{
+			BlankStringTable.Hook();
+			MainForm form = new MainForm(new string[0]);
+			// The snippets' folder is the application data folder joined to a hidden name (212127): read as empty, that folder itself.
+			string snippets = Path.Combine(MainForm.AppDataDirectory, Path.GetFileName(folder));
+			Directory.CreateDirectory(snippets);
+			string saved = null;
+			try
+			{
+				using (Ui.Dialogs dialogs = new Ui.Dialogs())
+				{
+					dialogs.WhenShown<SnippetEditorForm>(manager =>
+					{
+						Field<FileBrowser>(manager, "fileBrowser").SelectedPath = snippets;
+						// The snippet file's extension is hidden (50065): the name given here carries it.
+						dialogs.Press<branolix.Common.Gui.InputForm>("OK", input => Ui.FindAll<TextBox>(input)[0].Text = "greeting.xml");
+						Field<ButtonItem>(manager, "buttonNew").RaiseClick();
+						Field<TextBox>(manager, "textBoxTitle").Text = "Greeting";
+						Field<TextBox>(manager, "textBoxShortcut").Text = "greet";
+						Field<ActiproSoftware.SyntaxEditor.SyntaxEditor>(manager, "syntaxEditorSnippetCode").Text = "<p>Hello</p>";
+						Field<ButtonItem>(manager, "buttonSave").RaiseClick();
+						saved = Field<FileBrowser>(manager, "fileBrowser").SelectedPath;
+						Field<Button>(manager, "buttonOK").PerformClick();
+					});
+					Command(form, "buttonItem147").RaiseClick();
+				}
+				ActiproSoftware.SyntaxEditor.CodeSnippet snippet = ActiproSoftware.SyntaxEditor.CodeSnippet.LoadFromXml(saved, true).Single();
+				Assert.Equal(new[] { "Greeting", "greet", "<p>Hello</p>" }, new[] { snippet.Title, snippet.Shortcut, snippet.CodeText });
+			}
+			finally
+			{
+				form.Instance.ReleaseMutex();
+				form.Dispose();
+				Directory.Delete(snippets, true);
+			}
+		}
+
+		private static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+		}
+
+		[Fact]
 		public void CommandsOfTheRibbonTabsOpenTheirDialogs()
 		{
 			BlankStringTable.Hook();
