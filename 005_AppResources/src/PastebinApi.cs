@@ -184,7 +184,7 @@ namespace App.Resources
 
             // Every occurrence of the first string is replaced. A URL without it is requested
             // unchanged.
-            string rawUrl = pasteUrl.Replace(StringTable.ReadString(21279), StringTable.ReadString(21306));
+            string rawUrl = pasteUrl.ReplaceHidden(StringTable.ReadString(21279), StringTable.ReadString(21306));
 
             try
             {
