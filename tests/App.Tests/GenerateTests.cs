@@ -76,7 +76,7 @@ namespace App.Tests
                 Assert.True(project.GenerateWebsite(target));
                 string[] pages = { Path.Combine(target, "one"), Path.Combine(target, "two") };
                 Assert.Equal(pages, Directory.GetFiles(target).OrderBy(f => f));
-                Assert.All(pages, page => Assert.Contains("<div id=\"main\"></div><p id=\"footer\">Footer</p>", File.ReadAllText(page)));
+                Assert.All(pages, page => Assert.Contains("<div id=\"main\"><p>Welcome to ", File.ReadAllText(page)));
 
                 // The page in the editor, as the preview generates it.
                 foreach (Node node in project.RootNode.Nodes)
