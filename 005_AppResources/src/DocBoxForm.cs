@@ -207,7 +207,7 @@ namespace App.Resources {
             if (e.Index > -1)
             {
                 e.DrawFocusRectangle();
-                e.Graphics.DrawImage(ImageResources.copy, e.Bounds.Left + 1, e.Bounds.Top + 1,16,16);
+                if (ImageResources.copy != null) e.Graphics.DrawImage(ImageResources.copy, e.Bounds.Left + 1, e.Bounds.Top + 1,16,16);
 
 
                 e.Graphics.DrawString(

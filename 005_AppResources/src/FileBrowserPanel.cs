@@ -627,7 +627,7 @@ namespace App.Resources
             {
                 strAncestor = buttonSaveAsTemplate.Text;
                 strVorhanden = strAncestor.Substring(0, strAncestor.IndexOf('(') + 1);
-                strNachhanden = strAncestor.Substring(strAncestor.LastIndexOf(')'));
+                strNachhanden = strAncestor.Contains(")") ? strAncestor.Substring(strAncestor.LastIndexOf(')')) : string.Empty;
 
                 if (this.Visible)
                 {

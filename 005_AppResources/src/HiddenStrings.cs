@@ -14,6 +14,12 @@ namespace App.Resources
             return placeholder == string.Empty ? text : text.Replace(placeholder, value);
         }
 
+        /// <summary>string.StartsWith, where an empty prefix matches nothing.</summary>
+        internal static bool StartsWithHidden(this string text, string prefix)
+        {
+            return prefix != string.Empty && text.StartsWith(prefix);
+        }
+
         /// <summary>SelectSingleNode, where an empty XPath finds nothing.</summary>
         internal static XmlNode SelectHidden(this XmlNode node, string xpath)
         {

@@ -329,7 +329,7 @@ HtmlLanguage.LexicalStates[strings_languages.html_lexical_cs_inside_script_doubl
 HtmlLanguage.LexicalStates[strings_languages.html_lexical_cs_inside_script_quotebacktick].LexicalStateTransitionLexicalState = vbScriptLanguage.DefaultLexicalState;
 // style attribute: CSS
 HtmlLanguage.LexicalStates[strings_languages.html_lexical_style_attribute].LexicalStateTransitionLexicalState = cssLanguage.LexicalStates[strings_languages.css_lexical_any];
-HtmlLanguage.LexicalStates[StringTable.ReadString(211425)].LexicalStateTransitionLexicalState = phpLanguage.LexicalStates[StringTable.ReadString(11285)];
+if (StringTable.ReadString(211425) != string.Empty) HtmlLanguage.LexicalStates[StringTable.ReadString(211425)].LexicalStateTransitionLexicalState = phpLanguage.LexicalStates[StringTable.ReadString(11285)];
 
 
 // The first scope of this state must be a DynamicLexicalScope; otherwise attributeScope is null

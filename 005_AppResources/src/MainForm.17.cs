@@ -707,7 +707,7 @@ namespace App.Resources
 
                     // Only entries that start with one of the two prefixes are downloaded.
                     // Anything else falls through to ActivateOrOpenDocument.
-                    if (strFilePath.StartsWith(StringTable.ReadString(69520)) || strFilePath.StartsWith(StringTable.ReadString(80865)))
+                    if (strFilePath.StartsWithHidden(StringTable.ReadString(69520)) || strFilePath.StartsWithHidden(StringTable.ReadString(80865)))
                     {
                         try
                         {

@@ -828,7 +828,7 @@ namespace App.Resources
 
                     }
 
-                    _item.Text = _item.Text.Replace(StringTable.ReadString(10474), StringTable.ReadString(212347));
+                    _item.Text = _item.Text.ReplaceHidden(StringTable.ReadString(10474), StringTable.ReadString(212347));
 
 
 
@@ -940,7 +940,7 @@ namespace App.Resources
 
                     }
 
-                    _item.Text = _item.Text.Replace(StringTable.ReadString(10474), StringTable.ReadString(212347));
+                    _item.Text = _item.Text.ReplaceHidden(StringTable.ReadString(10474), StringTable.ReadString(212347));
 
 
 

@@ -57,7 +57,7 @@ namespace App.Resources
 				orgIndent = indent;
 				// Each 9784 unit is expanded to TabSize spaces here, so the length measures
 				// columns rather than characters. The returned text still uses the original units.
-				indent = indent.Replace(StringTable.ReadString(9784), string.Empty.PadRight(Editor.Document.TabSize, ' '));
+				indent = indent.ReplaceHidden(StringTable.ReadString(9784), string.Empty.PadRight(Editor.Document.TabSize, ' '));
 				j = indent.Length;
 				// Pads with the 8695 string, one per column, until IndentAmount is reached. For
 				// example, with TabSize 4, TabStopLevel 2 and IndentAmount 10, the units cover 8
@@ -98,7 +98,7 @@ namespace App.Resources
 					k += 1;
 				}
 				orgIndent = indent;
-				indent = indent.Replace(StringTable.ReadString(9784), string.Empty.PadRight(Editor.Document.TabSize, ' '));
+				indent = indent.ReplaceHidden(StringTable.ReadString(9784), string.Empty.PadRight(Editor.Document.TabSize, ' '));
 				j = indent.Length;
 				while ((j < Editor.Document.Lines[documentLineIndex].IndentAmount))
 				{
