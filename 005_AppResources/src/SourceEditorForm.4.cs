@@ -505,7 +505,7 @@ namespace App.Resources {
         /// </summary>
         public string IndentLines(string text, int line) {
             try {
-                return text.Replace(StringTable.ReadString(8965), StringTable.ReadString(8965) + GetLineIndentation(line));
+                return text.ReplaceHidden(StringTable.ReadString(8965), StringTable.ReadString(8965) + GetLineIndentation(line));
             } catch (System.Exception ex) {
                 ErrorReporter.ReportDialogError(ex, this, text, line);
                 throw;
@@ -518,7 +518,7 @@ namespace App.Resources {
         /// </summary>
         public string IndentLines(string text) {
             try {
-                return text.Replace(StringTable.ReadString(8965), StringTable.ReadString(8965) + GetLineIndentation());
+                return text.ReplaceHidden(StringTable.ReadString(8965), StringTable.ReadString(8965) + GetLineIndentation());
             } catch (System.Exception ex) {
                 ErrorReporter.ReportDisposeError(ex, this, text);
                 throw;

@@ -25,8 +25,6 @@ namespace App.Tests
         public void CopiedTextIsKeptAndAnOlderEntryIsHandedBack()
         {
             BlankStringTable.Hook();
-            // Not shown: its list draws each entry with ImageResources.copy, whose resource name
-            // is a hidden string (StringTable 86695), so painting it stops with a null image.
             using (var history = new ClipboardHistoryControl())
             {
                 try
@@ -37,6 +35,10 @@ namespace App.Tests
                     Clipboard.SetText("<p>second</p>");
                     WaitFor(() => (string)list.Items[0] == "<p>second</p>");
                     Assert.Equal(new object[] { "<p>second</p>", "<p>first</p>" }, new object[] { list.Items[0], list.Items[1] });
+                    // Each entry is drawn by the list's own handler (its icon is read by a hidden name, 86695).
+                    using (var bitmap = new System.Drawing.Bitmap(200, 20))
+                    using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+                        typeof(ListBox).GetMethod("OnDrawItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { new DrawItemEventArgs(graphics, list.Font, new System.Drawing.Rectangle(0, 0, 200, 20), 0, DrawItemState.None) });
 
                     string inserted = null;
                     history.TextSelected += (s, e) => inserted = e.Text;

@@ -226,6 +226,113 @@ namespace App.Tests
 			}
 		}
 
+		/// <summary>Starts the main window with a page of the test's folder open, runs job on them, and closes every box that shows; gives the boxes' texts.</summary>
+		private List<string> WithOpenPage(Action<MainForm, SourceEditorForm, string> job)
+		{
+			List<string> placed = new List<string>();
+			Directory.CreateDirectory(folder);
+			string page = Path.Combine(folder, "page.html");
+			File.WriteAllText(page, "<html>\n<body>\n<p>Hello page</p>\n</body>\n</html>\n");
+			MainForm form = Ui.Start(placed);
+			List<string> boxes = new List<string>();
+			using (Ui.Dialogs dialogs = new Ui.Dialogs())
+			{
+				try
+				{
+					dialogs.EachShown(Ui.Box, box => { boxes.Add(string.Join(" | ", Ui.FindAll<Control>(box).Select(c => c.Text))); box.DialogResult = DialogResult.Cancel; });
+					job(form, form.ActivateOrOpenDocument(page), page);
+				}
+				finally
+				{
+					form.Instance.ReleaseMutex();
+					form.Dispose();
+					placed.ForEach(File.Delete);
+				}
+			}
+			return boxes;
+		}
+
+		[Fact]
+		public void TheFilesPageNamesTheOpenDocumentAndOpensAFileOfItsList()
+		{
+			WithOpenPage((form, editor, page) =>
+			{
+				File.WriteAllText(Path.Combine(folder, "other.css"), "p { color: red; }\n");
+				form.AppButton.Expanded = true;
+				Field<SuperTabControl>(form, "backstageTabs").SelectedTab = Field<SuperTabItem>(form, "superTabItem03");
+				FileBrowserPanel files = Ui.FindAll<FileBrowserPanel>(form).Single();
+				Assert.True(files.Visible);
+				Assert.Equal(editor.DisplayName, Field<ButtonX>(files, "buttonSaveAsTemplate").Text);
+
+				Jam.Shell.ShellListView list = Field<Jam.Shell.ShellListView>(files, "shellListView");
+				list.Path = folder;
+				list.Items.Cast<ListViewItem>().Single(i => i.Text == "other.css").Selected = true;
+				typeof(ListView).GetMethod("OnItemActivate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { EventArgs.Empty });
+				Assert.Contains(form.MdiChildren.OfType<SourceEditorForm>(), d => d.Editor.Document.Text == "p { color: red; }\n");
+			});
+		}
+
+		[Fact]
+		public void OpenFromUrlOrPathOpensALocalFile()
+		{
+			WithOpenPage((form, editor, page) =>
+			{
+				string other = Path.Combine(folder, "other.html");
+				File.WriteAllText(other, "<p>Other page</p>\n");
+				using (Ui.Dialogs dialogs = new Ui.Dialogs())
+				{
+					dialogs.Press<branolix.Common.Gui.InputForm>("OK", input => Ui.FindAll<TextBox>(input).Single().Text = other);
+					Command(form, "buttonItem099").RaiseClick();
+				}
+				Assert.Equal("<p>Other page</p>\n", form.ActiveDocument.Editor.Document.Text);
+			});
+		}
+
+		[Fact]
+		public void TheFirstFileChosenWithOpenFilesInASessionOpens()
+		{
+			Directory.CreateDirectory(folder);
+			string other = Path.Combine(folder, "first.txt");
+			File.WriteAllText(other, "First page\n");
+			string opened = null;
+			List<string> boxes = WithOpenPage((form, editor, page) =>
+			{
+				// The HTML language is built for the first document of a session taken as plain HTML.
+				typeof(MainForm).GetField("HtmlLanguage").SetValue(null, null);
+				using (Ui.Dialogs dialogs = new Ui.Dialogs())
+				{
+					Field<OpenFileDialog>(form, "OpenFileDialog").FileName = other;
+					dialogs.WhenShown(typeof(Form), dialog => ((Button)dialog.AcceptButton).PerformClick());
+					Field<ButtonItem>(form, "openMenuItem").RaiseClick();
+				}
+				opened = form.ActiveDocument.Editor.Document.Text;
+			});
+			Assert.Empty(boxes);
+			Assert.Equal("First page\n", opened);
+		}
+
+		[Fact]
+		public void TheSymbolGalleryIsRebuiltWithEachItemsCharacter()
+		{
+			WithOpenPage((form, editor, page) =>
+			{
+				GalleryContainer gallery = Field<GalleryContainer>(form, "gallery");
+				Command(form, "buttonItem109").RaiseClick();
+				Assert.Contains(gallery.SubItems.Cast<ButtonItem>(), item => item.Text == ((char)(int)item.Tag).ToString());
+			});
+		}
+
+		[Fact]
+		public void TheLayoutMenusCommentIsInsertedAtTheCaret()
+		{
+			WithOpenPage((form, editor, page) =>
+			{
+				editor.Editor.Caret.Offset = 0;
+				Field<ButtonItem>(form, "layoutButton").SubItems.Cast<BaseItem>().Single(i => i.Text == "Comment").RaiseClick();
+				Assert.StartsWith("<!--  -->", editor.Editor.Document.Text);
+			});
+		}
+
 		[Fact]
 		public void MainWindowIsBuiltAsATrialWithItsRibbonTabsAndPanels()
 		{
@@ -282,7 +389,6 @@ namespace App.Tests
 		public void TheBackstageFtpPageShowsItsConnectAndProfileButtonsBesideTheBrowser()
 		{
 			List<string> placed = new List<string>();
-			int backstagePage = branolix.Webarchitect.Properties.Settings.Default.BackstagePage;
 			MainForm form = Ui.Start(placed);
 			try
 			{
@@ -304,8 +410,6 @@ namespace App.Tests
 				form.Instance.ReleaseMutex();
 				form.Dispose();
 				placed.ForEach(File.Delete);
-				// Showing the page made it the next start's page; a start on the FTP page stops on its profile label (UpdateProfileLabel before the page's Load).
-				branolix.Webarchitect.Properties.Settings.Default.BackstagePage = backstagePage;
 			}
 		}
 
