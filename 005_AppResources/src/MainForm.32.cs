@@ -275,7 +275,7 @@ namespace App.Resources
                     string content = PastebinApi.DownloadRawPaste(url);
                     // An error reply is recognised by its prefix. The text after its first six
                     // characters is shown as the detail.
-                    if (StringTable.ReadString(21353) != string.Empty && content.StartsWith(StringTable.ReadString(21353)))
+                    if (content.StartsWithHidden(StringTable.ReadString(21353)))
                     {
                         Cursor.Current = Cursors.Default;
                         branolix.Common.Gui.TaskDialog.MessageBox(Application.ProductName, string.Format(ImageResources.strPasteDownloadError, url),
