@@ -81,47 +81,31 @@ namespace App.Tests
 		[Fact]
 		public void AFileOpensInAnEditorThatFillsItsWindowAndATypedLineIsSaved()
 		{
-			List<string> placed = new List<string>();
-			Directory.CreateDirectory(folder);
-			string page = Path.Combine(folder, "page.html");
-			File.WriteAllText(page, "<html>\n<body>\n<p>Hello page</p>\n</body>\n</html>\n");
-			MainForm form = Ui.Start(placed);
-			using (Ui.Dialogs dialogs = new Ui.Dialogs())
+			// Saving also saves the project, whose file format is hidden: its error box is closed.
+			WithOpenPage((form, editor, page) =>
 			{
-				try
-				{
-					// Saving also saves the project, whose file format is hidden: its error box is closed.
-					dialogs.EachShown(Ui.Box, box => box.DialogResult = DialogResult.Cancel);
-					SourceEditorForm editor = form.ActivateOrOpenDocument(page);
-					Application.DoEvents();
-					Assert.Equal(File.ReadAllText(page), editor.Editor.Document.Text);
-					Rectangle area = editor.Editor.Bounds;
-					// It fills the client area beside and below the editor window's own bars (its splitter, its panel).
-					Assert.Equal(new[] { editor.ClientSize.Width, editor.ClientSize.Height }, new[] { area.Right, area.Bottom });
-					Assert.True(area.Width > editor.ClientSize.Width / 2 && area.Height > editor.ClientSize.Height / 2);
-					Assert.DoesNotContain(editor.Controls.Cast<Control>(), c => c != editor.Editor && c.Visible && c.Bounds.IntersectsWith(area));
+				Application.DoEvents();
+				Assert.Equal(File.ReadAllText(page), editor.Editor.Document.Text);
+				Rectangle area = editor.Editor.Bounds;
+				// It fills the client area beside and below the editor window's own bars (its splitter, its panel).
+				Assert.Equal(new[] { editor.ClientSize.Width, editor.ClientSize.Height }, new[] { area.Right, area.Bottom });
+				Assert.True(area.Width > editor.ClientSize.Width / 2 && area.Height > editor.ClientSize.Height / 2);
+				Assert.DoesNotContain(editor.Controls.Cast<Control>(), c => c != editor.Editor && c.Visible && c.Bounds.IntersectsWith(area));
 
-					// A key typed at the end goes through the editor's typing handler, as a keystroke does.
-					editor.Editor.SelectedView.Selection.StartOffset = editor.Editor.Document.Length;
-					editor.Editor.SelectedView.Selection.EndOffset = editor.Editor.Document.Length;
-					TextBox box = editor.Editor.Controls.OfType<TextBox>().Single();
-					foreach (char key in "<p>typed</p>")
-					{
-						KeyPressEventArgs press = new KeyPressEventArgs(key);
-						typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { press });
-						if (!press.Handled)
-							editor.Editor.SelectedView.ReplaceSelectedText(ActiproSoftware.SyntaxEditor.DocumentModificationType.Typing, key.ToString());
-					}
-					form.Ribbon.Items.OfType<RibbonTabItem>().SelectMany(t => t.Panel.Controls.OfType<RibbonBar>()).SelectMany(b => b.Items.Cast<BaseItem>()).First(i => i.Name == "buttonItem083").RaiseClick();
-					Assert.EndsWith("<p>typed</p>", File.ReadAllText(page).TrimEnd());
-				}
-				finally
+				// A key typed at the end goes through the editor's typing handler, as a keystroke does.
+				editor.Editor.SelectedView.Selection.StartOffset = editor.Editor.Document.Length;
+				editor.Editor.SelectedView.Selection.EndOffset = editor.Editor.Document.Length;
+				TextBox box = editor.Editor.Controls.OfType<TextBox>().Single();
+				foreach (char key in "<p>typed</p>")
 				{
-					form.Instance.ReleaseMutex();
-					form.Dispose();
-					placed.ForEach(File.Delete);
+					KeyPressEventArgs press = new KeyPressEventArgs(key);
+					typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { press });
+					if (!press.Handled)
+						editor.Editor.SelectedView.ReplaceSelectedText(ActiproSoftware.SyntaxEditor.DocumentModificationType.Typing, key.ToString());
 				}
-			}
+				Command(form, "buttonItem083").RaiseClick();
+				Assert.EndsWith("<p>typed</p>", File.ReadAllText(page).TrimEnd());
+			});
 		}
 
 		/// <summary>The ribbon's command of the name, as a user finds it on its tab.</summary>
@@ -169,24 +153,12 @@ namespace App.Tests
 		[Fact]
 		public void ApplyDefaultWorkspaceSettingsShowsTheExplorerOnTheDocumentsFolder()
 		{
-			List<string> placed = new List<string>();
-			Directory.CreateDirectory(folder);
-			string page = Path.Combine(folder, "page.html");
-			File.WriteAllText(page, "<p>page</p>");
-			MainForm form = Ui.Start(placed);
-			try
+			WithOpenPage((form, editor, page) =>
 			{
-				form.ActivateOrOpenDocument(page);
 				Command(form, "buttonItem010").RaiseClick();
 				Application.DoEvents();
 				Assert.True(form.AutoRefreshEnabled.Visible);
-			}
-			finally
-			{
-				form.Instance.ReleaseMutex();
-				form.Dispose();
-				placed.ForEach(File.Delete);
-			}
+			});
 		}
 
 		[Fact]
