@@ -9,10 +9,12 @@ namespace App.Tests
         /// A second copy of the program (SingleInstance finds the first by its pipe in the temp folder)
         /// ends its process. The test host's main windows keep their pipes in a folder of its own, so
         /// that a copy running elsewhere on the machine, or in another test run, does not end the run.
+        /// The blank string table is subscribed first, as Program.Main does, whatever test runs first.
         /// </summary>
         [System.Runtime.CompilerServices.ModuleInitializer]
         internal static void OwnPipeFolder()
         {
+            BlankStringTable.Hook();
             // An exception that escapes a message handler (a paint, a timer's tick) is handled as Program.Main
             // has the program handle it: it is reported and the program goes on. Unhandled, Mono calls
             // Application.Exit, which closes every open form of the running test and leaves a quit message
