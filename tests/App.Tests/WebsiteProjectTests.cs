@@ -134,9 +134,12 @@ namespace App.Tests
 			// What the Add Element and Save commands do with the active editor (the window is not shown here).
 			editor.AddElement((string)Field<DevComponents.DotNetBar.ButtonItem>(form, "buttonItem005").Tag);
 			// The first HTML editor of a session stops while it links the embedded languages (211425, 11285);
-			// the HTML language it loaded stays cached and serves the element's editor.
+			// the HTML language it loaded (from the files the program ships) stays cached and serves the element's editor.
+			System.Collections.Generic.List<string> placed = new System.Collections.Generic.List<string>();
+			Ui.ShipAll(placed);
 			try { MainForm.ApplyEditorLanguage(new ActiproSoftware.SyntaxEditor.SyntaxEditor(), branolix.Webarchitect.SupportedSyntaxLanguage.HTML); }
 			catch (NullReferenceException) { }
+			finally { placed.ForEach(File.Delete); }
 			tree.SelectedNode = tree.SelectedNode.Nodes.Cast<Node>().Single();
 			// The tree of a window never shown raises no selection event: its handler is called as the tree calls it.
 			Call(editor, "OnTreeSelectionChanged", tree, EventArgs.Empty);
