@@ -96,7 +96,7 @@ namespace App.Tests
 			GalleryContainer gallery = Field<GalleryContainer>("gallery");
 			Call("PopulateCharGallery", gallery);
 
-			ButtonItem amp = gallery.SubItems.OfType<ButtonItem>().Single(b => b.Description == "&amp;");
+			ButtonItem amp = gallery.SubItems.OfType<ButtonItem>().Single(b => b.Description == "amp");
 			Assert.Equal("&", amp.Text);
 			Assert.Equal(38, amp.Tag);
 		}

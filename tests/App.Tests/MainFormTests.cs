@@ -109,9 +109,11 @@ namespace App.Tests
 		}
 
 		/// <summary>The ribbon's command of the name, as a user finds it on its tab.</summary>
+		/// <summary>The command of the name, on a ribbon tab's bar or among the File backstage's commands.</summary>
 		private static BaseItem Command(MainForm form, string name)
 		{
-			return form.Ribbon.Items.OfType<RibbonTabItem>().SelectMany(t => t.Panel.Controls.OfType<RibbonBar>()).SelectMany(b => b.Items.Cast<BaseItem>()).First(i => i.Name == name);
+			return form.Ribbon.Items.OfType<RibbonTabItem>().SelectMany(t => t.Panel.Controls.OfType<RibbonBar>()).SelectMany(b => b.Items.Cast<BaseItem>())
+				.Concat(Field<SuperTabControl>(form, "backstageTabs").Tabs.Cast<BaseItem>()).First(i => i.Name == name);
 		}
 
 		[Fact]
@@ -314,7 +316,7 @@ namespace App.Tests
 			{
 				Assert.Equal(LicenseState.Trial, LicenseManager.Instance.State);
 				string[] tabs = form.Ribbon.Items.OfType<RibbonTabItem>().Select(t => t.Text).ToArray();
-				Assert.Equal(new[] { "Project", "Publish", "Insert", "View", "Tools", "Help", "Edit" }, tabs);
+				Assert.Equal(new[] { "Project", "Publish", "Insert", "View", "Tools", "Start", "Edit" }, tabs);
 				Assert.Same(form, form.FileTree.FindForm());
 			}
 			finally
@@ -424,6 +426,41 @@ namespace App.Tests
 			}
 		}
 
+		[Fact]
+		public void WithNoProjectTheCommandsThatStartAJobStandOnTheBackstageAndTheElementCommandsOnTheProjectTab()
+		{
+			List<string> placed = new List<string>();
+			MainForm form = Ui.Start(placed);
+			try
+			{
+				// The idle handler, as it runs while the main window is the active form, hides the project's tabs with no project.
+				// A window manager makes it the active form; with none, Mono's X11 driver takes the window with the input focus.
+				XSetInputFocus((IntPtr)XDisplay.GetValue(null), form.Handle, 2, IntPtr.Zero);
+				Assert.Same(form, Form.ActiveForm);
+				typeof(MainForm).GetMethod("HandleIdleClipboardCheck", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+				Assert.False(Field<RibbonTabItem>(form, "HomeTab").Visible);
+				IEnumerable<BaseItem> reachable = form.Ribbon.Items.OfType<RibbonTabItem>().Where(t => t.Visible).SelectMany(t => t.Panel.Controls.OfType<RibbonBar>())
+					.SelectMany(b => b.Items.Cast<BaseItem>()).Concat(Field<SuperTabControl>(form, "backstageTabs").Tabs.Cast<BaseItem>());
+				foreach (string name in new[] { "newFileMenuItem", "buttonItem098", "openMenuItem", "buttonItem057" })
+					Assert.Contains(Field<BaseItem>(form, name), reachable);
+
+				// The element commands' bar, enabled only while a page editor is active, lies on the tab the code selects then.
+				Assert.Same(Field<RibbonTabItem>(form, "HomeTab").Panel, Field<RibbonBar>(form, "ribbonBar08").Parent);
+			}
+			finally
+			{
+				form.Instance.ReleaseMutex();
+				form.Dispose();
+				placed.ForEach(File.Delete);
+			}
+		}
+
+		/// <summary>The X display of Mono's X11 driver.</summary>
+		private static readonly FieldInfo XDisplay = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("DisplayHandle", BindingFlags.NonPublic | BindingFlags.Static);
+
+		[System.Runtime.InteropServices.DllImport("libX11")]
+		private static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
+
 		private static T Field<T>(object owner, string name)
 		{
 			return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
@@ -436,8 +473,7 @@ namespace App.Tests
 			MainForm form = new MainForm(new string[0]);
 			try
 			{
-				BaseItem[] items = form.Ribbon.Items.OfType<RibbonTabItem>().SelectMany(t => t.Panel.Controls.OfType<RibbonBar>()).SelectMany(b => b.Items.Cast<BaseItem>()).ToArray();
-				Func<string, BaseItem> item = name => items.First(i => i.Name == name);
+				Func<string, BaseItem> item = name => Command(form, name);
 
 				Assert.Equal(typeof(NewProjectForm), DialogOpenedBy(item("newFileMenuItem")));
 				Assert.Equal(typeof(OptionsDialog), DialogOpenedBy(item("buttonItem102")));

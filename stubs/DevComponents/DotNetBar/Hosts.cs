@@ -552,7 +552,24 @@ namespace DevComponents.DotNetBar
         public override Size GetPreferredSize(Size proposedSize)
         {
             int bars = Controls.OfType<RibbonPanel>().SelectMany(p => p.Controls.OfType<RibbonBar>()).Select(b => b.GetPreferredSize(Size.Empty).Height).DefaultIfEmpty(0).Max();
-            return new Size(proposedSize.Width, qatStrip.Height + Strip.Height + (expanded ? bars : 0));
+            return new Size(proposedSize.Width, qatStrip.Height + Strip.Height + (expanded && !backstageShown ? bars : 0));
+        }
+
+        private bool backstageShown;
+        private int heightBeforeBackstage;
+
+        /// <summary>While the application button's backstage shows, it takes the place of the selected tab's panel.</summary>
+        internal bool BackstageShown
+        {
+            get { return backstageShown; }
+            set
+            {
+                if (backstageShown == value) return;
+                backstageShown = value;
+                if (value) { heightBeforeBackstage = Height; Height = qatStrip.Height + Strip.Height; }
+                else Height = heightBeforeBackstage;
+                ShowSelectedPanel();
+            }
         }
 
         /// <summary>The names of the quick-access items, comma separated.</summary>
@@ -660,7 +677,7 @@ namespace DevComponents.DotNetBar
         {
             foreach (var panel in Controls.OfType<RibbonPanel>())
             {
-                bool show = expanded && selectedTab != null && panel == selectedTab.Panel;
+                bool show = expanded && !backstageShown && selectedTab != null && panel == selectedTab.Panel;
                 panel.Visible = show;
                 if (show) { panel.Dock = DockStyle.Fill; panel.BringToFront(); }
             }

@@ -546,6 +546,7 @@ namespace DevComponents.DotNetBar
             set
             {
                 backstage = value;
+                if (value != null) value.StartButton = this;
                 if (value != null) value.ParentChanged += (s, e) => { Form form = value.Parent as Form; if (form != null) form.Shown += (s2, e2) => { formShown = true; Expanded = Expanded; }; };
             }
         }
@@ -559,6 +560,8 @@ namespace DevComponents.DotNetBar
                 if (backstage == null || !formShown) return;
                 backstage.Visible = value;
                 if (value) backstage.BringToFront();
+                RibbonControl ribbon = ContainerControl as RibbonControl;
+                if (ribbon != null) ribbon.BackstageShown = value;
             }
         }
 

@@ -246,6 +246,11 @@ namespace DevComponents.DotNetBar
             tabs.Changed += (s, e) => RebuildItems();
             ControlBox = new SuperTabControlBox(this) { Owner = this };
             ControlBox.SubItems.Changed += (s, e) => RebuildItems();
+            Strip.ItemClicked += (s, e) =>
+            {
+                ButtonItem command = e.ClickedItem.Tag as ButtonItem;
+                if (StartButton != null && command != null && command.AutoCollapseOnClick && tabs.Contains(command)) StartButton.Expanded = false;
+            };
         }
 
         public SuperTabItemCollection Tabs { get { return tabs; } }
@@ -253,7 +258,21 @@ namespace DevComponents.DotNetBar
         public bool CloseButtonOnTabsAlwaysDisplayed { get; set; }
         public Size FixedTabSize { get; set; }
         public bool ReorderTabsEnabled { get; set; }
-        public eTabStripAlignment TabAlignment { get; set; }
+
+        /// <summary>Top: the tabs in a row above the panels; Left: in a column beside them, as a backstage shows them.</summary>
+        public eTabStripAlignment TabAlignment
+        {
+            get { return Strip.Dock == DockStyle.Left ? eTabStripAlignment.Left : eTabStripAlignment.Top; }
+            set
+            {
+                bool left = value == eTabStripAlignment.Left;
+                Strip.Dock = left ? DockStyle.Left : DockStyle.Top;
+                Strip.LayoutStyle = left ? ToolStripLayoutStyle.VerticalStackWithOverflow : ToolStripLayoutStyle.HorizontalStackWithOverflow;
+            }
+        }
+
+        /// <summary>The application button that shows this control as its backstage: a command among the tabs closes it.</summary>
+        internal Office2007StartButton StartButton { get; set; }
         public eSuperTabStyle TabStyle { get; set; }
 
         public event EventHandler<SuperTabStripSelectedTabChangedEventArgs> SelectedTabChanged;
