@@ -1855,7 +1855,7 @@ namespace App.Resources
             this.buttonItem008.Click += new System.EventHandler(this.ApplyDefaultLanguage);
             this.buttonItem009.Click += new System.EventHandler(this.ApplyDefaultStyle);
             this.buttonItem010.Click += new System.EventHandler(this.ApplyDefaultWorkspaceSettings);
-            this.buttonItem011.Click += new System.EventHandler(this.ApplyFrameworkSelection);
+            this.primaryButton.Click += new System.EventHandler(this.ApplyFrameworkSelection);
             this.buttonItem012.Click += new System.EventHandler(this.ApplyLayoutDefinition);
             this.buttonItem013.Click += new System.EventHandler(this.ApplyStartupOption);
             this.buttonItem024.Click += new System.EventHandler(this.ApplyTemplate);
@@ -1896,7 +1896,7 @@ namespace App.Resources
             this.buttonItem058.Click += new System.EventHandler(this.ExportActiveChild);
             this.buttonItem059.Click += new System.EventHandler(this.ExportDocument);
             this.buttonItem060.Click += new System.EventHandler(this.FormatCodeOrSelection);
-            this.buttonItem061.Click += new System.EventHandler(this.FormatItemText);
+            this.thirdCharItem.Click += new System.EventHandler(this.FormatItemText);
             this.buttonItem062.Click += new System.EventHandler(this.GotoNextBookmark);
             this.buttonItem063.Click += new System.EventHandler(this.GotoPreviousBookmark);
             this.buttonItem064.Click += new System.EventHandler(this.IncrementalSearchForward);
@@ -1943,8 +1943,8 @@ namespace App.Resources
             this.buttonItem105.Click += new System.EventHandler(this.PrintActiveDocument);
             this.buttonItem106.Click += new System.EventHandler(this.PublishProject);
             this.buttonItem107.Click += new System.EventHandler(this.PublishToFolder);
-            this.buttonItem108.Click += new System.EventHandler(this.RebuildAllSymbolGallery);
-            this.buttonItem109.Click += new System.EventHandler(this.RebuildSymbolGallery);
+            this.secondCharItem.Click += new System.EventHandler(this.RebuildAllSymbolGallery);
+            this.firstCharItem.Click += new System.EventHandler(this.RebuildSymbolGallery);
             this.buttonItem110.Click += new System.EventHandler(this.ReformatDocument);
             this.buttonItem111.Click += new System.EventHandler(this.RefreshActiveChild);
             this.buttonItem112.Click += new System.EventHandler(this.RefreshActiveDocument);
@@ -2035,6 +2035,28 @@ namespace App.Resources
             this.redoItem.PopupOpen += new PopupOpenEventHandler(this.RedoMenuPopupOpen);
             this.treeContextMenu.PopupOpen += new PopupOpenEventHandler(this.PrepareTreeContextMenu);
             this.chkConfigFTPAnonLogin.CheckedChanged += new CheckBoxChangeEventHandler(this.OnTreeNodeCheckChanged);
+            // Joined by what their bodies name: the framework's second insert button, the symbol gallery's display
+            // modes (one check group), the CSS properties beside their combo, the font size items, the recent tags'
+            // changes, the tabs while the ribbon is collapsed, the preview's pointer and the line and column label.
+            this.secondaryButton.Click += new System.EventHandler(this.ApplyFrameworkSelection);
+            foreach (ButtonItem mode in new ButtonItem[] { this.firstCharItem, this.secondCharItem, this.thirdCharItem })
+            {
+                mode.OptionGroup = "symbols";
+                mode.AutoCheckOnClick = true;
+            }
+            this.ribbonBar27.Items.Add(this.StyleContainer);
+            this.fontSizeButton.SubItems.AddRange(new BaseItem[] { this.buttonItem216, this.buttonItem217, this.buttonItem218, this.defaultSizeButton, this.buttonItem219, this.buttonItem220, this.buttonItem221, this.buttonItem222 });
+            foreach (ButtonItem size in this.fontSizeButton.SubItems)
+            {
+                size.OptionGroup = "fontSize";
+                size.AutoCheckOnClick = true;
+                size.CheckedChanged += new System.EventHandler(this.OnFontSizeChanged);
+            }
+            this.RecentGallery.SubItemsChanged += new System.ComponentModel.CollectionChangeEventHandler(this.OnStyleGalleryChanged);
+            foreach (RibbonTabItem tab in new RibbonTabItem[] { this.HomeTab, this.publishTab, this.DesignTab, this.LayoutTab, this.SplitTab, this.DefaultTab, this.EditorTab })
+                tab.MouseUp += new MouseEventHandler(this.RaiseTabClickIfCollapsed);
+            this.DockPanels.CursorMoved += new PointerEventHandler(this.OnMouseMoveStatus);
+            this.cursorLabel.MouseUp += new MouseEventHandler(this.ToggleSidePanel2);
             // Ribbon: the application button (backstage), then one tab per area with its panel and bars; three
             // bars of 330 pixels fit the default 1024-pixel window.
             this.Ribbon.Dock = DockStyle.Top;

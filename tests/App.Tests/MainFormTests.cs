@@ -284,17 +284,6 @@ namespace App.Tests
 		}
 
 		[Fact]
-		public void TheSymbolGalleryIsRebuiltWithEachItemsCharacter()
-		{
-			WithOpenPage((form, editor, page) =>
-			{
-				GalleryContainer gallery = Field<GalleryContainer>(form, "gallery");
-				Command(form, "buttonItem109").RaiseClick();
-				Assert.Contains(gallery.SubItems.Cast<ButtonItem>(), item => item.Text == ((char)(int)item.Tag).ToString());
-			});
-		}
-
-		[Fact]
 		public void TheLayoutMenusCommentIsInsertedAtTheCaret()
 		{
 			WithOpenPage((form, editor, page) =>

@@ -113,6 +113,8 @@ namespace DevComponents.DotNetBar
         public event EventHandler MouseEnter;
         public event MouseEventHandler MouseUp;
         public event EventHandler TextChanged;
+        /// <summary>Raised after a sub item was added (Add), removed (Remove), replaced or all cleared (Refresh).</summary>
+        public event CollectionChangeEventHandler SubItemsChanged;
 
         /// <summary>Acts as if the user clicked the item.</summary>
         public void RaiseClick()
@@ -228,7 +230,7 @@ namespace DevComponents.DotNetBar
             }
         }
 
-        internal void SubItemsChanged()
+        internal void ItemsChanged(CollectionChangeEventArgs e)
         {
             foreach (var v in Views.ToArray())
             {
@@ -240,6 +242,7 @@ namespace DevComponents.DotNetBar
             // A plain button that now has sub items must become a drop-down.
             if (SubItems.Count > 0 && Views.Any(v => !(v is ToolStripDropDownItem))) (ContainerControl as ItemHostControl)?.RebuildItems();
             OnSubItemsChanged();
+            SubItemsChanged?.Invoke(this, e);
         }
 
         internal virtual void OnSubItemsChanged() { }
@@ -271,6 +274,10 @@ namespace DevComponents.DotNetBar
         /// <summary>Replaces the strip's items by the views of the given items.</summary>
         public static void Fill(ToolStrip strip, IEnumerable items, bool inMenu)
         {
+            // A hosted control (a combo) that is its form's active control makes the form select the next control as
+            // its view goes, which may activate another document window: the active document window takes over first.
+            var form = strip.FindForm();
+            if (form?.ActiveMdiChild != null && form.ActiveControl != null && strip.Contains(form.ActiveControl)) form.ActiveControl = form.ActiveMdiChild;
             strip.SuspendLayout();
             Clear(strip.Items);
             foreach (BaseItem item in items) item.AddViews(strip.Items, inMenu);
@@ -339,15 +346,15 @@ namespace DevComponents.DotNetBar
             if (!(value is BaseItem)) throw new ArgumentException("Only items can be added.");
         }
 
-        protected override void OnInsertComplete(int index, object value) { ((BaseItem)value).Collection = this; Raise(); }
-        protected override void OnRemoveComplete(int index, object value) { if (((BaseItem)value).Collection == this) ((BaseItem)value).Collection = null; Raise(); }
-        protected override void OnSetComplete(int index, object oldValue, object newValue) { ((BaseItem)newValue).Collection = this; Raise(); }
+        protected override void OnInsertComplete(int index, object value) { ((BaseItem)value).Collection = this; Raise(CollectionChangeAction.Add, value); }
+        protected override void OnRemoveComplete(int index, object value) { if (((BaseItem)value).Collection == this) ((BaseItem)value).Collection = null; Raise(CollectionChangeAction.Remove, value); }
+        protected override void OnSetComplete(int index, object oldValue, object newValue) { ((BaseItem)newValue).Collection = this; Raise(CollectionChangeAction.Refresh, newValue); }
         protected override void OnClear() { foreach (BaseItem i in List) if (i.Collection == this) i.Collection = null; }
-        protected override void OnClearComplete() { Raise(); }
+        protected override void OnClearComplete() { Raise(CollectionChangeAction.Refresh, null); }
 
-        private void Raise()
+        private void Raise(CollectionChangeAction action, object item)
         {
-            (Owner as BaseItem)?.SubItemsChanged();
+            (Owner as BaseItem)?.ItemsChanged(new CollectionChangeEventArgs(action, item));
             Changed?.Invoke(this, EventArgs.Empty);
         }
     }
