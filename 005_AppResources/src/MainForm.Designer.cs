@@ -1855,7 +1855,7 @@ namespace App.Resources
             this.buttonItem008.Click += new System.EventHandler(this.ApplyDefaultLanguage);
             this.buttonItem009.Click += new System.EventHandler(this.ApplyDefaultStyle);
             this.buttonItem010.Click += new System.EventHandler(this.ApplyDefaultWorkspaceSettings);
-            this.buttonItem011.Click += new System.EventHandler(this.ApplyFrameworkSelection);
+            this.primaryButton.Click += new System.EventHandler(this.ApplyFrameworkSelection);
             this.buttonItem012.Click += new System.EventHandler(this.ApplyLayoutDefinition);
             this.buttonItem013.Click += new System.EventHandler(this.ApplyStartupOption);
             this.buttonItem024.Click += new System.EventHandler(this.ApplyTemplate);
@@ -1896,7 +1896,7 @@ namespace App.Resources
             this.buttonItem058.Click += new System.EventHandler(this.ExportActiveChild);
             this.buttonItem059.Click += new System.EventHandler(this.ExportDocument);
             this.buttonItem060.Click += new System.EventHandler(this.FormatCodeOrSelection);
-            this.buttonItem061.Click += new System.EventHandler(this.FormatItemText);
+            this.thirdCharItem.Click += new System.EventHandler(this.FormatItemText);
             this.buttonItem062.Click += new System.EventHandler(this.GotoNextBookmark);
             this.buttonItem063.Click += new System.EventHandler(this.GotoPreviousBookmark);
             this.buttonItem064.Click += new System.EventHandler(this.IncrementalSearchForward);
@@ -1943,8 +1943,8 @@ namespace App.Resources
             this.buttonItem105.Click += new System.EventHandler(this.PrintActiveDocument);
             this.buttonItem106.Click += new System.EventHandler(this.PublishProject);
             this.buttonItem107.Click += new System.EventHandler(this.PublishToFolder);
-            this.buttonItem108.Click += new System.EventHandler(this.RebuildAllSymbolGallery);
-            this.buttonItem109.Click += new System.EventHandler(this.RebuildSymbolGallery);
+            this.secondCharItem.Click += new System.EventHandler(this.RebuildAllSymbolGallery);
+            this.firstCharItem.Click += new System.EventHandler(this.RebuildSymbolGallery);
             this.buttonItem110.Click += new System.EventHandler(this.ReformatDocument);
             this.buttonItem111.Click += new System.EventHandler(this.RefreshActiveChild);
             this.buttonItem112.Click += new System.EventHandler(this.RefreshActiveDocument);
@@ -2035,6 +2035,27 @@ namespace App.Resources
             this.redoItem.PopupOpen += new PopupOpenEventHandler(this.RedoMenuPopupOpen);
             this.treeContextMenu.PopupOpen += new PopupOpenEventHandler(this.PrepareTreeContextMenu);
             this.chkConfigFTPAnonLogin.CheckedChanged += new CheckBoxChangeEventHandler(this.OnTreeNodeCheckChanged);
+            // Joined by what their bodies name: the framework's second insert button, the symbol gallery's display
+            // modes (one check group), the CSS properties beside their combo, the font size items, the recent tags'
+            // changes, the tabs while the ribbon is collapsed, the preview's pointer and the line and column label.
+            this.secondaryButton.Click += new System.EventHandler(this.ApplyFrameworkSelection);
+            foreach (ButtonItem mode in new ButtonItem[] { this.firstCharItem, this.secondCharItem, this.thirdCharItem })
+            {
+                mode.OptionGroup = "symbols";
+                mode.AutoCheckOnClick = true;
+            }
+            this.fontSizeButton.SubItems.AddRange(new BaseItem[] { this.buttonItem216, this.buttonItem217, this.buttonItem218, this.defaultSizeButton, this.buttonItem219, this.buttonItem220, this.buttonItem221, this.buttonItem222 });
+            foreach (ButtonItem size in this.fontSizeButton.SubItems)
+            {
+                size.OptionGroup = "fontSize";
+                size.AutoCheckOnClick = true;
+                size.CheckedChanged += new System.EventHandler(this.OnFontSizeChanged);
+            }
+            this.RecentGallery.SubItemsChanged += new System.ComponentModel.CollectionChangeEventHandler(this.OnStyleGalleryChanged);
+            foreach (RibbonTabItem tab in new RibbonTabItem[] { this.HomeTab, this.publishTab, this.DesignTab, this.LayoutTab, this.SplitTab, this.DefaultTab, this.EditorTab })
+                tab.MouseUp += new MouseEventHandler(this.RaiseTabClickIfCollapsed);
+            this.DockPanels.CursorMoved += new PointerEventHandler(this.OnMouseMoveStatus);
+            this.cursorLabel.MouseUp += new MouseEventHandler(this.ToggleSidePanel2);
             // Ribbon: the application button (backstage, with the file commands that need nothing open), then one
             // tab per area with its panel and bars. Each item stands on a tab that the code shows when its handler can act.
             this.Ribbon.Dock = DockStyle.Top;
@@ -2080,7 +2101,7 @@ namespace App.Resources
             this.ribbonBar06.Text = "Insert 1";
             this.ribbonBar06.Dock = DockStyle.Left;
             this.ribbonBar06.Width = 330;
-            this.ribbonBar06.Items.AddRange(new BaseItem[] { this.buttonItem004, this.buttonItem011, this.buttonItem033, this.buttonItem034, this.buttonItem046, this.buttonItem067, this.buttonItem068, this.buttonItem069, this.buttonItem070, this.buttonItem071, this.buttonItem072, this.buttonItem073, this.buttonItem165, this.formatItem });
+            this.ribbonBar06.Items.AddRange(new BaseItem[] { this.buttonItem004, this.buttonItem033, this.buttonItem034, this.buttonItem046, this.buttonItem067, this.buttonItem068, this.buttonItem069, this.buttonItem070, this.buttonItem071, this.buttonItem072, this.buttonItem073, this.buttonItem165, this.formatItem });
             this.ribbonPanelFormat.Controls.Add(this.ribbonBar06);
             this.ribbonBar06.BringToFront();
             this.ribbonBar07.Text = "Insert 2";
@@ -2092,7 +2113,7 @@ namespace App.Resources
             this.ribbonBar09.Text = "Insert 3";
             this.ribbonBar09.Dock = DockStyle.Left;
             this.ribbonBar09.Width = 330;
-            this.ribbonBar09.Items.AddRange(new BaseItem[] { this.gallery, this.firstCharItem, this.secondCharItem, this.thirdCharItem, this.buttonItem108, this.buttonItem109, this.bookmarkGallery, this.buttonItem052, this.runItem, this.saveAsItem, this.openButton, this.saveButton, this.toolsMenuItem, this.printButton });
+            this.ribbonBar09.Items.AddRange(new BaseItem[] { this.gallery, this.firstCharItem, this.secondCharItem, this.thirdCharItem, this.bookmarkGallery, this.buttonItem052, this.runItem, this.saveAsItem, this.openButton, this.saveButton, this.toolsMenuItem, this.printButton });
             this.ribbonPanelFormat.Controls.Add(this.ribbonBar09);
             this.ribbonBar09.BringToFront();
             this.ribbonBar10.Text = "Insert 4";
@@ -2144,13 +2165,13 @@ namespace App.Resources
             this.ribbonBar17.Text = "View 2";
             this.ribbonBar17.Dock = DockStyle.Left;
             this.ribbonBar17.Width = 330;
-            this.ribbonBar17.Items.AddRange(new BaseItem[] { this.buttonItem086, this.fontSizeButton, this.defaultSizeButton, this.ShowLineNumbersItem, this.ShowRulersItem, this.buttonItem157, this.buttonItem119, this.buttonItem134, this.buttonItem135, this.buttonItem136, this.buttonItem137, this.buttonItem138, this.buttonItem139 });
+            this.ribbonBar17.Items.AddRange(new BaseItem[] { this.buttonItem086, this.fontSizeButton, this.ShowLineNumbersItem, this.ShowRulersItem, this.buttonItem157, this.buttonItem119, this.buttonItem134, this.buttonItem135, this.buttonItem136, this.buttonItem137, this.buttonItem138, this.buttonItem139 });
             this.ribbonPanelView.Controls.Add(this.ribbonBar17);
             this.ribbonBar17.BringToFront();
             this.ribbonBar27.Text = "View 3";
             this.ribbonBar27.Dock = DockStyle.Left;
             this.ribbonBar27.Width = 330;
-            this.ribbonBar27.Items.AddRange(new BaseItem[] { this.buttonItem140, this.buttonItem141, this.buttonItem142, this.buttonItem145, this.buttonItem019, this.buttonItem166, this.zoomComboItem, this.styleMenuItem });
+            this.ribbonBar27.Items.AddRange(new BaseItem[] { this.buttonItem140, this.buttonItem141, this.buttonItem142, this.buttonItem145, this.buttonItem019, this.buttonItem166, this.zoomComboItem, this.StyleContainer, this.styleMenuItem });
             this.ribbonPanelView.Controls.Add(this.ribbonBar27);
             this.ribbonBar27.BringToFront();
             this.SplitTab.Text = "Tools";
@@ -2220,7 +2241,7 @@ namespace App.Resources
             this.ribbonBar25.Text = "Edit 4";
             this.ribbonBar25.Dock = DockStyle.Left;
             this.ribbonBar25.Width = 330;
-            this.ribbonBar25.Items.AddRange(new BaseItem[] { this.buttonItem053, this.buttonItem055, this.buttonItem060, this.buttonItem061, this.buttonItem064, this.buttonItem065, this.buttonItem066, this.buttonItem079, this.buttonItem085, this.buttonItem089, this.buttonItem090, this.buttonItem092, this.buttonItem103, this.buttonItem132 });
+            this.ribbonBar25.Items.AddRange(new BaseItem[] { this.buttonItem053, this.buttonItem055, this.buttonItem060, this.buttonItem064, this.buttonItem065, this.buttonItem066, this.buttonItem079, this.buttonItem085, this.buttonItem089, this.buttonItem090, this.buttonItem092, this.buttonItem103, this.buttonItem132 });
             this.RibbonHost.Controls.Add(this.ribbonBar25);
             this.ribbonBar25.BringToFront();
             this.ribbonBar24.Text = "Edit 5";
