@@ -2113,7 +2113,7 @@ namespace App.Resources
             this.ribbonBar09.Text = "Insert 3";
             this.ribbonBar09.Dock = DockStyle.Left;
             this.ribbonBar09.Width = 330;
-            this.ribbonBar09.Items.AddRange(new BaseItem[] { this.gallery, this.firstCharItem, this.secondCharItem, this.thirdCharItem, this.bookmarkGallery, this.buttonItem052, this.runItem, this.saveAsItem, this.openButton, this.saveButton, this.toolsMenuItem, this.printButton });
+            this.ribbonBar09.Items.AddRange(new BaseItem[] { this.firstCharItem, this.secondCharItem, this.thirdCharItem, this.bookmarkGallery, this.buttonItem052, this.runItem, this.saveAsItem, this.openButton, this.saveButton, this.toolsMenuItem, this.printButton, this.gallery });
             this.ribbonPanelFormat.Controls.Add(this.ribbonBar09);
             this.ribbonBar09.BringToFront();
             this.ribbonBar10.Text = "Insert 4";
