@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using App.Resources;
 using branolix.LicenseManager;
 using DevComponents.DotNetBar;
+using DevComponents.Editors;
 using Xunit;
 
 namespace App.Tests
@@ -200,28 +201,34 @@ namespace App.Tests
 			}
 		}
 
-		/// <summary>Starts the main window with a page of the test's folder open, runs job on them, and closes every box that shows; gives the boxes' texts.</summary>
-		private List<string> WithOpenPage(Action<MainForm, SourceEditorForm, string> job)
+		/// <summary>Starts the main window with a file of the test's folder open and runs job on them.</summary>
+		private void WithOpenFile(string name, string text, Action<MainForm, SourceEditorForm, string> job)
 		{
 			List<string> placed = new List<string>();
 			Directory.CreateDirectory(folder);
-			string page = Path.Combine(folder, "page.html");
-			File.WriteAllText(page, "<html>\n<body>\n<p>Hello page</p>\n</body>\n</html>\n");
+			string file = Path.Combine(folder, name);
+			File.WriteAllText(file, text);
 			MainForm form = Ui.Start(placed);
+			try
+			{
+				job(form, form.ActivateOrOpenDocument(file), file);
+			}
+			finally
+			{
+				form.Instance.ReleaseMutex();
+				form.Dispose();
+				placed.ForEach(File.Delete);
+			}
+		}
+
+		/// <summary>Starts the main window with a page of the test's folder open, runs job on them, and closes every box that shows; gives the boxes' texts.</summary>
+		private List<string> WithOpenPage(Action<MainForm, SourceEditorForm, string> job)
+		{
 			List<string> boxes = new List<string>();
 			using (Ui.Dialogs dialogs = new Ui.Dialogs())
 			{
-				try
-				{
-					dialogs.EachShown(Ui.Box, box => { boxes.Add(string.Join(" | ", Ui.FindAll<Control>(box).Select(c => c.Text))); box.DialogResult = DialogResult.Cancel; });
-					job(form, form.ActivateOrOpenDocument(page), page);
-				}
-				finally
-				{
-					form.Instance.ReleaseMutex();
-					form.Dispose();
-					placed.ForEach(File.Delete);
-				}
+				dialogs.EachShown(Ui.Box, box => { boxes.Add(string.Join(" | ", Ui.FindAll<Control>(box).Select(c => c.Text))); box.DialogResult = DialogResult.Cancel; });
+				WithOpenFile("page.html", "<html>\n<body>\n<p>Hello page</p>\n</body>\n</html>\n", job);
 			}
 			return boxes;
 		}
@@ -474,6 +481,62 @@ namespace App.Tests
 				form.Instance.ReleaseMutex();
 				form.Dispose();
 			}
+		}
+
+		[Fact]
+		public void ThePrimaryButtonInsertsTheChosenFramework()
+		{
+			WithOpenFile("page.html", "<html>\n<head>\n</head>\n</html>\n", (form, editor, file) =>
+			{
+				using (Ui.Dialogs dialogs = new Ui.Dialogs())
+				{
+					// The head is found by hidden markers (9701, 9686): the program asks to insert at the caret instead.
+					dialogs.Press(Ui.Box, "Yes");
+					Field<ButtonItem>(form, "primaryButton").RaiseClick();
+				}
+				Assert.Contains("https://code.jquery.com/jquery-3.7.1.min.js", editor.Editor.Document.Text);
+			});
+		}
+
+		[Fact]
+		public void TheSavedDisplayModeBuildsTheSymbolGalleryAtTheStartSoATypedSignIsReplaced()
+		{
+			int saved = branolix.Webarchitect.Properties.Settings.Default.SpecialCharSelection;
+			branolix.Webarchitect.Properties.Settings.Default.SpecialCharSelection = 0;
+			try
+			{
+				WithOpenFile("page.html", "<p></p>\n", (form, editor, file) =>
+				{
+					editor.Editor.SelectedView.Selection.StartOffset = editor.Editor.SelectedView.Selection.EndOffset = 3;
+					KeyPressEventArgs press = new KeyPressEventArgs('©');
+					typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor.Editor.Controls.OfType<TextBox>().Single(), new object[] { press });
+					// The sign's entity name, between its prefix and suffix (10474, 10477), which are hidden and read as empty.
+					Assert.Equal("<p>copy</p>\n", editor.Editor.Document.Text);
+				});
+			}
+			finally
+			{
+				branolix.Webarchitect.Properties.Settings.Default.SpecialCharSelection = saved;
+			}
+		}
+
+		[Fact]
+		public void ChoosingCss3ShowsItsPropertyButtonsBesideTheComboAndOneInsertsItsProperty()
+		{
+			WithOpenFile("style.css", "p {\n}\n", (form, editor, file) =>
+			{
+				ComboBoxItem versions = Field<ComboBoxItem>(form, "zoomComboItem");
+				ItemContainer gallery = Field<ItemContainer>(form, "StyleContainer");
+				RibbonBar bar = form.Ribbon.Items.OfType<RibbonTabItem>().SelectMany(t => t.Panel.Controls.OfType<RibbonBar>()).Single(b => b.Items.Contains(gallery));
+				Assert.Contains(versions, bar.Items.Cast<BaseItem>());
+				((RibbonPanel)bar.Parent).RibbonTabItem.RaiseClick();
+				versions.SelectedItem = versions.Items.Cast<ComboItem>().Single(i => i.Text == "CSS 3");
+				Application.DoEvents();
+				ToolStripDropDownItem effects = Ui.FindAll<ToolStrip>(bar).SelectMany(s => s.Items.OfType<ToolStripDropDownItem>()).Single(v => v.Tag == gallery.SubItems[0]);
+				editor.Editor.SelectedView.Selection.StartOffset = editor.Editor.SelectedView.Selection.EndOffset = 4;
+				effects.DropDownItems.Cast<ToolStripItem>().Single(v => v.Text == "opacity").PerformClick();
+				Assert.Equal("p {\nopacity" + Environment.NewLine + "}\n", editor.Editor.Document.Text);
+			});
 		}
 	}
 }
