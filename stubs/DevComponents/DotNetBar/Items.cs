@@ -553,8 +553,9 @@ namespace DevComponents.DotNetBar
             set
             {
                 backstage = value;
-                if (value != null) value.StartButton = this;
-                if (value != null) value.ParentChanged += (s, e) => { Form form = value.Parent as Form; if (form != null) form.Shown += (s2, e2) => { formShown = true; Expanded = Expanded; }; };
+                if (value == null) return;
+                value.StartButton = this;
+                value.ParentChanged += (s, e) => { Form form = value.Parent as Form; if (form != null) form.Shown += (s2, e2) => { formShown = true; Expanded = Expanded; }; };
             }
         }
 
