@@ -166,13 +166,17 @@ namespace App.Tests
                 dialogs.WhenShown<FontColorsForm>(f =>
                 {
                     Field<CheckBox>(f, "boldCheck").Checked = true;
-                    Field<ColorSwatchPicker>(f, "foreColorPicker").SelectedColor = Color.Navy;
+                    // Fore color's menu lists the colours; choosing one changes the style.
+                    ColorSwatchPicker picker = Field<ColorSwatchPicker>(f, "foreColorPicker");
+                    picker.PerformClick();
+                    var popup = (DevComponents.DotNetBar.PopupItem)typeof(DevComponents.DotNetBar.ButtonX).GetProperty("PopupItem", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(picker);
+                    ((ToolStrip)popup.PopupControl).Items.Cast<ToolStripItem>().Single(i => i.Text == "Red").PerformClick();
                     Field<Button>(f, "okButton").PerformClick();
                 });
                 Assert.Equal(DialogResult.OK, form.ShowDialog());
             }
             Assert.True(style.Bold);
-            Assert.Equal(Color.Navy, style.ForeColor);
+            Assert.Equal(Color.Red, style.ForeColor);
         }
 
         [Fact]

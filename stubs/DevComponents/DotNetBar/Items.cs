@@ -295,6 +295,7 @@ namespace DevComponents.DotNetBar
                 (owner as ButtonItem)?.OnPopupOpen(args, menu);
                 if (args.Cancel) { e.Cancel = true; return; }
                 Fill(menu, owner.SubItems, true);
+                (owner as ColorPickerDropDown)?.AddColors(menu.Items);
                 e.Cancel = menu.Items.Count == 0;
             };
             return menu;
@@ -825,22 +826,27 @@ namespace DevComponents.DotNetBar
         {
             base.RebuildDropDown(v);
             var d = v as ToolStripDropDownItem;
-            if (d == null) return;
+            if (d != null) AddColors(d.DropDownItems);
+        }
+
+        /// <summary>Adds the standard colours and More Colors after the sub items' views, in a drop-down or a popped-up menu.</summary>
+        internal void AddColors(ToolStripItemCollection items)
+        {
             if (DisplayStandardColors)
             {
-                if (d.DropDownItems.Count > 0) d.DropDownItems.Add(new ToolStripSeparator());
-                d.DropDownItems.Add(new ToolStripLabel(LocalizationKeys.Localize(LocalizationKeys.ColorPickerStandardColorsLabel, "Standard Colors")));
+                if (items.Count > 0) items.Add(new ToolStripSeparator());
+                items.Add(new ToolStripLabel(LocalizationKeys.Localize(LocalizationKeys.ColorPickerStandardColorsLabel, "Standard Colors")));
                 foreach (var c in new[] { Color.DarkRed, Color.Red, Color.Orange, Color.Yellow, Color.LightGreen, Color.Green, Color.LightBlue, Color.Blue, Color.DarkBlue, Color.Purple, Color.Black, Color.White })
                 {
                     var color = c;
                     var item = new ToolStripMenuItem(color.Name, ColorItem.Swatch(color));
                     item.MouseEnter += (s, e) => ColorPreview?.Invoke(this, new ColorPreviewEventArgs(color));
                     item.Click += (s, e) => { SelectedColor = color; RaiseClick(); };
-                    d.DropDownItems.Add(item);
+                    items.Add(item);
                 }
             }
-            d.DropDownItems.Add(new ToolStripSeparator());
-            d.DropDownItems.Add(new ToolStripMenuItem(LocalizationKeys.Localize(LocalizationKeys.ColorPickerMoreColorsMenuItem, "More Colors..."), null, (s, e) => DisplayMoreColorsDialog()));
+            items.Add(new ToolStripSeparator());
+            items.Add(new ToolStripMenuItem(LocalizationKeys.Localize(LocalizationKeys.ColorPickerMoreColorsMenuItem, "More Colors..."), null, (s, e) => DisplayMoreColorsDialog()));
         }
     }
 
