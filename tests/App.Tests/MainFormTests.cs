@@ -533,6 +533,8 @@ namespace App.Tests
 				versions.SelectedItem = versions.Items.Cast<ComboItem>().Single(i => i.Text == "CSS 3");
 				Application.DoEvents();
 				ToolStripDropDownItem effects = Ui.FindAll<ToolStrip>(bar).SelectMany(s => s.Items.OfType<ToolStripDropDownItem>()).Single(v => v.Tag == gallery.SubItems[0]);
+				// The group's caption shows without its markup, which its Text keeps for InsertCssProperty to remove.
+				Assert.Equal(new[] { "Effects", "<b>Effects" }, new[] { effects.Text, gallery.SubItems[0].Text });
 				editor.Editor.SelectedView.Selection.StartOffset = editor.Editor.SelectedView.Selection.EndOffset = 4;
 				effects.DropDownItems.Cast<ToolStripItem>().Single(v => v.Text == "opacity").PerformClick();
 				Assert.Equal("p {\nopacity" + Environment.NewLine + "}\n", editor.Editor.Document.Text);

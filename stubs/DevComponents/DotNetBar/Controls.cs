@@ -166,7 +166,7 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    /// <summary>Reads the simple text markup of labels.</summary>
+    /// <summary>Reads the simple text markup of labels and items.</summary>
     internal static class Markup
     {
         private static readonly Regex Link = new Regex("<a\\s[^>]*href\\s*=\\s*[\"']?([^\"'>\\s]*)[^>]*>(.*?)</a>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
@@ -175,7 +175,7 @@ namespace DevComponents.DotNetBar
         {
             if (string.IsNullOrEmpty(text) || text.IndexOf('<') < 0) return text;
             var s = Regex.Replace(text, "<br\\s*/?>", "\n", RegexOptions.IgnoreCase);
-            s = Regex.Replace(s, "<[^>]+>", "");
+            s = Regex.Replace(s, "</?[A-Za-z][^>]*>", "");
             return WebUtility.HtmlDecode(s);
         }
 

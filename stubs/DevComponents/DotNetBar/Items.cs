@@ -218,7 +218,7 @@ namespace DevComponents.DotNetBar
 
         internal virtual void UpdateView(ToolStripItem v)
         {
-            if (!(v is ToolStripControlHost)) v.Text = text;
+            if (!(v is ToolStripControlHost)) v.Text = (this as ButtonItem)?.EnableMarkup == false ? text : Markup.Strip(text);
             v.Enabled = enabled;
             v.Available = visible;
             v.ToolTipText = tooltip ?? superTooltip;
@@ -499,7 +499,8 @@ namespace DevComponents.DotNetBar
         public bool FontBold { get; set; }
         public bool HotFontBold { get; set; }
         public bool SplitButton { get; set; }
-        public bool EnableMarkup { get; set; }
+        /// <summary>Whether the views show the text's markup formatted (here: without its tags); else as typed.</summary>
+        public bool EnableMarkup { get; set; } = true;
         public Size FixedSize { get; set; }
 
         public event EventHandler CheckedChanged;
