@@ -521,6 +521,30 @@ namespace App.Tests
 		}
 
 		[Fact]
+		public void ATabClickOnTheCollapsedRibbonShowsItsPanelAndADoubleClickExpandsTheRibbon()
+		{
+			List<string> placed = new List<string>();
+			MainForm form = Ui.Start(placed);
+			try
+			{
+				Field<ButtonItem>(form, "RibbonToggleButton").RaiseClick();
+				Assert.False(form.Ribbon.Expanded);
+				RibbonTabItem tab = form.Ribbon.Items.OfType<RibbonTabItem>().First(t => t.Visible && !t.Checked);
+				tab.RaiseClick();
+				Assert.True(tab.Panel.Visible);
+				ToolStripItem view = form.Ribbon.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).Single(i => i.Tag == tab);
+				typeof(ToolStripItem).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { EventArgs.Empty });
+				Assert.True(form.Ribbon.Expanded);
+			}
+			finally
+			{
+				form.Instance.ReleaseMutex();
+				form.Dispose();
+				placed.ForEach(File.Delete);
+			}
+		}
+
+		[Fact]
 		public void ChoosingCss3ShowsItsPropertyButtonsBesideTheComboAndOneInsertsItsProperty()
 		{
 			WithOpenFile("style.css", "p {\n}\n", (form, editor, file) =>

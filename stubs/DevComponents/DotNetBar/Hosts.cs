@@ -539,6 +539,7 @@ namespace DevComponents.DotNetBar
             set
             {
                 if (expanded == value) return;
+                popup?.Close();
                 if (!value) expandedHeight = Height;
                 expanded = value;
                 if (value && expandedHeight > 0) Height = expandedHeight;
@@ -546,6 +547,35 @@ namespace DevComponents.DotNetBar
                 ShowSelectedPanel();
                 ExpandedChanged?.Invoke(this, EventArgs.Empty);
             }
+        }
+
+        private ToolStripDropDown popup;
+
+        /// <summary>While the ribbon is collapsed, shows the tab's panel over the window below the tabs until a command in it is clicked or the focus leaves it.</summary>
+        internal void PopupPanel(RibbonTabItem tab)
+        {
+            var panel = tab.Panel;
+            if (expanded || panel == null || panel.Parent != this) return;
+            popup?.Close();
+            Controls.Remove(panel);
+            panel.Dock = DockStyle.None;
+            panel.Bounds = new Rectangle(0, 0, Width, expandedHeight - qatStrip.Height - Strip.Height);
+            panel.Visible = true;
+            var shown = popup = new ToolStripDropDown { Padding = Padding.Empty };
+            shown.Items.Add(new ToolStripControlHost(panel) { AutoSize = false, Margin = Padding.Empty, Size = panel.Size });
+            // The bars' strips and their items' menus: a click on a command there (not on a menu's opener) closes the panel.
+            var strips = panel.Controls.OfType<RibbonBar>().Select(b => b.Strip).ToList();
+            strips.AddRange(strips.SelectMany(b => b.Items.OfType<ToolStripDropDownItem>()).Select(d => d.DropDown).ToList());
+            ToolStripItemClickedEventHandler command = (s, e) => { if (!(e.ClickedItem is ToolStripDropDownItem d && d.HasDropDownItems)) shown.Close(); };
+            strips.ForEach(b => b.ItemClicked += command);
+            shown.Closed += (s, e) =>
+            {
+                strips.ForEach(b => b.ItemClicked -= command);
+                if (popup == shown) popup = null;
+                Controls.Add(panel);
+                ShowSelectedPanel();
+            };
+            shown.Show(this, new Point(0, qatStrip.Height + Strip.Height));
         }
 
         /// <summary>The quick-access strip and the tab strip, and below them, while expanded, the highest ribbon bar of the tabs.</summary>

@@ -945,15 +945,17 @@ namespace DevComponents.DotNetBar
         protected override void OnClick()
         {
             var ribbon = ContainerControl as RibbonControl;
-            if (ribbon != null) ribbon.SelectedRibbonTabItem = this;
+            if (ribbon != null) { ribbon.SelectedRibbonTabItem = this; ribbon.PopupPanel(this); }
             else Checked = true;
             base.OnClick();
         }
 
+        /// <summary>A tab button; a double-click on it collapses or expands the ribbon.</summary>
         internal override ToolStripItem CreateView(bool inMenu)
         {
-            var b = new ToolStripButton();
+            var b = new ToolStripButton { DoubleClickEnabled = true };
             b.Click += (s, e) => RaiseClick();
+            b.DoubleClick += (s, e) => { var ribbon = ContainerControl as RibbonControl; if (ribbon != null) ribbon.Expanded = !ribbon.Expanded; };
             return b;
         }
 
