@@ -521,6 +521,30 @@ namespace App.Tests
 		}
 
 		[Fact]
+		public void ATabClickOnTheCollapsedRibbonShowsItsPanelAndADoubleClickExpandsTheRibbon()
+		{
+			List<string> placed = new List<string>();
+			MainForm form = Ui.Start(placed);
+			try
+			{
+				Field<ButtonItem>(form, "RibbonToggleButton").RaiseClick();
+				Assert.False(form.Ribbon.Expanded);
+				RibbonTabItem tab = form.Ribbon.Items.OfType<RibbonTabItem>().First(t => t.Visible && !t.Checked);
+				tab.RaiseClick();
+				Assert.True(tab.Panel.Visible);
+				ToolStripItem view = form.Ribbon.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).Single(i => i.Tag == tab);
+				typeof(ToolStripItem).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { EventArgs.Empty });
+				Assert.True(form.Ribbon.Expanded);
+			}
+			finally
+			{
+				form.Instance.ReleaseMutex();
+				form.Dispose();
+				placed.ForEach(File.Delete);
+			}
+		}
+
+		[Fact]
 		public void ChoosingCss3ShowsItsPropertyButtonsBesideTheComboAndOneInsertsItsProperty()
 		{
 			WithOpenFile("style.css", "p {\n}\n", (form, editor, file) =>
@@ -533,6 +557,8 @@ namespace App.Tests
 				versions.SelectedItem = versions.Items.Cast<ComboItem>().Single(i => i.Text == "CSS 3");
 				Application.DoEvents();
 				ToolStripDropDownItem effects = Ui.FindAll<ToolStrip>(bar).SelectMany(s => s.Items.OfType<ToolStripDropDownItem>()).Single(v => v.Tag == gallery.SubItems[0]);
+				// The group's caption shows without its markup, which its Text keeps for InsertCssProperty to remove.
+				Assert.Equal(new[] { "Effects", "<b>Effects" }, new[] { effects.Text, gallery.SubItems[0].Text });
 				editor.Editor.SelectedView.Selection.StartOffset = editor.Editor.SelectedView.Selection.EndOffset = 4;
 				effects.DropDownItems.Cast<ToolStripItem>().Single(v => v.Text == "opacity").PerformClick();
 				Assert.Equal("p {\nopacity" + Environment.NewLine + "}\n", editor.Editor.Document.Text);

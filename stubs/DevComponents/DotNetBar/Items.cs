@@ -218,7 +218,7 @@ namespace DevComponents.DotNetBar
 
         internal virtual void UpdateView(ToolStripItem v)
         {
-            if (!(v is ToolStripControlHost)) v.Text = text;
+            if (!(v is ToolStripControlHost)) v.Text = (this as ButtonItem)?.EnableMarkup == false ? text : Markup.Strip(text);
             v.Enabled = enabled;
             v.Available = visible;
             v.ToolTipText = tooltip ?? superTooltip;
@@ -295,6 +295,7 @@ namespace DevComponents.DotNetBar
                 (owner as ButtonItem)?.OnPopupOpen(args, menu);
                 if (args.Cancel) { e.Cancel = true; return; }
                 Fill(menu, owner.SubItems, true);
+                (owner as ColorPickerDropDown)?.AddColors(menu.Items);
                 e.Cancel = menu.Items.Count == 0;
             };
             return menu;
@@ -498,7 +499,8 @@ namespace DevComponents.DotNetBar
         public bool FontBold { get; set; }
         public bool HotFontBold { get; set; }
         public bool SplitButton { get; set; }
-        public bool EnableMarkup { get; set; }
+        /// <summary>Whether the views show the text's markup formatted (here: without its tags); else as typed.</summary>
+        public bool EnableMarkup { get; set; } = true;
         public Size FixedSize { get; set; }
 
         public event EventHandler CheckedChanged;
@@ -825,22 +827,27 @@ namespace DevComponents.DotNetBar
         {
             base.RebuildDropDown(v);
             var d = v as ToolStripDropDownItem;
-            if (d == null) return;
+            if (d != null) AddColors(d.DropDownItems);
+        }
+
+        /// <summary>Adds the standard colours and More Colors after the sub items' views, in a drop-down or a popped-up menu.</summary>
+        internal void AddColors(ToolStripItemCollection items)
+        {
             if (DisplayStandardColors)
             {
-                if (d.DropDownItems.Count > 0) d.DropDownItems.Add(new ToolStripSeparator());
-                d.DropDownItems.Add(new ToolStripLabel(LocalizationKeys.Localize(LocalizationKeys.ColorPickerStandardColorsLabel, "Standard Colors")));
+                if (items.Count > 0) items.Add(new ToolStripSeparator());
+                items.Add(new ToolStripLabel(LocalizationKeys.Localize(LocalizationKeys.ColorPickerStandardColorsLabel, "Standard Colors")));
                 foreach (var c in new[] { Color.DarkRed, Color.Red, Color.Orange, Color.Yellow, Color.LightGreen, Color.Green, Color.LightBlue, Color.Blue, Color.DarkBlue, Color.Purple, Color.Black, Color.White })
                 {
                     var color = c;
                     var item = new ToolStripMenuItem(color.Name, ColorItem.Swatch(color));
                     item.MouseEnter += (s, e) => ColorPreview?.Invoke(this, new ColorPreviewEventArgs(color));
                     item.Click += (s, e) => { SelectedColor = color; RaiseClick(); };
-                    d.DropDownItems.Add(item);
+                    items.Add(item);
                 }
             }
-            d.DropDownItems.Add(new ToolStripSeparator());
-            d.DropDownItems.Add(new ToolStripMenuItem(LocalizationKeys.Localize(LocalizationKeys.ColorPickerMoreColorsMenuItem, "More Colors..."), null, (s, e) => DisplayMoreColorsDialog()));
+            items.Add(new ToolStripSeparator());
+            items.Add(new ToolStripMenuItem(LocalizationKeys.Localize(LocalizationKeys.ColorPickerMoreColorsMenuItem, "More Colors..."), null, (s, e) => DisplayMoreColorsDialog()));
         }
     }
 
@@ -938,15 +945,17 @@ namespace DevComponents.DotNetBar
         protected override void OnClick()
         {
             var ribbon = ContainerControl as RibbonControl;
-            if (ribbon != null) ribbon.SelectedRibbonTabItem = this;
+            if (ribbon != null) { ribbon.SelectedRibbonTabItem = this; ribbon.PopupPanel(this); }
             else Checked = true;
             base.OnClick();
         }
 
+        /// <summary>A tab button; a double-click on it collapses or expands the ribbon.</summary>
         internal override ToolStripItem CreateView(bool inMenu)
         {
-            var b = new ToolStripButton();
+            var b = new ToolStripButton { DoubleClickEnabled = true };
             b.Click += (s, e) => RaiseClick();
+            b.DoubleClick += (s, e) => { var ribbon = ContainerControl as RibbonControl; if (ribbon != null) ribbon.Expanded = !ribbon.Expanded; };
             return b;
         }
 
