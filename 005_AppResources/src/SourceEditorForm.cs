@@ -677,8 +677,8 @@ namespace App.Resources
                             if (base.Mode == Direction.Two)
                             {
                                 // The project state moves to Anchor.Two only for the active
-                                // document, and never from Anchor.One.
-                                if (mainForm.CurrentDocument.State != App.Resources.Anchor.One)
+                                // document, and only while a project is open (not default(Anchor)).
+                                if (mainForm.CurrentDocument.State != default(Anchor))
                                 {
                                     if (this.IsActiveDocument)
                                     {

@@ -82,8 +82,8 @@ namespace App.Tests
 		[Fact]
 		public void AFileOpensInAnEditorThatFillsItsWindowAndATypedLineIsSaved()
 		{
-			// Saving also saves the project, whose file format is hidden: its error box is closed.
-			WithOpenPage((form, editor, page) =>
+			// With no project open, the typed change leaves the project closed, so Save saves the file alone and shows no box.
+			List<string> boxes = WithOpenPage((form, editor, page) =>
 			{
 				Application.DoEvents();
 				Assert.Equal(File.ReadAllText(page), editor.Editor.Document.Text);
@@ -104,9 +104,11 @@ namespace App.Tests
 					if (!press.Handled)
 						editor.Editor.SelectedView.ReplaceSelectedText(ActiproSoftware.SyntaxEditor.DocumentModificationType.Typing, key.ToString());
 				}
+				Assert.Equal(Anchor.Zero, form.CurrentDocument.State);
 				Command(form, "buttonItem083").RaiseClick();
 				Assert.EndsWith("<p>typed</p>", File.ReadAllText(page).TrimEnd());
 			});
+			Assert.Empty(boxes);
 		}
 
 		/// <summary>The ribbon's command of the name, as a user finds it on its tab.</summary>
