@@ -523,6 +523,36 @@ namespace App.Tests
 		}
 
 		[Fact]
+		public void W3cValidationListsTheErrorInTheVisibleResultsAndADoubleClickGoesToItsLine()
+		{
+			string saved = branolix.Webarchitect.Properties.Settings.Default.W3CMarkupValidatorUrl;
+			using (var service = new ValidationService.ValidationServer(Ports.Free()))
+			using (new Ui.Dialogs()) // fails, instead of waiting, on a box the validation shows
+			{
+				try
+				{
+					WithOpenFile("page.html", "<!DOCTYPE html>\n<html><head><title>t</title></head>\n<body>\n<p>one</b></p>\n</body></html>\n", (form, editor, file) =>
+					{
+						// Set after the start, which may upgrade the settings from the saved ones.
+						branolix.Webarchitect.Properties.Settings.Default.W3CMarkupValidatorUrl = service.Address;
+						Command(form, "buttonItem129").RaiseClick();
+						Application.DoEvents();
+						ListView results = Field<ListView>(editor, "ResultsList");
+						Assert.True(results.Visible);
+						Assert.False(Field<ListView>(editor, "itemList").Visible);
+						results.Items.Cast<ListViewItem>().Single().Selected = true;
+						typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(results, new object[] { EventArgs.Empty });
+						Assert.Equal(3, editor.Editor.Caret.DocumentPosition.Line);
+					});
+				}
+				finally
+				{
+					branolix.Webarchitect.Properties.Settings.Default.W3CMarkupValidatorUrl = saved;
+				}
+			}
+		}
+
+		[Fact]
 		public void ChoosingCss3ShowsItsPropertyButtonsBesideTheComboAndOneInsertsItsProperty()
 		{
 			WithOpenFile("style.css", "p {\n}\n", (form, editor, file) =>
