@@ -58,11 +58,11 @@ namespace App.Resources{
 						// listed is skipped silently.
 						switch (syntaxLanguage.Key){
 							
-							case "Css":
+							case "CSS":
 								 branolix.Webarchitect.Properties.Settings.Default.SyntaxStylesCss = syntaxLanguage.HighlightingStyles.ExportStyleSettings().OuterXml;
 								break;
 							
-							case "Html":
+							case "HTML":
 								 branolix.Webarchitect.Properties.Settings.Default.SyntaxStylesHtml = syntaxLanguage.HighlightingStyles.ExportStyleSettings().OuterXml;
 								break;
 							
@@ -74,7 +74,7 @@ namespace App.Resources{
 								 branolix.Webarchitect.Properties.Settings.Default.SyntaxStylesPerl = syntaxLanguage.HighlightingStyles.ExportStyleSettings().OuterXml;
 								break;
 							
-							case "Php":
+							case "PHP":
 								 branolix.Webarchitect.Properties.Settings.Default.SyntaxStylesPhp = syntaxLanguage.HighlightingStyles.ExportStyleSettings().OuterXml;
 								break;
 							
@@ -82,7 +82,7 @@ namespace App.Resources{
 								 branolix.Webarchitect.Properties.Settings.Default.SyntaxStylesPython = syntaxLanguage.HighlightingStyles.ExportStyleSettings().OuterXml;
 								break;
 							
-							case "Sql":
+							case "SQL":
 								 branolix.Webarchitect.Properties.Settings.Default.SyntaxStylesSql = syntaxLanguage.HighlightingStyles.ExportStyleSettings().OuterXml;
 								break;
 							
@@ -90,7 +90,7 @@ namespace App.Resources{
 								 branolix.Webarchitect.Properties.Settings.Default.SyntaxStylesVbScript = syntaxLanguage.HighlightingStyles.ExportStyleSettings().OuterXml;
 								break;
 							
-							case "Xml":
+							case "XML":
 								 branolix.Webarchitect.Properties.Settings.Default.SyntaxStylesXml = syntaxLanguage.HighlightingStyles.ExportStyleSettings().OuterXml;
 								break;
 

@@ -10,6 +10,15 @@ namespace App.Resources
     {
         private DevComponents.DotNetBar.Controls.TextBoxX cacheSizeBox;
         private DevComponents.DotNetBar.Controls.TextBoxX cacheFolderBox;
+        private DevComponents.DotNetBar.ButtonX htmlStylesButton;
+        private DevComponents.DotNetBar.ButtonX cssStylesButton;
+        private DevComponents.DotNetBar.ButtonX javaScriptStylesButton;
+        private DevComponents.DotNetBar.ButtonX phpStylesButton;
+        private DevComponents.DotNetBar.ButtonX xmlStylesButton;
+        private DevComponents.DotNetBar.ButtonX perlStylesButton;
+        private DevComponents.DotNetBar.ButtonX pythonStylesButton;
+        private DevComponents.DotNetBar.ButtonX sqlStylesButton;
+        private DevComponents.DotNetBar.ButtonX vbScriptStylesButton;
 
         private void InitializeComponent()
         {
@@ -243,6 +252,15 @@ namespace App.Resources
             this.footerLabel = new DevComponents.DotNetBar.LabelX();
             this.cacheSizeBox = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.cacheFolderBox = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.htmlStylesButton = new DevComponents.DotNetBar.ButtonX();
+            this.cssStylesButton = new DevComponents.DotNetBar.ButtonX();
+            this.javaScriptStylesButton = new DevComponents.DotNetBar.ButtonX();
+            this.phpStylesButton = new DevComponents.DotNetBar.ButtonX();
+            this.xmlStylesButton = new DevComponents.DotNetBar.ButtonX();
+            this.perlStylesButton = new DevComponents.DotNetBar.ButtonX();
+            this.pythonStylesButton = new DevComponents.DotNetBar.ButtonX();
+            this.sqlStylesButton = new DevComponents.DotNetBar.ButtonX();
+            this.vbScriptStylesButton = new DevComponents.DotNetBar.ButtonX();
             this.SuspendLayout();
 
             // Tabs and their pages; a tab's Tag is the name SelectTabByName looks for.
@@ -460,6 +478,27 @@ namespace App.Resources
             this.cacheFolderBox.Width = 320;
             cachePanelFlow.Controls.Add(this.cacheFolderBox);
             this.cachePanel.Controls.Add(cachePanelFlow);
+            // The syntax colours, one button per language.
+            FlowLayoutPanel themePanelFlow = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true };
+            this.htmlStylesButton.Text = "HTML";
+            themePanelFlow.Controls.Add(this.htmlStylesButton);
+            this.cssStylesButton.Text = "CSS";
+            themePanelFlow.Controls.Add(this.cssStylesButton);
+            this.javaScriptStylesButton.Text = "JavaScript";
+            themePanelFlow.Controls.Add(this.javaScriptStylesButton);
+            this.phpStylesButton.Text = "PHP";
+            themePanelFlow.Controls.Add(this.phpStylesButton);
+            this.xmlStylesButton.Text = "XML";
+            themePanelFlow.Controls.Add(this.xmlStylesButton);
+            this.perlStylesButton.Text = "Perl";
+            themePanelFlow.Controls.Add(this.perlStylesButton);
+            this.pythonStylesButton.Text = "Python";
+            themePanelFlow.Controls.Add(this.pythonStylesButton);
+            this.sqlStylesButton.Text = "SQL";
+            themePanelFlow.Controls.Add(this.sqlStylesButton);
+            this.vbScriptStylesButton.Text = "VBScript";
+            themePanelFlow.Controls.Add(this.vbScriptStylesButton);
+            this.themePanel.Controls.Add(themePanelFlow);
             FlowLayoutPanel layoutPanelFlow = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true };
             this.fontLabel.AutoSize = true;
             this.fontLabel.Text = "fontLabel";
@@ -832,6 +871,15 @@ namespace App.Resources
             this.highlightColorPicker.SelectedColorChanged += new System.EventHandler(this.VbMergeColorChanged);
             this.dividersColorPicker.SelectedColorChanged += new System.EventHandler(this.DividersColorChanged);
             this.autoRefreshCheck.CheckedChanged += new System.EventHandler(this.OnSettingsCommitted);
+            this.htmlStylesButton.Click += new System.EventHandler(this.EditHtmlStylesClicked);
+            this.cssStylesButton.Click += new System.EventHandler(this.EditCssStylesClicked);
+            this.javaScriptStylesButton.Click += new System.EventHandler(this.EditJavaScriptStylesClicked);
+            this.phpStylesButton.Click += new System.EventHandler(this.EditPhpStylesClicked);
+            this.xmlStylesButton.Click += new System.EventHandler(this.EditXmlStylesClicked);
+            this.perlStylesButton.Click += new System.EventHandler(this.EditPerlStylesClicked);
+            this.pythonStylesButton.Click += new System.EventHandler(this.EditPythonStylesClicked);
+            this.sqlStylesButton.Click += new System.EventHandler(this.EditSqlStylesClicked);
+            this.vbScriptStylesButton.Click += new System.EventHandler(this.EditVbScriptStylesClicked);
 
             this.Controls.Add(this.mainTabs);
             this.Size = new System.Drawing.Size(640, 480);

@@ -102,6 +102,37 @@ namespace App.Tests
 		}
 
 		[Fact]
+		public void TheCssItemEditsTheCssStylesAndOkStoresThem()
+		{
+			List<string> placed = new List<string>();
+			Ui.Ship(placed, Path.Combine("Languages", "Css.xml"));
+			string saved = branolix.Webarchitect.Properties.Settings.Default.SyntaxStylesCss;
+			string[] styles = null;
+			try
+			{
+				using (Ui.Dialogs dialogs = new Ui.Dialogs())
+				{
+					dialogs.Press<FontColorsForm>("OK", dialog =>
+					{
+						ListBox list = (ListBox)typeof(FontColorsForm).GetField("stylesList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+						styles = list.Items.Cast<object>().Select(i => i.ToString()).ToArray();
+						((CheckBox)typeof(FontColorsForm).GetField("boldCheck", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Checked = true;
+					});
+					object item = typeof(DictionarySettingsControl).GetField("cssStylesButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form.Browser);
+					typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(item, new object[] { EventArgs.Empty });
+				}
+				Assert.NotEmpty(styles);
+				Assert.All(styles, style => Assert.StartsWith("CSS: ", style));
+				Assert.Contains("Bold=\"True\"", branolix.Webarchitect.Properties.Settings.Default.SyntaxStylesCss);
+			}
+			finally
+			{
+				branolix.Webarchitect.Properties.Settings.Default.SyntaxStylesCss = saved;
+				placed.ForEach(File.Delete);
+			}
+		}
+
+		[Fact]
 		public void ImportedZipIsExtractedIntoTheDictionaryFolder()
 		{
 			// The success message needs hidden strings 100754/100807; with a blank table it shows
