@@ -82,8 +82,8 @@ namespace App.Tests
 		[Fact]
 		public void AFileOpensInAnEditorThatFillsItsWindowAndATypedLineIsSaved()
 		{
-			// Saving also saves the project, whose file format is hidden: its error box is closed.
-			WithOpenPage((form, editor, page) =>
+			// With no project open, the typed change leaves the project closed, so Save saves the file alone and shows no box.
+			List<string> boxes = WithOpenPage((form, editor, page) =>
 			{
 				Application.DoEvents();
 				Assert.Equal(File.ReadAllText(page), editor.Editor.Document.Text);
@@ -104,9 +104,11 @@ namespace App.Tests
 					if (!press.Handled)
 						editor.Editor.SelectedView.ReplaceSelectedText(ActiproSoftware.SyntaxEditor.DocumentModificationType.Typing, key.ToString());
 				}
+				Assert.Equal(Anchor.Zero, form.CurrentDocument.State);
 				Command(form, "buttonItem083").RaiseClick();
 				Assert.EndsWith("<p>typed</p>", File.ReadAllText(page).TrimEnd());
 			});
+			Assert.Empty(boxes);
 		}
 
 		/// <summary>The ribbon's command of the name, as a user finds it on its tab.</summary>
@@ -541,6 +543,36 @@ namespace App.Tests
 				form.Instance.ReleaseMutex();
 				form.Dispose();
 				placed.ForEach(File.Delete);
+			}
+		}
+
+		[Fact]
+		public void W3cValidationListsTheErrorInTheVisibleResultsAndADoubleClickGoesToItsLine()
+		{
+			string saved = branolix.Webarchitect.Properties.Settings.Default.W3CMarkupValidatorUrl;
+			using (var service = new ValidationService.ValidationServer(Ports.Free()))
+			using (new Ui.Dialogs()) // fails, instead of waiting, on a box the validation shows
+			{
+				try
+				{
+					WithOpenFile("page.html", "<!DOCTYPE html>\n<html><head><title>t</title></head>\n<body>\n<p>one</b></p>\n</body></html>\n", (form, editor, file) =>
+					{
+						// Set after the start, which may upgrade the settings from the saved ones.
+						branolix.Webarchitect.Properties.Settings.Default.W3CMarkupValidatorUrl = service.Address;
+						Command(form, "buttonItem129").RaiseClick();
+						Application.DoEvents();
+						ListView results = Field<ListView>(editor, "ResultsList");
+						Assert.True(results.Visible);
+						Assert.False(Field<ListView>(editor, "itemList").Visible);
+						results.Items.Cast<ListViewItem>().Single().Selected = true;
+						typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(results, new object[] { EventArgs.Empty });
+						Assert.Equal(3, editor.Editor.Caret.DocumentPosition.Line);
+					});
+				}
+				finally
+				{
+					branolix.Webarchitect.Properties.Settings.Default.W3CMarkupValidatorUrl = saved;
+				}
 			}
 		}
 
