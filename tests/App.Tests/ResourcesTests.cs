@@ -26,6 +26,9 @@ namespace App.Tests
             settings.EditorFont = new Font(FontFamily.GenericMonospace, 12f);
             settings.MergeLangBgCss = Color.FromArgb(250, 240, 230);
             settings.FileExtSyntaxSchemes.Add(".tpl:Html");
+            // Page setup's OK stores a PageSettings: landscape, 20 mm margins.
+            System.Drawing.Printing.PageSettings page = new System.Drawing.Printing.PageSettings { Landscape = true, Margins = new System.Drawing.Printing.Margins(79, 79, 79, 79) };
+            settings.PrintSettings = page;
             settings.Save();
 
             settings.SelectedDictionary = "changed";
@@ -37,6 +40,8 @@ namespace App.Tests
                 Assert.Equal(12f, settings.EditorFont.Size);
                 Assert.Equal(Color.FromArgb(250, 240, 230).ToArgb(), settings.MergeLangBgCss.ToArgb());
                 Assert.Equal(new[] { ".tpl:Html" }, System.Linq.Enumerable.Cast<string>(settings.FileExtSyntaxSchemes));
+                // With no printer its getters throw; its text shows orientation and margins.
+                Assert.Equal(page.ToString(), settings.PrintSettings.ToString());
             }
             finally
             {

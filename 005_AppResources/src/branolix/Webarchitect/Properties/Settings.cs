@@ -1194,14 +1194,23 @@ namespace branolix.Webarchitect.Properties {
             }
         }
 
+        // Mono's BinaryFormatter takes no PrinterSettings (it holds collections that are not serializable),
+        // and the printer is the machine's: the page settings are kept without it, and read with the default one.
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Binary)]
         public global::System.Drawing.Printing.PageSettings PrintSettings {
             get {
-                return ((global::System.Drawing.Printing.PageSettings)(this["PrintSettings"]));
+                global::System.Drawing.Printing.PageSettings page = ((global::System.Drawing.Printing.PageSettings)((global::System.Drawing.Printing.PageSettings)(this["PrintSettings"]))?.Clone());
+                if (page != null)
+                    page.PrinterSettings = new global::System.Drawing.Printing.PrinterSettings();
+                return page;
             }
             set {
-                this["PrintSettings"] = value;
+                global::System.Drawing.Printing.PageSettings page = ((global::System.Drawing.Printing.PageSettings)value?.Clone());
+                if (page != null)
+                    page.PrinterSettings = null;
+                this["PrintSettings"] = page;
             }
         }
 
