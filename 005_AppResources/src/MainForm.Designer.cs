@@ -2159,7 +2159,11 @@ namespace App.Resources
             this.ribbonBar16.Text = "View 1";
             this.ribbonBar16.Dock = DockStyle.Left;
             this.ribbonBar16.Width = 330;
-            this.ribbonBar16.Items.AddRange(new BaseItem[] { this.buttonItem008, this.buttonItem013, this.buttonItem028, this.buttonItem041, this.buttonItem049, this.buttonItem051, this.buttonItem054, this.buttonItem062, this.buttonItem063, this.buttonItem161 });
+            this.ribbonBar16.Items.AddRange(new BaseItem[] { this.buttonItem008, this.buttonItem013, this.buttonItem028, this.buttonItem041, this.buttonItem049, this.buttonItem051, this.buttonItem054, this.buttonItem062, this.buttonItem063, this.buttonItem161, this.labelItem04, this.labelItem05 });
+            this.labelItem04.Text = "Side panel";
+            this.labelItem04.MouseUp += new MouseEventHandler(this.ToggleSidePanel);
+            this.labelItem05.Text = "Panels";
+            this.labelItem05.MouseUp += new MouseEventHandler(this.ToggleDockPanel);
             this.ribbonPanelView.Controls.Add(this.ribbonBar16);
             this.ribbonBar16.BringToFront();
             this.ribbonBar17.Text = "View 2";
@@ -2335,13 +2339,9 @@ namespace App.Resources
             this.bar01.Height = 26;
             this.bar01.Items.AddRange(new BaseItem[] { this.cursorLabel, this.lblTextSelection, this.lblStrLnInfo, this.UTF8NoBOM, this.cmbLineTerminatorInfo,
                 this.lblCaseMode, this.lblInsert, this.lblCaps, this.lblNum, this.lblFtpProfile, this.cbtnLblMarginEvaluationState, this.trialLabel,
-                this.labelItem04, this.labelItem05, this.labelItem06, this.labelItem07, this.labelItem08 });
+                this.labelItem06, this.labelItem07, this.labelItem08 });
             this.trialLabel.Visible = false;
             this.lblTextSelection.MouseUp += new MouseEventHandler(this.ShowTextStatistics);
-            this.labelItem04.Text = "Side panel";
-            this.labelItem04.MouseUp += new MouseEventHandler(this.ToggleSidePanel);
-            this.labelItem05.Text = "Panels";
-            this.labelItem05.MouseUp += new MouseEventHandler(this.ToggleDockPanel);
             this.labelItem06.Text = "Project";
             this.labelItem06.MouseUp += new MouseEventHandler(this.OnSidePanelClick);
             this.labelItem07.Text = "Clipboard";

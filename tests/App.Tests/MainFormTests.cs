@@ -429,14 +429,8 @@ namespace App.Tests
 			MainForm form = Ui.Start(placed);
 			try
 			{
-				// The idle handler, as it runs while the main window is the active form, hides the project's tabs with no project.
-				// A window manager makes it the active form; with none, Mono's X11 driver takes the window with the input focus.
-				XSetInputFocus((IntPtr)XDisplay.GetValue(null), form.Handle, 2, IntPtr.Zero);
-				Assert.Same(form, Form.ActiveForm);
-				typeof(MainForm).GetMethod("HandleIdleClipboardCheck", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+				IEnumerable<BaseItem> reachable = Reachable(form);
 				Assert.False(Field<RibbonTabItem>(form, "HomeTab").Visible);
-				IEnumerable<BaseItem> reachable = form.Ribbon.Items.OfType<RibbonTabItem>().Where(t => t.Visible).SelectMany(t => t.Panel.Controls.OfType<RibbonBar>())
-					.SelectMany(b => b.Items.Cast<BaseItem>()).Concat(Field<SuperTabControl>(form, "backstageTabs").Tabs.Cast<BaseItem>());
 				foreach (string name in new[] { "newFileMenuItem", "buttonItem098", "openMenuItem", "buttonItem057" })
 					Assert.Contains(Field<BaseItem>(form, name), reachable);
 
@@ -449,6 +443,39 @@ namespace App.Tests
 				form.Dispose();
 				placed.ForEach(File.Delete);
 			}
+		}
+
+		/// <summary>The items on the ribbon's shown tabs and among the File backstage's commands, once the idle handler has shown and hidden the tabs.</summary>
+		private static List<BaseItem> Reachable(MainForm form)
+		{
+			// The idle handler, as it runs while the main window is the active form, hides the project's tabs with no project.
+			// A window manager makes it the active form; with none, Mono's X11 driver takes the window with the input focus.
+			XSetInputFocus((IntPtr)XDisplay.GetValue(null), form.Handle, 2, IntPtr.Zero);
+			Assert.Same(form, Form.ActiveForm);
+			typeof(MainForm).GetMethod("HandleIdleClipboardCheck", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+			return form.Ribbon.Items.OfType<RibbonTabItem>().Where(t => t.Visible).SelectMany(t => t.Panel.Controls.OfType<RibbonBar>())
+				.SelectMany(b => b.Items.Cast<BaseItem>()).Concat(Field<SuperTabControl>(form, "backstageTabs").Tabs.Cast<BaseItem>()).ToList();
+		}
+
+		[Fact]
+		public void SidePanelAndPanelsStandOnlyWithASourceEditorAndShowItsSidePanel()
+		{
+			WithOpenPage((form, editor, page) =>
+			{
+				DockContainerItem sidePanel = Field<DockContainerItem>(form, "SidePanelItem");
+				foreach (string name in new[] { "labelItem04", "labelItem05" })
+				{
+					BaseItem item = Field<BaseItem>(form, name);
+					Assert.Contains(item, Reachable(form));
+					form.SetDockPanelVisible(sidePanel, false);
+					typeof(BaseItem).GetMethod("RaiseMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+					Assert.True(sidePanel.Visible);
+				}
+				// With the start page active, their handlers would rebuild no source document's outline: neither stands on a shown tab.
+				form.MdiChildren.OfType<BrowserForm>().Single().Activate();
+				Assert.DoesNotContain(Field<BaseItem>(form, "labelItem04"), Reachable(form));
+				Assert.DoesNotContain(Field<BaseItem>(form, "labelItem05"), Reachable(form));
+			});
 		}
 
 		/// <summary>The X display of Mono's X11 driver.</summary>
