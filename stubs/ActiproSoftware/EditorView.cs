@@ -553,7 +553,7 @@ namespace ActiproSoftware.SyntaxEditor.Commands
         public void ReadFromXml(XmlReader reader)
         {
             Steps.Clear();
-            var doc = new XmlDocument();
+            var doc = new XmlDocument { PreserveWhitespace = true };
             doc.Load(reader);
             foreach (XmlElement e in doc.SelectNodes("//Step"))
                 Steps.Add(new MacroStep { Before = int.Parse(e.GetAttribute("Before")), After = int.Parse(e.GetAttribute("After")), Text = e.InnerText });

@@ -478,6 +478,33 @@ namespace App.Tests
 			});
 		}
 
+		[Fact]
+		public void AMacroSavedToItsFileAndPlayedFromItTypesItsSpaces()
+		{
+			WithOpenFile("notes.txt", "", (form, editor, file) =>
+			{
+				Field<ButtonItem>(form, "recordMacroButton").RaiseClick();
+				foreach (string key in new[] { "x", " ", "y" })
+					editor.Editor.SelectedView.ReplaceSelectedText(ActiproSoftware.SyntaxEditor.DocumentModificationType.Typing, key);
+				foreach (string item in new[] { "stopMacroButton", "playMacroButton" })
+					using (Ui.Dialogs dialogs = new Ui.Dialogs())
+					{
+						// Save Macro To File, then Play Macro From File: in the file dialog the user goes to the test's folder
+						// (the last one it showed may be gone) and names the macro file.
+						dialogs.WhenShown(typeof(Form), dialog =>
+						{
+							ListView files = Ui.FindAll<ListView>(dialog).Single();
+							files.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(files, new object[] { null, folder });
+							Ui.FindAll<ComboBox>(dialog).Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = "macro.xml";
+							((Button)dialog.AcceptButton).PerformClick();
+						});
+						Field<ButtonItem>(form, item).RaiseClick();
+					}
+				// Played at the caret, after what was recorded.
+				Assert.Equal("x yx y", editor.Editor.Document.Text);
+			});
+		}
+
 		/// <summary>The X display of Mono's X11 driver.</summary>
 		private static readonly FieldInfo XDisplay = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("DisplayHandle", BindingFlags.NonPublic | BindingFlags.Static);
 
