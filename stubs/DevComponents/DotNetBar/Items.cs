@@ -208,7 +208,11 @@ namespace DevComponents.DotNetBar
             if (d == null) return;
             ItemViews.Clear(d.DropDownItems);
             foreach (BaseItem sub in SubItems) sub.AddViews(d.DropDownItems, true);
+            AddOwnViews(d.DropDownItems);
         }
+
+        /// <summary>Adds what the item itself lists after its sub items' views, in a drop-down or a popped-up menu.</summary>
+        internal virtual void AddOwnViews(ToolStripItemCollection items) { }
 
         /// <summary>Brings every view in line with the item's current settings.</summary>
         internal void UpdateViews()
@@ -295,7 +299,7 @@ namespace DevComponents.DotNetBar
                 (owner as ButtonItem)?.OnPopupOpen(args, menu);
                 if (args.Cancel) { e.Cancel = true; return; }
                 Fill(menu, owner.SubItems, true);
-                (owner as ColorPickerDropDown)?.AddColors(menu.Items);
+                owner.AddOwnViews(menu.Items);
                 e.Cancel = menu.Items.Count == 0;
             };
             return menu;
@@ -823,15 +827,8 @@ namespace DevComponents.DotNetBar
             }
         }
 
-        internal override void RebuildDropDown(ToolStripItem v)
-        {
-            base.RebuildDropDown(v);
-            var d = v as ToolStripDropDownItem;
-            if (d != null) AddColors(d.DropDownItems);
-        }
-
-        /// <summary>Adds the standard colours and More Colors after the sub items' views, in a drop-down or a popped-up menu.</summary>
-        internal void AddColors(ToolStripItemCollection items)
+        /// <summary>Adds the standard colours and More Colors after the sub items' views.</summary>
+        internal override void AddOwnViews(ToolStripItemCollection items)
         {
             if (DisplayStandardColors)
             {
