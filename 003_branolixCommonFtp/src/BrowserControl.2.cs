@@ -94,7 +94,7 @@ namespace branolix.Common.Ftp
                 if (_path != string.Empty)
                 {
                     List<string> strnames = new List<string>();
-                    strnames.Add(fileDialog.FileName);
+                    strnames.AddRange(fileDialog.FileNames);
                     bool bCompleted = client.UploadFiles(strnames, _path, true);
                 }
                 this.Enabled = true;
