@@ -46,6 +46,8 @@ namespace branolix.Common.Ftp
                             this.btn_Refresh_Click();
                         }
                     }
+
+                    frmProps.Dispose();
                 }
             }
         }
@@ -165,8 +167,9 @@ namespace branolix.Common.Ftp
 
                 this.profilesMenu.Refresh();
             }
-            catch
+            catch (Exception ex)
             {
+                DialogResult dResult = MessageBox.Show(this, ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -237,7 +240,7 @@ namespace branolix.Common.Ftp
 
                     if (branolix.Common.Types.StringHelper.ShowInputBox(Localization.RenameCaption, Localization.RenameText, ref par2))
                     {
-                        ftpConnection.Rename(panel.Text + par2, panel.Text + series);
+                        ftpConnection.Rename(panel.Text + series, panel.Text + par2);
 
                         this.btn_Refresh_Click();
                     }
