@@ -68,23 +68,25 @@ namespace App.Resources
 
         public static DialogResult ShowConflictDialog(List<DetailedResourceEntry> items)
         {
-            ConflictResolutionForm dlg = new ConflictResolutionForm();
-            // This must be set before the dialog shows, because Load calls PopulateNodes, which
-            // throws on a null list.
-            dlg.SyncItems = items;
-            // ShowDialog hides the form on close rather than disposing it, so ApplyChoices can
-            // still read the combo boxes afterwards.
-            if (dlg.ShowDialog() == DialogResult.OK)
+            using (ConflictResolutionForm dlg = new ConflictResolutionForm())
             {
-                //update states
+                // This must be set before the dialog shows, because Load calls PopulateNodes, which
+                // throws on a null list.
+                dlg.SyncItems = items;
+                // ShowDialog hides the form on close rather than disposing it, so ApplyChoices can
+                // still read the combo boxes afterwards.
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    //update states
 
-                dlg.ApplyChoices();
+                    dlg.ApplyChoices();
 
-                return DialogResult.OK;
+                    return DialogResult.OK;
+                }
+
+                // Any result other than OK ends here, and the entries are left unchanged.
+                return DialogResult.Cancel;
             }
-
-            // Any result other than OK ends here, and the entries are left unchanged.
-            return DialogResult.Cancel;
         }
 
         public List<DetailedResourceEntry> SyncItems
