@@ -173,9 +173,9 @@ namespace App.Resources
 		{
 			int retVal = index;
 
-			// The search includes index itself. With containers [A, B, A] and index 2 for A, it
-			// returns 2, not 0.
-			for (int n = index; n >= 0; n--)
+			// The search starts before index. With containers [A, B, A] and index 2 for A, it
+			// returns 0.
+			for (int n = index - 1; n >= 0; n--)
 			{
 				if (page.Elements[n].Container == parent)
 				{
@@ -446,6 +446,8 @@ namespace App.Resources
 			if (editorOld != null)
 			{
 				bottomPanel.Controls.Remove(editorOld);
+				editorOld.ValueChanged -= new branolix.Webarchitect.Content.ValueChangedEventHandler(OnEditorLeave);
+				editorOld.Dispose();
 			}
 
 			uint drawing = MainForm.SendMessage(bottomPanel.Handle, 11u, 1u, 0u);
