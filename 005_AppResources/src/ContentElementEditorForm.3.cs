@@ -29,7 +29,7 @@ namespace App.Resources
 				ds.ContactInfo = (this.layoutCombo.SelectedItem as ComboItem).Text;
 			else
 				ds.ContactInfo = String.Empty;
-			ds.Priority = this.orderInput.Value;
+			ds.Priority = this.orderInput.IsEmpty ? -1 : this.orderInput.Value;
 			if (this.typeCombo.SelectedItem != null)
 			{
 				if (this.typeCombo.SelectedItem == this.typeItemA)
@@ -351,17 +351,17 @@ namespace App.Resources
 			// only the container changes.
 			if (e.NewParentNode.Nodes.Count > 0)
 			{
+				Boolean blnWorkSucceed = this.page.Elements.Remove(ce);
 				if (e.Node.Index == 0) // if the new position is on 0 then insert on position of the parented nodes first child
 				{
-					i = FindFirstIndexOf(strContainer);
+					i = Math.Max(FindFirstIndexOf(strContainer), 0);
 				}
 				else
 				{
-					DevComponents.AdvTree.Node nd = e.Node.Parent.Nodes[e.Node.Index];
+					DevComponents.AdvTree.Node nd = e.Node.Parent.Nodes[e.Node.Index - 1];
 					i = IndexOfElement(nd.DataKey as ContentElement) + 1; // add one more so that it is inserted after node  
 				}
 				// Insert into list
-				Boolean blnWorkSucceed = this.page.Elements.Remove(ce);
 				this.page.Elements.Insert(i, ce);
 			}
 
