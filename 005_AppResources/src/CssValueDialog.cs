@@ -23,7 +23,8 @@ namespace App.Resources
 		/// </summary>
 		public static string EditValue(System.Windows.Forms.IWin32Window owner, Priority mode)
 		{
-			CssValueDialog e = new CssValueDialog();
+			using (CssValueDialog e = new CssValueDialog())
+			{
 			e.valueEditor.SetMode(mode);
 			// Grows the form by the editor's minimum height less 25; a minimum of 100 adds 75
 			// pixels.
@@ -61,6 +62,7 @@ namespace App.Resources
 			else
 			{
 				return string.Empty;
+			}
 			}
         }
 
