@@ -50,6 +50,13 @@ namespace App.Resources
 				ErrorReporter.ExceptionHandler(ex, dialog);
 				throw;
 			}
+			finally
+			{
+				if(dialog != null)
+				{
+					dialog.Dispose();
+				}
+			}
 		}
 		
 		private void buttonXNow_Click(object sender, EventArgs e)
