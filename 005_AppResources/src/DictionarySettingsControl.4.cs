@@ -31,12 +31,12 @@ namespace App.Resources {
             ListViewItem livNewItem = null;
 
             try {
-                // "new" is the untouched marker. A result that still contains it is treated as no
-                // entry, and nothing is added.
+                // "new" is the untouched marker. A result that is still exactly the marker is
+                // treated as no entry, and nothing is added.
                 strURL = "new";
 
                 if (InputDialog.ShowDialog(this, ImageResources.strURLlabel, ImageResources.strEnterURL, true, false, ref strURL)) {
-                    if (strURL.Contains("new"))
+                    if (strURL == "new")
                         return;
 
                     strDisplayName = string.Empty;
@@ -193,7 +193,9 @@ namespace App.Resources {
                         fntItemFont = new Font(dictionaryListBox.Font, FontStyle.Regular);
                     }
 
-                    Event.Graphics.DrawString(this.dictionaryListBox.Items[Event.Index].ToString(), fntItemFont, new SolidBrush(dictionaryListBox.ForeColor), Event.Bounds);
+                    using (SolidBrush sbrItemBrush = new SolidBrush(dictionaryListBox.ForeColor)) {
+                        Event.Graphics.DrawString(this.dictionaryListBox.Items[Event.Index].ToString(), fntItemFont, sbrItemBrush, Event.Bounds);
+                    }
 
                     Event.DrawFocusRectangle();
                 }
@@ -201,6 +203,8 @@ namespace App.Resources {
                 ErrorReporter.ReportDialogErrorWith1(Exc, this, Sender, Event, fntItemFont);
 
                 throw;
+            } finally {
+                if (fntItemFont != null) fntItemFont.Dispose();
             }
         }
 
@@ -243,7 +247,7 @@ namespace App.Resources {
                         this.dictionaryListBox.SelectedItem,
                         @"\"
                     };
-                    if (!File.Exists(string.Concat(strRestoreFilePath))) {
+                    if (!Directory.Exists(string.Concat(strRestoreFilePath))) {
                         strRestoreFilePath = new object[]
                         {
                             MainForm.AppDataDirectory,
@@ -251,7 +255,7 @@ namespace App.Resources {
                             this.dictionaryListBox.SelectedItem,
                             @"\"
                         };
-                        File.WriteAllText(string.Concat(strRestoreFilePath), string.Empty);
+                        DirectoryInfo dirinfDictionary = Directory.CreateDirectory(string.Concat(strRestoreFilePath));
                     }
 
                     strRestoreFilePath = new object[]
