@@ -114,6 +114,12 @@ namespace App.Resources{
 				ErrorReporter.ReportMethodError(ex, this, (object)language, editor, dialog, currentLanguage);
 				throw;
 			}
+			finally{
+				if (dialog != null)
+					dialog.Dispose();
+				if (editor != null)
+					editor.Dispose();
+			}
 		}
 
 		#endregion Funktionen		
