@@ -116,6 +116,7 @@ namespace App.Resources {
                             ChangeText();
                             // Whenever the content of the Clipboard changes, pass this message to the next window in the clipboardchain
                             int resss = SendMessage(nextClipboardViewer, m.Msg, m.WParam, m.LParam);
+                            oldCopy = default(System.Windows.Forms.Message);
 
                         }
                         else {
@@ -187,8 +188,9 @@ namespace App.Resources {
             if ((e.State &DrawItemState.Selected) > 0)
             {
 
-                    e.Graphics.FillRectangle(new SolidBrush(r.ColorTable.ListViewEx.SelectionBackground.Start), 
-                    e.Bounds);    
+                    using (SolidBrush selBrush = new SolidBrush(r.ColorTable.ListViewEx.SelectionBackground.Start))
+                        e.Graphics.FillRectangle(selBrush, 
+                        e.Bounds);    
             }
             else
             {
@@ -196,11 +198,11 @@ namespace App.Resources {
                 // list.
                 if (e.Index % 2 == 0)
                     e.Graphics.FillRectangle(
-                        new SolidBrush(SystemColors.Window),
+                        SystemBrushes.Window,
                         e.Bounds);
                 else
                     e.Graphics.FillRectangle(
-                        new SolidBrush(SystemColors.ControlLight),
+                        SystemBrushes.ControlLight,
                         e.Bounds);
             }
 
@@ -213,7 +215,7 @@ namespace App.Resources {
                 e.Graphics.DrawString(
                    
                    listBox1.Items[e.Index].ToString(),
-                   e.Font, new SolidBrush(SystemColors.WindowText),
+                   e.Font, SystemBrushes.WindowText,
                    textRect);
             }
         }
@@ -289,13 +291,13 @@ namespace App.Resources {
 
 
         /// <summary>
-        /// This is also wired to DoubleClick, so it runs whatever the Insert button's enabled state
-        /// is.
+        /// This is also wired to DoubleClick; it hands text over only while PasteEnabled is
+        /// true.
         /// </summary>
         private void toolStripButtonInsert_Click(object sender, EventArgs e)
         {
             ClipboardTextEventArgs args;
-            if (TextSelected != null)
+            if (TextSelected != null && PasteEnabled)
             {
                 if (listBox1.SelectedItem != null)
                 {
