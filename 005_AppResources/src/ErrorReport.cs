@@ -81,7 +81,7 @@ namespace App.Resources
 
                 if (this.ContactInfo != String.Empty)
                 {
-                    rValor += StringTable.ReadString(206657) + this.ContactInfo +
+                    rValor += StringTable.ReadString(206657) + MainForm.EncodeSpecialCharacters(this.ContactInfo) +
                         StringTable.ReadString(9484) + uniqueSuffix + StringTable.ReadString(21582);
                 }
 
@@ -138,7 +138,7 @@ namespace App.Resources
 
                 if (this.Notes != String.Empty)
                 {
-                    rValor += StringTable.ReadString(207180) + this.Notes +
+                    rValor += StringTable.ReadString(207180) + MainForm.EncodeSpecialCharacters(this.Notes) +
                         StringTable.ReadString(9484) + uniqueSuffix + StringTable.ReadString(21582);
                 }
 
@@ -174,7 +174,7 @@ namespace App.Resources
 
                 if (this.Headline != String.Empty)
                 {
-                    rValor += StringTable.ReadString(207383) + this.Headline + StringTable.ReadString(207408);
+                    rValor += StringTable.ReadString(207383) + MainForm.EncodeSpecialCharacters(this.Headline) + StringTable.ReadString(207408);
                 }
 
                 if (this.Details != String.Empty)
@@ -189,7 +189,7 @@ namespace App.Resources
 
                 if (this.ContactInfo != String.Empty)
                 {
-                    rValor += StringTable.ReadString(207539) + this.ContactInfo + StringTable.ReadString(207560);
+                    rValor += StringTable.ReadString(207539) + MainForm.EncodeSpecialCharacters(this.ContactInfo) + StringTable.ReadString(207560);
                 }
 
                 if (this.Priority > -1)
@@ -200,7 +200,7 @@ namespace App.Resources
 
                 if (this.Category != String.Empty)
                 {
-                    rValor += StringTable.ReadString(207643) + this.Category + StringTable.ReadString(207684);
+                    rValor += StringTable.ReadString(207643) + MainForm.EncodeSpecialCharacters(this.Category) + StringTable.ReadString(207684);
                 }
 
                 if (this.OccurredAt > DateTime.MinValue)
