@@ -721,9 +721,11 @@ namespace App.Resources
 
             try
             {
+                var previousDocument = this.mainForm != null ? this.mainForm.ActiveDocument : null;
+
                 this.TemplateButtonClick(buttonFilePlainText, null);
 
-                if (this.mainForm.ActiveDocument != null)
+                if (this.mainForm.ActiveDocument != null && !object.ReferenceEquals(this.mainForm.ActiveDocument, previousDocument))
                 {
                     blnLineModificationMarkingEnabled = this.mainForm.Editor.Document.LineModificationMarkingEnabled;
                     this.mainForm.Editor.Document.LineModificationMarkingEnabled = false;
