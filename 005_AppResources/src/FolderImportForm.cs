@@ -370,7 +370,7 @@ namespace App.Resources
                             {
                                 this.CollectSelection(child, ref selection);
                             }
-                            if ((child.Tag != null) && (child.Tag is Stage))
+                            else if ((child.Tag != null) && (child.Tag is Stage))
                             {
                                 childStage = (Stage) child.Tag;
                                 childPair = new KeyValuePair<string, Stage>(child.DataKeyString, childStage);
@@ -447,6 +447,7 @@ namespace App.Resources
                             // CollectSelection adds no entry for the root itself but still walks
                             // its checked children.
                             node.Tag = null;
+                            node.ExpandVisibility = eNodeExpandVisibility.Auto;
                             return;
                     }
                 }
