@@ -93,6 +93,13 @@ namespace App.Resources
                 ErrorReporter.ReportPickFolderError(ex, owner, selectedNode, mainForm, dialog, current);
                 throw;
             }
+            finally
+            {
+                if (dialog != null)
+                {
+                    dialog.Dispose();
+                }
+            }
         }
 
         /// <summary>
@@ -140,6 +147,13 @@ namespace App.Resources
             {
                 ErrorReporter.ReportPickFolderOrPageError(ex, owner, selectedNode, mainForm, allowFolders, dialog, current);
                 throw;
+            }
+            finally
+            {
+                if (dialog != null)
+                {
+                    dialog.Dispose();
+                }
             }
         }
 
