@@ -139,7 +139,7 @@ namespace App.Resources
 										
 										if (xmlitem.Contains(", "))
 										{
-											string[] xmldata = xmlitem.Split(", ".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+											string[] xmldata = xmlitem.Split(new string[] { ", " }, StringSplitOptions.RemoveEmptyEntries);
 											rowstring = (xmldata[0].Trim().Substring(xmldata[0].Trim().IndexOf(": ") +1));
 											colstring = (xmldata[1].Trim().Substring(xmldata[1].Trim().IndexOf(": ") +1));
 										}
@@ -175,12 +175,16 @@ namespace App.Resources
 						Editor.RefreshIssueList();
 					}
 				}
-				Validator.Dispose();
 			}
 			catch (Exception ex)
 			{
 				ErrorReporter.ReportError(ex, new object[] { Source, Title, Editor, Owner, Validator });
 				throw;
+			}
+			finally
+			{
+				if (Validator != null)
+					Validator.Dispose();
 			}
 		}
 		
