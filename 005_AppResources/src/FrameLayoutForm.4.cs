@@ -326,12 +326,11 @@ namespace App.Resources
                         || (frameBorderInput.ValueObject == null && sizeHighlighter.GetHighlightColor(frameBorderInput) != eHighlightColor.None) 
                         || (noFramesWidthInput.ValueObject == null && sizeHighlighter.GetHighlightColor(noFramesWidthInput) != eHighlightColor.None))
                     {
-                        // The button the user picks is stored in _dr but never read, so the choice
-                        // does not change what happens next.
+                        // The button the user picks is stored in _dr; Ignore lets the dialog close.
                         DialogResult _dr = TaskDialog.MessageBox(this, Application.ProductName, ImageResources.strNoSizeSpecified, ImageResources.strNoSizeSpecifiedDescription, eTaskDialogButtons.Ignore | eTaskDialogButtons.Cancel, eSysIcons.Warning);
-                        // Cancels the close whenever any highlighted size is empty, so the dialog
+                        // Cancels the close unless the user picked Ignore, so the dialog
                         // stays open for the user to fill it in.
-                        e.Cancel = true;
+                        e.Cancel = _dr != DialogResult.Ignore;
                     }
                 }
             }
