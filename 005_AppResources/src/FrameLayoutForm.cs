@@ -226,10 +226,12 @@ namespace App.Resources
                 strHeader += strFooter;
 
 
+                FameSetXHTMLCreaterDlg.Dispose();
                 return strHeader;
             }
 
             // Any result other than OK, including cancel, yields an empty string.
+            FameSetXHTMLCreaterDlg.Dispose();
             return string.Empty;
         }     
     }
