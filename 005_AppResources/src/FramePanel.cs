@@ -160,11 +160,15 @@ namespace App.Resources {
 							returnImage.RotateFlip(RotateFlipType.Rotate270FlipNone);
 							break;
 						case AnchorStyles.Top:
-							Padding = new Padding(l.Width, b.Height, r.Width, t.Height);
+							Padding = new Padding(r.Width, b.Height, l.Width, t.Height);
 							MinimumSize = new Size(l.Width + r.Width, t.Height + b.Height);
 							returnImage.RotateFlip(RotateFlipType.Rotate180FlipNone);
 							break;
 					}
+
+					g.Dispose();
+					tl.Dispose(); t.Dispose(); tr.Dispose(); bl.Dispose(); b.Dispose();
+					br.Dispose(); l.Dispose(); r.Dispose(); c.Dispose(); bc.Dispose();
 
 					return returnImage;
 				} catch {
@@ -187,6 +191,8 @@ namespace App.Resources {
 		#region Events
 		protected override void OnResize(EventArgs eventargs) {
 			// Every resize reloads all tiles from disk and rebuilds the frame.
+			if (borderImage != null)
+				borderImage.Dispose();
 			borderImage = ConstructImageBorders(this.Size, borderSource);
 			// Forces the whole frame to repaint, not only the newly exposed area.
 			Invalidate();
