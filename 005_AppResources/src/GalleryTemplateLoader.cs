@@ -190,6 +190,9 @@ namespace App.Resources
 
                                 g=Graphics.FromImage(img2);
                                 g.DrawImage(img1,6,4, 74,56);
+                                g.Dispose();
+                                img1.Dispose();
+                                img.Dispose();
                                 btnItm.Image = img2;
                             }
                             else
