@@ -71,9 +71,9 @@ namespace App.Resources
         {
             try
             {
-                // Only the visual editor is read here. Text typed on the HTML tab is stored only
-                // after a switch back to the visual tab has copied it over.
-                ContentElement.UpdateProperty("htmldisplay", wseVisual.GetHTMLCode());
+                // The HTML tab's text is stored while that tab is open; otherwise the visual
+                // editor is read.
+                ContentElement.UpdateProperty("htmldisplay", tbcGeneral.SelectedTab == tpgHTMLEditor ? txtGeneratedCode.Text : wseVisual.GetHTMLCode());
                 ContentElement.UpdateProperty("formatstring", txtFormatString.Text);
                 ContentElement.UpdateProperty("rich", cboRichMenu.Text);
                 ContentElement.UpdateProperty("remindwhennorich", txtRemindWhenNoRichMenu.Text);
@@ -108,9 +108,9 @@ namespace App.Resources
                         strClassAttribute = string.Empty;
                         if (ContentElement.GetProperty("remindwhennorich") != string.Empty)
                         {
-                            strClassAttribute = " data-remindwhennorich=\"" + ContentElement.GetProperty("remindwhennorich");
+                            strClassAttribute = " data-remindwhennorich=\"" + ContentElement.GetProperty("remindwhennorich") + "\"";
                         }
-                        strReturn += "<span id=\"" + strDelimiter.ToLower() + strClassAttribute + "><script type=\"text/javascript\">";
+                        strReturn += "<span id=\"" + strDelimiter.ToLower() + "\"" + strClassAttribute + "><script type=\"text/javascript\">";
                         strReturn += ContentElement.GetProperty("formatstring");
                         strReturn += "</script></span><script type=\"text/javascript\">var o" + strDelimiter.ToLower() + "=new Wys('',!this.Nav||!this.Nav.IE5Plus);</script>";
                     }
