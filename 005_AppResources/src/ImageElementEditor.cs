@@ -147,9 +147,10 @@ namespace App.Resources
             }
             finally
             {
-                // Only the Graphics is disposed here; the returned bitmap belongs to the caller,
-                // who must dispose it.
+                // The Graphics and the source image are disposed here; the returned bitmap belongs
+                // to the caller, who must dispose it.
                 destinationGraphics.Dispose();
+                originalImage.Dispose();
             }
 
             // return the resized Bitmap object
@@ -590,8 +591,8 @@ namespace App.Resources
                         this.nudMaxWidth.Value = this.nudMaxHeight.Value = 0;
                         return;
                     }
-                    this.SignalModified();
                 }
+                this.SignalModified();
             }
         }
 
