@@ -317,7 +317,7 @@ namespace App.Resources
                         // In CSS mode a value of 0 means automatic height rather than zero pixels.
                         if (window.numericInput2.Value == 0)
                         {
-                            imageStyle += "height:auto;";
+                            if (imageStyle == string.Empty) { imageStyle += "height:auto;"; }
                         }
                         else
                         {
@@ -416,6 +416,7 @@ namespace App.Resources
 
                 // The preview image is released on both paths before returning.
                 Cleanup(window.pictureBox1);
+                window.Dispose();
 
                 //return
                 return window.resizedImageURL + formCode;
@@ -423,6 +424,7 @@ namespace App.Resources
             else
             {
                 Cleanup(window.pictureBox1);
+                window.Dispose();
                 return string.Empty;
             }
         }
