@@ -343,7 +343,7 @@ namespace App.Resources
 				// Polled every 50 ms. The rulers repaint only when the cursor is inside the
 				// checked bounds and has moved. Outside them, lastCursorPosition keeps the last
 				// inside point, so the red lines stay there.
-				if (Visible && Cursor.Position.X >= PointToScreen(Location).X && Cursor.Position.Y >= PointToScreen(Location).Y && Cursor.Position.X <= PointToScreen(Location).X + Width && Cursor.Position.Y <= PointToScreen(Location).Y + Height && (Cursor.Position.X != lastCursorPosition.X || Cursor.Position.Y != lastCursorPosition.Y))
+				if (Visible && Cursor.Position.X >= Location.X && Cursor.Position.Y >= Location.Y && Cursor.Position.X <= Location.X + Width && Cursor.Position.Y <= Location.Y + Height && (Cursor.Position.X != lastCursorPosition.X || Cursor.Position.Y != lastCursorPosition.Y))
 				{
 					lastCursorPosition = Cursor.Position;
 					verticalRuler.Invalidate();
@@ -582,6 +582,11 @@ namespace App.Resources
 					components.Dispose();
 				}
 				base.Dispose(disposing);
+				if (disposing)
+				{
+					rulerFont?.Dispose();
+					imageCanvas?.BackgroundImage?.Dispose();
+				}
 			}
 			catch (Exception ex)
 			{
