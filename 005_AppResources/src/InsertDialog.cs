@@ -70,6 +70,11 @@ namespace App.Resources
                 ErrorReporter.ReportDialogError(ex, doc, selection, font);
                 throw;                
             }
+            finally
+            {
+                if (selection != null)
+                    selection.Dispose();
+            }
         }
 
         /// <summary>
@@ -120,11 +125,11 @@ namespace App.Resources
                 }
                 else if (rbFixed.Checked)
                 {
-                    updatePreview(numericSize.Value.ToString() + (cbUnit.SelectedItem as DevComponents.Editors.ComboItem).Text, true);
+                    updatePreview(numericSize.Value.ToString() + (cbUnit.SelectedItem as DevComponents.Editors.ComboItem).Text, rbEtch.Checked);
                 }
                 else
                 {
-                    updatePreview((cbProcUnit.SelectedItem as DevComponents.Editors.ComboItem).Text, true);
+                    updatePreview((cbProcUnit.SelectedItem as DevComponents.Editors.ComboItem).Text, rbEtch.Checked);
                 }                
             }
             catch (Exception ex)
