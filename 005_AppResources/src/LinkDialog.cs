@@ -229,10 +229,10 @@ namespace App.Resources
                         // address is not.
                         if (dlg.txtSubject.Text != string.Empty)
                         {
-                            item.Description += StringTable.ReadString(70858) + HttpUtility.UrlEncode(dlg.txtSubject.Text);
+                            item.Description += StringTable.ReadString(70858) + HttpUtility.UrlEncode(dlg.txtSubject.Text).Replace("+", "%20");
                             if (dlg.txtBody.Text != string.Empty)
                             {
-                                item.Description += StringTable.ReadString(70877) + HttpUtility.UrlEncode(dlg.txtBody.Text);
+                                item.Description += StringTable.ReadString(70877) + HttpUtility.UrlEncode(dlg.txtBody.Text).Replace("+", "%20");
                             }
                         }
 
@@ -251,6 +251,13 @@ namespace App.Resources
             {
                 ErrorReporter.ReportError(ex, item, mainForm, bReadOnly, dlg);
                 throw;
+            }
+            finally
+            {
+                if (dlg != null)
+                {
+                    dlg.Dispose();
+                }
             }
 
         }
@@ -458,10 +465,10 @@ namespace App.Resources
                         // only when a subject is present.
                         if (dlg.txtSubject.Text != string.Empty)
                         {
-                            strHref += StringTable.ReadString(70858) + HttpUtility.UrlEncode(dlg.txtSubject.Text);
+                            strHref += StringTable.ReadString(70858) + HttpUtility.UrlEncode(dlg.txtSubject.Text).Replace("+", "%20");
                             if (dlg.txtBody.Text != string.Empty)
                             {
-                                strHref += StringTable.ReadString(70877) + HttpUtility.UrlEncode(dlg.txtBody.Text);
+                                strHref += StringTable.ReadString(70877) + HttpUtility.UrlEncode(dlg.txtBody.Text).Replace("+", "%20");
                             }
                         }
                     }
@@ -552,6 +559,13 @@ namespace App.Resources
 
                 ErrorReporter.ReportLocals(ex, values);
                 throw;
+            }
+            finally
+            {
+                if (dlg != null)
+                {
+                    dlg.Dispose();
+                }
             }
         }
 
@@ -680,6 +694,7 @@ namespace App.Resources
                             if (node.DataKey is WebPage)
                             {
                                 txtText.Text = (node.DataKey as WebPage).Title;
+                                return;
                             }
 
                             if (node.DataKey is TextNode)
