@@ -220,6 +220,10 @@ namespace App.Resources
 				// inserted.
 				if(frm.ShowDialog() == DialogResult.OK)
 				{
+					string strValues = frm.JoinSelectorValues(selectorType);
+					if (strValues == string.Empty)
+						return false;
+
 					ActiproSoftware.SyntaxEditor.TextStream pos = _mainEditor.Editor.Document.GetTextStream(_mainEditor.Editor.Caret.Offset);
 
 					// Only inside a token of this language and outside this lexical state is the
@@ -237,7 +241,7 @@ namespace App.Resources
 					// The indentation is read before the insert, while the caret is still on the
 					// line the selector is inserted into.
 					int textCount = _mainEditor.GetLineIndentation().Length;
-					strSelector = _mainEditor.IndentLines(strSelector + frm.JoinSelectorValues(selectorType));
+					strSelector = _mainEditor.IndentLines(strSelector + strValues);
 					bool bAction = _mainEditor.Editor.SelectedView.ReplaceSelectedText(ActiproSoftware.SyntaxEditor.DocumentModificationType.NotSet, strSelector);
 
 					// The caret ends up after the inserted text and steps back over 2 characters
@@ -255,6 +259,10 @@ namespace App.Resources
 			catch (Exception)
 			{
 				throw;
+			}
+			finally
+			{
+				frm.Dispose();
 			}
 		}
 
@@ -406,13 +414,13 @@ namespace App.Resources
 				strList = srList.ReadToEnd();
 				srList.Close();
 
-				strList = strList.Replace("\r\n\r\n", string.Empty);
-				// Only '\n' splits entries, so in a file with "\r\n" line ends each entry keeps
-				// its trailing '\r'.
+				strList = strList.Replace("\r\n\r\n", "\r\n");
+				// Only '\n' splits entries, so in a file with "\r\n" line ends each entry's
+				// trailing '\r' is trimmed when it is added.
 				arrayList = strList.Split("\n".ToCharArray());
 
 				for (i = 0; i < arrayList.Length; i++)
-					_lstBox.Items.Add(arrayList[i]);
+					_lstBox.Items.Add(arrayList[i].TrimEnd('\r'));
 			}
 			catch (Exception)
 			{
@@ -443,7 +451,7 @@ namespace App.Resources
 					// again. The first item never moves: A,B,C with B selected becomes B,A,C.
 					for (i = 0; i <= _lstBox.Items.Count - 1; i++)
 					{
-						if (selIndices.Contains(i) && i > 0)
+						if (selIndices.Contains(i) && i > 0 && !selIndices.Contains(i - 1))
 						{
 							item = _lstBox.Items[i];
 							_lstBox.Items.RemoveAt(i);
@@ -486,7 +494,7 @@ namespace App.Resources
 					{
 						if (selIndices.Contains(i))
 						{
-							if (i < _lstBox.Items.Count - 1)
+							if (i < _lstBox.Items.Count - 1 && !selIndices.Contains(i + 1))
 							{
 								item = _lstBox.Items[i];
 								_lstBox.Items.RemoveAt(i);
