@@ -57,6 +57,7 @@ else
 // handlers.
 optionsClickHandler = null;
 optionsClickHandler += optionsHandler;
+progressBox.OptionsButtonVisible = true;
 }
 progressBox.AutoCloseTimeout = autoCloseTimeout;
 progressBox.Visible = true;
@@ -348,9 +349,9 @@ attributeScope.LexicalStateTransition = new LexicalScopeLexicalStateTransition(t
 
 
 
-// CSS in attribute
+// JavaScript in attribute
 attributeScope = HtmlLanguage.LexicalStates[strings_languages.html_lexical_javascript_attribute].LexicalScopes[0] as DynamicLexicalScope;
-targetState = cssLanguage.DefaultLexicalState as DynamicLexicalState;
+targetState = javaScriptLanguage.DefaultLexicalState as DynamicLexicalState;
 
 htmlVbStringScope = new DynamicLexicalScope();
 endPatternGroup = new LexicalPatternGroup(LexicalPatternType.Explicit, "\"", HtmlLanguage.HighlightingStyles["String"], "BackslashEscapes", StringTable.ReadString(10647));
