@@ -33,7 +33,7 @@ namespace App.Resources
       {
         // Every listed button is cleared before the switch, so at most one of these ends up
         // ticked. A language with no case leaves all of them cleared.
-        LanguageItemOne.Checked = LanguageItemNine.Checked = LanguageItemEight.Checked = LanguageItemSeven.Checked = LanguageItemSix.Checked = LanguageItemFour.Checked = LanguageItemFive.Checked = LanguageItemCss.Checked = LanguageItemHtml.Checked = LanguageItemTwo.Checked = false;
+        LanguageItemOne.Checked = LanguageItemNine.Checked = LanguageItemEight.Checked = LanguageItemSeven.Checked = LanguageItemSix.Checked = LanguageItemFour.Checked = LanguageItemFive.Checked = LanguageItemCss.Checked = LanguageItemHtml.Checked = LanguageItemTwo.Checked = m_btnLanguageHtaccess.Checked = false;
 
         // A null objEditor throws here. The exception is reported and then rethrown.
         switch (objEditor.Language)
