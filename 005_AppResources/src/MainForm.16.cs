@@ -405,6 +405,8 @@ namespace App.Resources
                }
                else if (!bCloseEditors || CurrentDocument.CloseOpenEditors(node, true))
                {
+                  string strOldLabel = (node.DataKey as TreeNodeBase).Label;
+                  string strOldText = node.Text;
                   try
                   {
                      // The old path must be read before the label changes, because GetNodePath
@@ -468,6 +470,8 @@ namespace App.Resources
                   catch (Exception xRename)
                   {
                      xFailed = xRename;
+                     node.Text = strOldText;
+                     (node.DataKey as TreeNodeBase).Label = strOldLabel;
                      DialogResult dr = branolix.Common.Gui.TaskDialog.MessageBox(this, Application.ProductName,
                                                              ImageResources.strRenamingFailed, xFailed.Message,
                                                              eTaskDialogButtons.OK, eSysIcons.Warning);
