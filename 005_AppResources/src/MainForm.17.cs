@@ -102,8 +102,9 @@ namespace App.Resources
                                                   Application.ProductName,
                                                   ImageResources.strDictionaryNotFound,
                                                   string.Format(ImageResources.strDictionaryNotFoundDescription,
-                                                                strDictionaryAndPath[0]), eTaskDialogButtons.YesNoCancel,
+                                                                Settings.Default.SelectedDictionary), eTaskDialogButtons.YesNoCancel,
                                                   eSysIcons.Error);
+                            return false;
                         }
                     }
 
@@ -768,6 +769,17 @@ namespace App.Resources
                               MessageBoxButtons.OK,
                               MessageBoxIcon.Error);
                             return;
+                        }
+                        finally
+                        {
+                            if (stream != null)
+                            {
+                                stream.Close();
+                            }
+                            if (res != null)
+                            {
+                                res.Close();
+                            }
                         }
                     }
 
