@@ -138,6 +138,7 @@ namespace App.Resources
             {
                 int firstWordLength = e.LogEntry.IndexOf(' ') + 1;
                 int secondWordLength = e.LogEntry.Remove(0, firstWordLength).IndexOf(' ') + 1;
+                if (secondWordLength == 0) secondWordLength = e.LogEntry.Length - firstWordLength;
                 string maskedEntry = e.LogEntry.Substring(0, firstWordLength) + StringTable.ReadString(214612) + e.LogEntry.Substring(firstWordLength + secondWordLength);
                 AppendLog(StringTable.ReadString(214621), Color.Blue, DateTime.Now.ToString(StringTable.ReadString(214630)) + StringTable.ReadString(8695) + maskedEntry, CompatibilityLevel.Zero);
             }
@@ -199,9 +200,9 @@ namespace App.Resources
                     Node sourceNode = this.FileTree.SelectedNode;
                     string sourcePath = this.CurrentDocument.GetNodePath(this.FileTree.SelectedNode);
                     // The suffix goes in before the last dot, so "dir/page.html" becomes
-                    // "dir/page" + suffix + ".html". A path with no dot gives -1, and Insert
-                    // throws ArgumentOutOfRangeException.
-                    string copyPath = sourcePath.Insert(sourcePath.LastIndexOf('.'), StringTable.ReadString(214633));
+                    // "dir/page" + suffix + ".html". A path with no dot gets the suffix at the
+                    // end.
+                    string copyPath = sourcePath.LastIndexOf('.') < 0 ? sourcePath + StringTable.ReadString(214633) : sourcePath.Insert(sourcePath.LastIndexOf('.'), StringTable.ReadString(214633));
                     if (File.Exists(Path.Combine(this.CurrentDocument.ProjectDirectory, sourcePath)))
                     {
                         // An existing copy is never overwritten. The user gets a message instead.
