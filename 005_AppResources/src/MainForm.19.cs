@@ -21,6 +21,8 @@ namespace App.Resources
 			dialog.FtpProfileName = this.CurrentDocument.Description;
 			dialog.IsChecked = this.CurrentDocument.AutoExcludeFiles;
 			dialog.WebUrl = this.CurrentDocument.Keywords;
+			try
+			{
 			if (dialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
 			{
 				this.CurrentDocument.ProjectName = dialog.ProjectName;
@@ -29,8 +31,6 @@ namespace App.Resources
 					node = this.CurrentDocument.FindNode(this.CurrentDocument.SkinName);
 					if (node != null)
 					{
-						node.Text = dialog.ResourceFolderName;
-						(node.DataKey as SpecialNode).Label = node.Text;
 						folderPath = System.IO.Path.Combine(this.CurrentDocument.ProjectDirectory, dialog.ResourceFolderName);
 						// An existing folder with the new name is never overwritten.
 						if (Directory.Exists(folderPath))
@@ -45,6 +45,8 @@ namespace App.Resources
 								// SkinName changes only after the move succeeds, so a failed move
 								// keeps the old folder name.
 								this.CurrentDocument.SkinName = dialog.ResourceFolderName;
+								node.Text = dialog.ResourceFolderName;
+								(node.DataKey as SpecialNode).Label = node.Text;
 							}
 							catch (System.Exception ex)
 							{
@@ -67,8 +69,12 @@ namespace App.Resources
 				this.CurrentDocument.Keywords = dialog.WebUrl;
 				this.CurrentDocument.UpdateExclusionFile();
 			}
+			}
+			finally
+			{
 			// A form shown with ShowDialog is not disposed on close, so it is disposed here.
 			dialog.Dispose();
+			}
 		}
 
 		public void ShowDesignerWindow(object sender, System.EventArgs e)
@@ -276,7 +282,10 @@ namespace App.Resources
 								string html = this.CurrentDocument.GeneratePage(page, directory, this.CurrentDocument.ProjectDirectory, false, false);
 								// Lower-casing the HTML lets the head tag match in any casing.
 								int index = html.ToLower().IndexOf("</head>");
-								html = html.Insert(index + 6, "<base href=\"\">");
+								if (index > -1)
+								{
+									html = html.Insert(index, "<base href=\"\">");
+								}
 								this.DockPanels.WriteAndLaunch(command[0], command[1], html, System.Text.Encoding.UTF8, ".html", directory);
 							}
 							catch (System.Exception ex)
@@ -327,9 +336,9 @@ namespace App.Resources
 					}
 					if (result[0].Length > 0)
 					{
-						// Example: "C:\b.exe" -new gives path C:\b.exe; removing it leaves ""
-						// -new, and trimming quotes and spaces gives -new.
-						result[1] = commandLine.Replace(result[0], string.Empty).TrimStart("\" ".ToCharArray());
+						// Example: "C:\b.exe" -new gives path C:\b.exe; the text after the closing
+						// quote is " -new", and trimming spaces gives -new.
+						result[1] = commandLine.Substring(commandLine.StartsWith("\"") ? result[0].Length + 2 : result[0].Length).TrimStart(' ');
 					}
 				}
 			}
