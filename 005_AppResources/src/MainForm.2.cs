@@ -169,16 +169,21 @@ namespace App.Resources
           }
         }
         else {
-          try {
-            // CallUpgrade is cleared only in memory here; it persists on the next Settings save,
-            // for example when IsDirty is set to false.
-            if (Settings.Default.CallUpgrade) {
-              Settings.Default.Upgrade ();
-              Settings.Default.CallUpgrade = false;
+          bool retryUpgrade = true;
+          while (retryUpgrade) {
+            retryUpgrade = false;
+            try {
+              // CallUpgrade is cleared only in memory here; it persists on the next Settings save,
+              // for example when IsDirty is set to false.
+              if (Settings.Default.CallUpgrade) {
+                Settings.Default.Upgrade ();
+                Settings.Default.CallUpgrade = false;
+              }
             }
-          }
-          catch (Exception ex) {
-            DialogResult dr = TaskDialog.MessageBox (this, Application.ProductName, ImageResources.strError, string.Format (ImageResources.strUnkownSettingsError, string.Concat (StringTable.ReadString (241630), ex.Message)), (eTaskDialogButtons) eTaskDialogButtons.Retry | eTaskDialogButtons.Cancel, (eSysIcons) eSysIcons.Error);
+            catch (Exception ex) {
+              DialogResult dr = TaskDialog.MessageBox (this, Application.ProductName, ImageResources.strError, string.Format (ImageResources.strUnkownSettingsError, string.Concat (StringTable.ReadString (241630), ex.Message)), (eTaskDialogButtons) eTaskDialogButtons.Retry | eTaskDialogButtons.Cancel, (eSysIcons) eSysIcons.Error);
+              retryUpgrade = (dr == DialogResult.Retry);
+            }
           }
         }
 
@@ -291,21 +296,29 @@ namespace App.Resources
           throw;
         }
       }
-      // Only clearing the flag saves Settings. If the save fails the error is shown, but isDirty
-      // still takes the new value.
+      // Only clearing the flag saves Settings. If the save fails the error is shown, and unless a
+      // retry succeeds isDirty keeps its old value.
       set {
         Exception saveError = null;
         try {
           if (!value) {
-            try {
-              Settings.Default.Save ();
-            }
-            catch (Exception ex) {
-              saveError = ex;
-              DialogResult dr = TaskDialog.MessageBox (this, Application.ProductName, ImageResources.strError, string.Format (ImageResources.strUnkownSettingsError, ex.Message), (eTaskDialogButtons) eTaskDialogButtons.Retry | eTaskDialogButtons.Cancel, (eSysIcons) eSysIcons.Error);
+            bool retrySave = true;
+            while (retrySave) {
+              retrySave = false;
+              try {
+                Settings.Default.Save ();
+                saveError = null;
+              }
+              catch (Exception ex) {
+                saveError = ex;
+                DialogResult dr = TaskDialog.MessageBox (this, Application.ProductName, ImageResources.strError, string.Format (ImageResources.strUnkownSettingsError, ex.Message), (eTaskDialogButtons) eTaskDialogButtons.Retry | eTaskDialogButtons.Cancel, (eSysIcons) eSysIcons.Error);
+                retrySave = (dr == DialogResult.Retry);
+              }
             }
           }
-          isDirty = value;
+          if (saveError == null) {
+            isDirty = value;
+          }
         }
         catch (Exception ex) {
           ErrorReporter.ReportDialogError (ex, this, value, saveError);
