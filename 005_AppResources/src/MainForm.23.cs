@@ -199,6 +199,9 @@ namespace App.Resources
 		{
 			try
 			{
+				if( !IsActiveChildOfType( typeof( SourceEditorForm ) ) )
+					return;
+
 				// On the .NET Framework, Encoding.Default is the system's ANSI code page.
 				ActiveDocument.Encoding = Encoding.Default;
 			}
@@ -231,6 +234,9 @@ namespace App.Resources
 		{
 			try
 			{
+				if( !IsActiveChildOfType( typeof( SourceEditorForm ) ) )
+					return;
+
 				ActiveDocument.Encoding = Encoding.BigEndianUnicode;
 			}
 			catch( Exception ex )
