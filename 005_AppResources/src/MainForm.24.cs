@@ -118,8 +118,14 @@ namespace App.Resources
 				xr = new XmlTextReader(openFileDialog.FileName);
 				macroCommand = new MacroCommand();
 				// The whole macro is read and the reader closed before the macro is played.
-				macroCommand.ReadFromXml(xr);
-				xr.Close();
+				try
+				{
+					macroCommand.ReadFromXml(xr);
+				}
+				finally
+				{
+					xr.Close();
+				}
 				
 				bool success = this.Editor.SelectedView.RaiseEditCommand(macroCommand);
 			}
@@ -166,8 +172,14 @@ namespace App.Resources
 			{					
 				xw = new XmlTextWriter(saveFileDialog.FileName, Encoding.UTF8);
 				
-				this.Editor.MacroRecording.LastMacroCommand.WriteToXml(xw);
-				xw.Close();
+				try
+				{
+					this.Editor.MacroRecording.LastMacroCommand.WriteToXml(xw);
+				}
+				finally
+				{
+					xw.Close();
+				}
 			}
 		}
 
