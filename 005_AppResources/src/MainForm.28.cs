@@ -242,6 +242,7 @@ namespace App.Resources {
 				// place.
 				Editor.Document.InsertText(DocumentModificationType.AutoComplete, Editor.SelectedView.Selection.EndOffset, dialog.FontNamesText);
 			}
+			dialog.Dispose();
 		}
 		#endregion
 
@@ -258,6 +259,8 @@ namespace App.Resources {
 			openFileDialog.FilterIndex = 0;
 			if (openFileDialog.ShowDialog() == DialogResult.OK)
 				fileName = openFileDialog.FileName;
+			else
+				return;
 
 			//make the path relative to the document if it has been saved
 			if (File.Exists(ActiveDocument.FilePath))
