@@ -242,7 +242,7 @@ namespace App.Resources
                             // and falls back to Suffix.
                             if (sender == secondaryButton)
                             {
-                                if (hf.Suffix != string.Empty)
+                                if (!string.IsNullOrEmpty(hf.Suffix))
                                 {
                                     ActiveDocument.InsertScriptTag(hf.Suffix);
                                     // Scanning Frameworks stops at the first name match, so a
@@ -252,7 +252,7 @@ namespace App.Resources
                                 ActiveDocument.InsertScriptTag(hf.Format);
                                 break;
                             }
-                            if (hf.Format != string.Empty)
+                            if (!string.IsNullOrEmpty(hf.Format))
                             {
                                 ActiveDocument.InsertScriptTag(hf.Format);
                                 break;
@@ -394,6 +394,7 @@ namespace App.Resources
 
                         this.IsApplyingTemplate = false;
 
+                        retryCopy:
                         try
                         {
                             // set cursor
@@ -439,6 +440,8 @@ namespace App.Resources
                             ex = excep;
                             DialogResult r = TaskDialog.MessageBox(this, Application.ProductName, ImageResources.strAnErrorOccuredCaption,
                                 ImageResources.strErrorCopyingTemplate + "\r\n" + ex.Message, eTaskDialogButtons.RetryCancel, eSysIcons.Error);
+                            if (r == DialogResult.Retry)
+                                goto retryCopy;
                         }
                         finally
                         {
