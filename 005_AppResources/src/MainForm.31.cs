@@ -87,11 +87,14 @@ namespace App.Resources
                 strName = ImageResources.strNewWorkspaceDefaultName;
                 
                 if (InputDialog.ShowDialog(this, ImageResources.strWorkspaceName, ImageResources.strSaveNewWorkspaceCaption, ref strName)) {
-                    // An existing name only shows a warning and ends the command. Nothing is
-                    // overwritten and the dialog is not shown again.
+                    // An existing name shows a warning. Nothing is overwritten, and unless the
+                    // warning is cancelled the name dialog is shown again.
                     if (File.Exists(AppDataDirectory + StringTable.ReadString(216071) + strName + StringTable.ReadString(216096)) ) {
                         DialogResult d = branolix.Common.Gui.TaskDialog.MessageBox(this, Application.ProductName, ImageResources.strWorkspaceExists,
                                                                ImageResources.strWorkspaceExistsDescription, branolix.Common.Gui.eTaskDialogButtons.CancelTryAgain, eSysIcons.Warning);
+                        if (d != DialogResult.Cancel) {
+                            SaveNewWorkspace(sender, e);
+                        }
                         return;
                     }
                     
@@ -220,12 +223,16 @@ namespace App.Resources
                         // The timer interval has been reached, let's save the opened files.
                         if (autoSaveInterval >= Settings.Default.AutoSaveFilesInterval) {
                             // While the save runs, the flag makes further ticks skip counting, so
-                            // a slow save is not started twice. If the save throws, the flag stays
-                            // set and later ticks stop counting.
+                            // a slow save is not started twice. The flag is cleared even if the
+                            // save throws, so later ticks keep counting.
                             isReadOnly = true;
-                            RefreshOpenDocuments(sender, e);
-                            autoSaveInterval = 0;
-                            isReadOnly = false;
+                            try {
+                                RefreshOpenDocuments(sender, e);
+                                autoSaveInterval = 0;
+                            }
+                            finally {
+                                isReadOnly = false;
+                            }
                         }
                     }
                 }
