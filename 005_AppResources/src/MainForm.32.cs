@@ -148,7 +148,7 @@ namespace App.Resources
                 // The label width is the sum of the style item widths plus 40. For example, three
                 // 100px items give 340. It is capped at the width of the screen that holds this
                 // form, without the margin.
-                if (width > Screen.FromControl(this).Bounds.Width)
+                if (width + 40 > Screen.FromControl(this).Bounds.Width)
                 {
                     StyleLabel.Width = Screen.FromControl(this).Bounds.Width;
                     return;
@@ -185,7 +185,7 @@ namespace App.Resources
             	if (findOptions != null && !string.IsNullOrEmpty(findOptions.FindText))
 	            {
 	                findOptions.SearchUp = true;
-            		if (Editor.SelectedView.FindReplace.Find(findOptions).PastDocumentEnd)
+            		if (Editor.SelectedView.FindReplace.Find(findOptions).PastSearchStartOffset)
 	                {
 	                    DialogResult result = MessageBox.Show(this, ImageResources.strFindReachedStartingPoint, Application.ProductName,
 	                        MessageBoxButtons.OK, MessageBoxIcon.Information);
