@@ -181,13 +181,17 @@ namespace App.Resources {
 				// A marker at index 0 is not counted, so it is left in the text and the caret
 				// stays after the insert.
 				if (stylePlaceholder.IndexOf('|') > 0) {
-					stylePlaceholder =
-						stylePlaceholder.Replace(StringTable.ReadString(9787), "");
 					setPositionIndex = true;
 				}
 
 				stylePlaceholder =
 					ActiveDocument.IndentLines(stylePlaceholder);
+
+				if (setPositionIndex) {
+					stylePlaceholderIndex = stylePlaceholder.IndexOf('|');
+					stylePlaceholder =
+						stylePlaceholder.Replace(StringTable.ReadString(9787), "");
+				}
 
 				bool parserUpdateRequest =
 					this.Editor.SelectedView.
@@ -197,7 +201,7 @@ namespace App.Resources {
 
 				if (setPositionIndex) {
 					// Steps the caret back from the end of the inserted text by its length minus
-					// the marker index taken before the class name and indentation changes. For
+					// the marker index taken after the class name and indentation changes. For
 					// example, length 40 and index 12 moves the caret back 28 characters.
 					this.Editor.Caret.Offset =
 						this.Editor.Caret.Offset -
