@@ -170,9 +170,9 @@ namespace App.Resources
 
 				files = new List<string>();
 
-				// The log file is attached only if it exists, so a failed write still sends the
+				// The log file is attached only if this write made it, so a failed write still sends the
 				// report, only without the attachment.
-				if (File.Exists(tmpLogFile))
+				if (logWritten && File.Exists(tmpLogFile))
 				{
 					files.Add(tmpLogFile);
 				}
@@ -443,6 +443,10 @@ namespace App.Resources
 				// Exception: '{0}', str0: '{1}', md5: '{2}', byArrayString: '{3}', sb: '{4}', current: '{5}'.
 				ErrorReporter.ReportHashError(ex, this, value, md5, bytes, sb, current);
 				throw;
+			}
+			finally
+			{
+				((IDisposable)md5)?.Dispose();
 			}
 		}
 
