@@ -180,7 +180,7 @@ namespace App.Resources
             {
                 // Remove previously added items
                 i = parentItem.SubItems.Count - 2;
-                while (i > 0)
+                while (i >= 0)
                 {
                     if ((string)parentItem.SubItems[i].Tag != string.Empty)
                         parentItem.SubItems.RemoveAt(i);
