@@ -127,6 +127,7 @@ namespace App.Resources
                        )
                     {
                         DialogResult result = branolix.Common.Gui.TaskDialog.MessageBox(this, Application.ProductName, ImageResources.strPublishingProcessFailed, ImageResources.strNoConnectionToRemoteServer, branolix.Common.Gui.eTaskDialogButtons.OK, branolix.Common.Gui.eSysIcons.Error);
+                        AutoRefreshEnabled.FtpEnabled = true;
                         Directory.Delete(strTempPublishingDirPath, true);
                         return;
                     }
@@ -135,6 +136,8 @@ namespace App.Resources
                 {
                     AppendLog(ImageResources.strErrorPrefix, Color.Red, ImageResources.strCannotAccessFilesInTemporaryDirectory + StringTable.ReadString(8695) + strTempPublishingDirPath, CompatibilityLevel.Three);
                     AppendLog(ImageResources.strErrorPrefix, Color.Red, ImageResources.strPublishingProcessFailed, CompatibilityLevel.Three);
+                    AutoRefreshEnabled.FtpEnabled = true;
+                    try { System.IO.Directory.Delete(strTempPublishingDirPath, true); } catch { }
                     return;
                 }
 
