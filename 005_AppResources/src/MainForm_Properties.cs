@@ -83,6 +83,16 @@ namespace App.Resources
     private void LoadStyleGallery(string item)
     {
         StyleLabel.Text = item + StringTable.ReadString(8695) + ImageResources.strStyles + ")";
+        foreach (BaseItem oldItem in StyleContainer.SubItems)
+        {
+            ButtonItem oldButton = oldItem as ButtonItem;
+            if (oldButton != null && oldButton.Image != null)
+            {
+                Image oldImage = oldButton.Image;
+                oldButton.Image = null;
+                oldImage.Dispose();
+            }
+        }
         StyleContainer.SubItems.Clear();
 
         XmlDocument doc = new XmlDocument();
@@ -107,7 +117,10 @@ namespace App.Resources
                 // not fail.
                 if (File.Exists(ApplicationDirectory + StringTable.ReadString(212996) +  curNode.Attributes["image"].InnerText))
                 {
-                    button.Image = new Bitmap(ApplicationDirectory + StringTable.ReadString(212996) + curNode.Attributes["image"].InnerText, false);
+                    using (Bitmap fileBitmap = new Bitmap(ApplicationDirectory + StringTable.ReadString(212996) + curNode.Attributes["image"].InnerText, false))
+                    {
+                        button.Image = new Bitmap(fileBitmap);
+                    }
                 }
             }
             button.ButtonStyle = eButtonStyle.ImageAndText;
