@@ -157,6 +157,12 @@ namespace App.Resources {
 
         throw;
 
+      } finally {
+
+        if (euef != null) {
+          euef.Dispose();
+        }
+
       }
     }
 
