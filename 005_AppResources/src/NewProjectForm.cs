@@ -96,7 +96,7 @@ namespace App.Resources
 			try {
 				// Any character outside the class, such as a space, dot or hyphen, makes the match
 				// succeed and the name invalid. "MySite2" passes; "My Site" fails.
-				_InvalidCharacters = System.Text.RegularExpressions.Regex.Match(_ProjectName, "[^a-zA-Z0-9" + System.Convert.ToChar(34) + "']+");
+				_InvalidCharacters = System.Text.RegularExpressions.Regex.Match(_ProjectName, "[^a-zA-Z0-9']+");
 
 				// An empty name yields no match and would otherwise count as valid, so it is
 				// rejected explicitly.
