@@ -124,8 +124,9 @@ namespace App.Resources {
 							return percent.ToString() + "%." + numBlurLines.Value.ToString() + ".50";
 						}
 						else if(radioBlurHorizontal.Checked) {
-							string blurHorizontal = numHoriz1.Value.ToString() + comboHoriz.SelectedItem.ToString()
-													+ "1-" + numHoriz2.Value.ToString() + comboHoriz.SelectedItem.ToString();
+							string horizUnit = comboHoriz.SelectedItem != null ? comboHoriz.SelectedItem.ToString() : comboHoriz.Text;
+							string blurHorizontal = numHoriz1.Value.ToString() + horizUnit
+													+ "1-" + numHoriz2.Value.ToString() + horizUnit;
 							return blurHorizontal;
 						}
 						else
