@@ -56,7 +56,7 @@ namespace App.Resources {
         /// OK was chosen.
         /// </summary>
         public static bool ApplyPrefixSuffix(ActiproSoftware.SyntaxEditor.SyntaxEditor editor) {
-            PrefixSuffixDialog dialog = new PrefixSuffixDialog();
+            using (PrefixSuffixDialog dialog = new PrefixSuffixDialog())
             if (dialog.ShowDialog() == DialogResult.OK) {
                 Cursor.Current = Cursors.WaitCursor;
                 // All line edits form one undo group, so a single undo reverts the whole
