@@ -358,6 +358,11 @@ namespace App.Resources
                 // A start failure is shown to the user, never thrown to the caller.
                 DialogResult dlgResult = branolix.Common.Gui.TaskDialog.MessageBox(this.mainForm, Application.ProductName, iex.Message, "", branolix.Common.Gui.eTaskDialogButtons.OK, branolix.Common.Gui.eSysIcons.Error);
             }
+            finally
+            {
+                if (p != null)
+                    p.Dispose();
+            }
             #endregion
         }
 
