@@ -34,10 +34,10 @@ namespace App.Resources
             if (!branolix.Webarchitect.Properties.Settings.Default.UseWebServerForPreview)
             {
 
-							// Without the web server, only "html" and three extensions read from
+							// Without the web server, only "html" (or no extension) and three extensions read from
 							// the string table are previewed from disk. Any other type gets an
 							// explanation page.
-							if ((fileExtension.ToLower() != "html") &&
+							if ((fileExtension != string.Empty) && (fileExtension.ToLower() != "html") &&
 								(fileExtension.ToLower() != StringTable.ReadString(8806)) &&
 								(fileExtension.ToLower() != StringTable.ReadString(9113)) &&
 								(fileExtension.ToLower() != StringTable.ReadString(9165)))
@@ -103,9 +103,9 @@ namespace App.Resources
               if (fileExtension == string.Empty)
                 fileExtension = "html";
 
-              // With no original name, the extension is appended without a dot, e.g. "tmphtml".
+              // With no original name, the extension is appended with a dot, e.g. "tmp.html".
               if (strOriginalFilePath == string.Empty)
-                lastMessage = System.IO.Path.Combine(relativeOutputFilePath, "tmp" + fileExtension);
+                lastMessage = System.IO.Path.Combine(relativeOutputFilePath, "tmp" + (fileExtension.StartsWith(".") ? "" : ".") + fileExtension);
               else
                 lastMessage = System.IO.Path.Combine(relativeOutputFilePath, strOriginalFilePath);
 
