@@ -149,6 +149,7 @@ namespace App.Resources
                             html = html + StringTable.ReadString(262133) + ImageResources.strCannotCreateCssAutoPreview + StringTable.ReadString(126536);
 
                             NavigateWithEncoding(html, Encoding.UTF8, StringTable.ReadString(8795), baseDirectory, new Point(0, 0), true);
+                            return;
                         }
                         html = html + StringTable.ReadString(126536);
 
