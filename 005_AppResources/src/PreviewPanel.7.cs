@@ -82,7 +82,7 @@ namespace App.Resources {
                   Style += ";";
                 }
 
-                Style += "cursor: none";
+                Style += "cursor: none;";
                 BodyTag.SetAttribute("style", Style);
               } else {
                 string Style = BodyTag.GetAttribute("style");
@@ -137,7 +137,7 @@ namespace App.Resources {
     private void TrackCursorPosition(object sender, EventArgs e) {
       if ((this.Visible == true)) {
         // The bounds test is inclusive on all four edges.
-        if (Control.MousePosition.X >= this.PointToScreen(this.Location).X && Control.MousePosition.Y >= this.PointToScreen(this.Location).Y && Control.MousePosition.X <= this.PointToScreen(this.Location).X + this.Width && Control.MousePosition.Y <= this.PointToScreen(this.Location).Y + this.Height) {
+        if (Control.MousePosition.X >= this.PointToScreen(Point.Empty).X && Control.MousePosition.Y >= this.PointToScreen(Point.Empty).Y && Control.MousePosition.X <= this.PointToScreen(Point.Empty).X + this.Width && Control.MousePosition.Y <= this.PointToScreen(Point.Empty).Y + this.Height) {
           if ((Control.MousePosition.X == cursorLocation.X) && (Control.MousePosition.Y == cursorLocation.Y)) {
             //auf nochmal prüfen der Cursorposition verzichten, weil Mauscursor sich nicht bewegt hat
           } else {
