@@ -115,6 +115,7 @@ namespace App.Resources
                 {
                     pageSetupDialog = new PageSetupForm(mainform.Editor);
                     DialogResult res = pageSetupDialog.ShowDialog();
+                    pageSetupDialog.Dispose();
 
                     // Refresh so the preview reflects the new page settings.
                     UpdateButtonStates();
