@@ -447,6 +447,14 @@ namespace App.Resources
                     entryLabel.Value = entry.Label;
                     entryNode.Attributes.SetNamedItem(entryLabel);
 
+                    XmlAttribute entryLoaded = document.CreateAttribute(StringTable.ReadString(245963));
+                    entryLoaded.Value = entry.IsLoaded.ToString();
+                    entryNode.Attributes.SetNamedItem(entryLoaded);
+
+                    XmlAttribute entryMatch = document.CreateAttribute(StringTable.ReadString(246014));
+                    entryMatch.Value = entry.IsMatch.ToString();
+                    entryNode.Attributes.SetNamedItem(entryMatch);
+
                     documentNode.AppendChild(entryNode);
                 }
                 documentsNode.AppendChild(documentNode);
