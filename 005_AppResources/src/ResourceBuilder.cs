@@ -30,15 +30,16 @@ namespace App.Resources
                     command = command + " --define " + QuoteArgument(setting.Name + "=" + setting.Value.ToLower());
                 }
             }
+            try
             {
                 command = StringTable.ReadString(9484) + inputFile + StringTable.ReadString(194945) + command.Trim() + StringTable.ReadString(194950) + outputFile + StringTable.ReadString(9484);
                 this.RunTool(command);
-            }
-            {
                 // Always read, whatever checkOnly is, because this class builds the same command
                 // either way.
                 this.Output = global::System.IO.File.ReadAllText(outputFile, this.Encoding);
-                
+            }
+            finally
+            {
                 global::System.IO.File.Delete(inputFile);
                 global::System.IO.File.Delete(outputFile);
             }
