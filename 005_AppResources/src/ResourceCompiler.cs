@@ -42,21 +42,26 @@ namespace App.Resources
             // left there.
             if (checkOnly == false)
             {
-                command = "java -jar \"C:\\Program Files\\AldaNix\\WebArchitect 10.3\\yuicompressor-2.4.7.jar\" -o " + outputFile + " --charset utf-8" + " --line-break 50 " + optionsFile + " " + inputFile + StringTable.ReadString(9484);
+                command = "java -jar \"C:\\Program Files\\AldaNix\\WebArchitect 10.3\\yuicompressor-2.4.7.jar\" -o \"" + outputFile + "\" --charset utf-8" + " --line-break 50 \"" + optionsFile + "\" \"" + inputFile + "\"" + StringTable.ReadString(9484);
             }
             else
             {
                 command = "java.exe -jar " + optionsFile + " " + inputFile + StringTable.ReadString(9484);
             }
-            this.RunTool(command);
+            try
+            {
+                this.RunTool(command);
 
-            // Reads the result in this.Encoding, the same encoding used to write the input file.
-            if (checkOnly == false)
-                this.Output = global::System.IO.File.ReadAllText(outputFile, this.Encoding);
-
-            global::System.IO.File.Delete(inputFile);
-            global::System.IO.File.Delete(outputFile);
-            global::System.IO.File.Delete(optionsFile);
+                // Reads the result in this.Encoding, the same encoding used to write the input file.
+                if (checkOnly == false)
+                    this.Output = global::System.IO.File.ReadAllText(outputFile, this.Encoding);
+            }
+            finally
+            {
+                global::System.IO.File.Delete(inputFile);
+                global::System.IO.File.Delete(outputFile);
+                global::System.IO.File.Delete(optionsFile);
+            }
         }
     }
 }
