@@ -216,7 +216,7 @@ namespace App.Resources
                 if (lLine != string.Empty)
                 {
                     string CeKey = lLine.Substring(0, lLine.IndexOf(':')).Trim();
-                    string CeValue = lLine.Substring(lLine.IndexOf(':') + 1).Trim();
+                    string CeValue = lLine.Substring(lLine.IndexOf(':') + 1).Trim().TrimEnd(';');
 
                     foreach (ConfigSetting setting in Entries.Items)
                     {
@@ -289,10 +289,12 @@ namespace App.Resources
             startInfo.RedirectStandardError = true;
             startInfo.CreateNoWindow = true;
             Process process = Process.Start(startInfo);
+            process.BeginOutputReadLine();
             // Reading standard error to the end before WaitForExit stops the child from blocking
             // on a full error pipe.
             string errors = process.StandardError.ReadToEnd();
             process.WaitForExit();
+            process.Dispose();
             
             {
                 this.ErrorOutput = errors;
