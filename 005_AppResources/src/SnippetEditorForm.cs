@@ -237,6 +237,8 @@ namespace App.Resources
                             if (dlgResult == 0)
                             {
                                 buttonSave.RaiseClick();
+                                if (_modified)
+                                    return;
                             }
                     }
                     // Only the first snippet in the file is loaded and edited.
@@ -519,9 +521,25 @@ namespace App.Resources
             oldFile = e.Node.DataKey as string;
             newFolder = e.NewParentNode.DataKey as string;
             newFile = Path.Combine(newFolder, Path.GetFileName(oldFile));
-            File.Copy(oldFile, newFile);
-            File.Delete(oldFile);
+            if (string.Equals(oldFile, newFile, StringComparison.OrdinalIgnoreCase))
+                return;
+            try
+            {
+                File.Copy(oldFile, newFile);
+                File.Delete(oldFile);
+            }
+            catch (Exception ex)
+            {
+                DialogResult dlgResult = TaskDialog.MessageBox(this,
+                    Application.ProductName,
+                    ImageResources.strAnErrorOccurred,
+                    ex.Message, eTaskDialogButtons.OK, eSysIcons.Error);
+                fileBrowser.Update();
+                return;
+            }
             e.Node.DataKey = newFile;
+            if (_actCodeSnippet != null && string.Equals(_actCodeSnippet.SourceFile, oldFile, StringComparison.OrdinalIgnoreCase))
+                _actCodeSnippet = CodeSnippet.LoadFromXml(newFile, false)[0];
         }
 
         private void fileBrowser_BeforeNodeDrop(object sender, TreeDragDropEventArgs e)
@@ -569,7 +587,10 @@ namespace App.Resources
                         if (dlgResult == 0)
                         {
                             buttonSave.RaiseClick();
-                            _mainForm.CreateSnippetFolders();
+                            if (_modified)
+                                e.Cancel = true;
+                            else
+                                _mainForm.CreateSnippetFolders();
                         }
                 }
             }
