@@ -140,6 +140,7 @@ namespace App.Resources
         }
         public bool LoadFile(string csFile, bool SuppressFilePointers)
         {
+            FileStream fsFile = null;
             try
             {
                 // Detect the file encoding
@@ -156,7 +157,6 @@ namespace App.Resources
                     filePath = csFile;
                 Encoding enc = MainForm.DefaultEncoding;
 
-                FileStream fsFile = null;
                 try
                 {
                     // If a read-write open fails, the document is marked read-only and reopened
@@ -243,7 +243,7 @@ namespace App.Resources
                         // below.
                         oSR = null;
 
-                        if (!bIsBinary)
+                        if (bIsBinary)
                         {
                             if (TaskDialog.MessageBox(MdiParent, Application.ProductName, ImageResources.strBinaryWarning, ImageResources.strBinaryWarningDescription, eTaskDialogButtons.YesNo, eSysIcons.Warning) != DialogResult.Yes)
                             {
@@ -296,6 +296,8 @@ namespace App.Resources
             }
             catch (Exception ex)
             {
+                if (fsFile != null)
+                    fsFile.Close();
                 DialogResult result = TaskDialog.MessageBox(MdiParent, Application.ProductName, string.Format(ImageResources.strCannotOpenFile, csFile), ex.Message, eTaskDialogButtons.OK, eSysIcons.Error);
             }
             return false;
@@ -304,6 +306,8 @@ namespace App.Resources
         {
             string sData = null;
             sData = System.Windows.Forms.Clipboard.GetText(System.Windows.Forms.TextDataFormat.Html);
+            if (sData.IndexOf("<!--StartFragment-->") < 0 || sData.IndexOf("<!--EndFragment-->") < 0)
+                return;
             UTF8Encoding oUTF8Encoder = new UTF8Encoding();
 
             // CF_HTML clipboard text wraps the pasted markup in marker comments; 20 is the length
@@ -339,6 +343,7 @@ namespace App.Resources
         /// </summary>
         public static bool TryLoadDocument(string sFile, ref Document oDocument, ref LineTerminator oLineTerminator, ref Encoding oEncoding, ref bool bIsCloaked, Encoding eDefaultEncoding)
         {
+            FileStream fsFile = null;
             try
             {
                 // Detect the file encoding
@@ -347,7 +352,6 @@ namespace App.Resources
 
                 enc = eDefaultEncoding;
 
-                FileStream fsFile = null;
                 try
                 {
                     fsFile = new FileStream(sFile, FileMode.Open, FileAccess.ReadWrite);
@@ -403,6 +407,8 @@ namespace App.Resources
             }
             catch (Exception ex)
             {
+                if (fsFile != null)
+                    fsFile.Close();
                 // No owner window is passed because this method is static.
                 DialogResult result = TaskDialog.MessageBox(Application.ProductName, string.Format(ImageResources.strCannotOpenFile, sFile), ex.Message, eTaskDialogButtons.OK, eSysIcons.Error);
             }
