@@ -449,7 +449,7 @@ namespace App.Resources
                     checkLength = 110;
                 }
 
-                if (content.IndexOf("<!DOCTYPE", 0, checkLength, System.StringComparison.InvariantCultureIgnoreCase) > 0)
+                if (content.IndexOf("<!DOCTYPE", 0, checkLength, System.StringComparison.InvariantCultureIgnoreCase) >= 0)
                 {
                     return Phase.Two;
                 }
