@@ -164,7 +164,7 @@ namespace App.Resources {
                         if (includeLineBreak) {
                             // With includeLineBreak, the range grows by one when '\n' directly
                             // follows the end marker.
-                            if ((txt[txt.IndexOf(StringTable.ReadString(9324)) + 2] == '\n')) {
+                            if ((txt.IndexOf(StringTable.ReadString(9324)) + 2 < txt.Length && txt[txt.IndexOf(StringTable.ReadString(9324)) + 2] == '\n')) {
                                 iLength = txt.IndexOf(StringTable.ReadString(9324)) + 2 + 1;
                             } else {
                                 iLength = txt.IndexOf(StringTable.ReadString(9324)) + 2;
@@ -238,7 +238,7 @@ namespace App.Resources {
                     iStart = txt.ToLower().IndexOf(StringTable.ReadString(9343));
                     if (iStart >= 0) {
                         if (includeLineBreak) {
-                            if ((txt[txt.IndexOf(StringTable.ReadString(9340), iStart) + 1] == '\n')) {
+                            if ((txt.IndexOf(StringTable.ReadString(9340), iStart) + 1 < txt.Length && txt[txt.IndexOf(StringTable.ReadString(9340), iStart) + 1] == '\n')) {
                                 iLength = txt.IndexOf(StringTable.ReadString(9340), iStart) + 2;
                             } else {
                                 iLength = txt.IndexOf(StringTable.ReadString(9340), iStart) + 1;
@@ -290,7 +290,9 @@ namespace App.Resources {
                     } else {
                         iLength = txt.IndexOf(StringTable.ReadString(9340), iStart) + 1;
                     }
-                    txtRange = new TextRange(iStart, iLength);
+                    if (iLength > iStart) {
+                        txtRange = new TextRange(iStart, iLength);
+                    }
                 }
                 return txtRange;
             } catch (System.Exception ex) {
@@ -418,7 +420,7 @@ namespace App.Resources {
                 txt = Editor.Document.GetText(LineTerminator.Newline).ToLower();
 
                 iHeadStart = txt.IndexOf(StringTable.ReadString(9701));
-                if (iHeadStart != 0) {
+                if (iHeadStart >= 0) {
                     iHeadStart += 6;
                 }
                 iHeadEnd = txt.IndexOf(StringTable.ReadString(9686));
@@ -437,8 +439,9 @@ namespace App.Resources {
                     iInsertLine = iCurLine;
 
                 } else if (iHeadEnd > 0) {
-                    iInsertLoc = Editor.Document.Lines[Editor.Document.OffsetToPosition(iHeadEnd).Line - 1].EndOffset;
                     iInsertLine = Editor.Document.OffsetToPosition(iHeadEnd).Line - 1;
+                    iInsertLoc = iInsertLine >= 0 ? Editor.Document.Lines[iInsertLine].EndOffset : iHeadEnd;
+                    iInsertLine = Math.Max(iInsertLine, 0);
 
                     tag = StringTable.ReadString(8965) + tag;
                 } else {
