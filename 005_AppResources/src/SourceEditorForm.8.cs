@@ -232,9 +232,9 @@ namespace App.Resources {
             }
 
             if (e.HRef.StartsWith("wa/")) {
-                (this.MdiParent as MainForm).OpenOnlineHelp(Settings.Default.OnlineHelpHtml, e.HRef.Remove(0, 4));
+                (this.MdiParent as MainForm).OpenOnlineHelp(Settings.Default.OnlineHelpHtml, e.HRef.Remove(0, 3));
             } else if (e.HRef.StartsWith("waxsl/")) {
-                (this.MdiParent as MainForm).ShowOnlineHelp(Settings.Default.OnlineHelpHtml, e.HRef.Remove(0, 4));
+                (this.MdiParent as MainForm).ShowOnlineHelp(Settings.Default.OnlineHelpHtml, e.HRef.Remove(0, 6));
             } else {
                 (this.MdiParent as MainForm).OpenWebLink(e.HRef);
             }
