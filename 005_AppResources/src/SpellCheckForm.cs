@@ -122,7 +122,7 @@ namespace App.Resources {
 					}
 
 					if (parentNode != null) {
-						var childNode = parentNode.SelectSingleNode("x:description", manager);
+						var childNode = parentNode.SelectSingleNode("x:project/x:description", manager);
 
 						if (childNode != null) {
 							var references = childNode.InnerText;
