@@ -52,9 +52,11 @@ namespace App.Resources
             ValidationIssue warningIssue = new ValidationIssue();
             try
             {
+                this.errors.Clear();
+                this.warnings.Clear();
                 if (this.serviceUrl != string.Empty)
                 {
-                    if (this.messageBody != string.Empty)
+                    if (!string.IsNullOrEmpty(this.messageBody))
                     {
                         // This setting is process-wide. Without it the request would first send
                         // only headers and wait for an interim 100 Continue reply before the body.
