@@ -458,13 +458,13 @@ namespace App.Resources
 		/// <returns>Built string of MD5 chars, or an empty string if the file could not be read.</returns>
 		public static string ComputeFileHash(string inputFilepath)
 		{
-			// This FileStream constructor requests read-write access. A read-only, locked or
-			// missing file therefore ends in the catch, and the empty string is recorded and
-			// compared like a real hash.
+			// This FileStream opens the file read-only and shares it with other programs. A
+			// missing or exclusively locked file therefore ends in the catch, and the empty
+			// string is recorded and compared like a real hash.
 			try
 			{
 				//open file and make md5 encoder.
-				FileStream file = new FileStream(inputFilepath, FileMode.Open);
+				FileStream file = new FileStream(inputFilepath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 				MD5 md5 = new MD5CryptoServiceProvider();
 
 				//compute hash from file.
