@@ -87,6 +87,10 @@ namespace App.Resources {
 				// still see the failure.
 				ErrorReporter.ReportOpenError(ex, parent, rows, cols, xml, firstRowIsHeader, dialog, result);
 				throw;
+			} finally {
+				if (dialog != null) {
+					dialog.Dispose();
+				}
 			}
 		}
 
