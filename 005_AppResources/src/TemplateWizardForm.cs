@@ -73,6 +73,7 @@ namespace App.Resources
                         }
                     }
                 }
+                dlgNewLayout.Dispose();
             }
         }
 
@@ -404,7 +405,7 @@ namespace App.Resources
             // Copy all layout files
             foreach (PageResources binding in m_wizInfo.Documents)
             {
-                File.Copy(strOriginalsRootDir + binding.SourceUrl, strNewDir + binding.SourceUrl);
+                File.Copy(strOriginalsRootDir + binding.SourceUrl, strNewDir + binding.SourceUrl, true);
 
                 // Render the snapshot
                 if (binding.HasResources)
@@ -427,6 +428,7 @@ namespace App.Resources
                                 eTaskDialogButtons.OK | eTaskDialogButtons.Cancel,
                                 eSysIcons.Error);
                         }
+                        curSnapshot.Dispose();
                     }
                 }
             }
