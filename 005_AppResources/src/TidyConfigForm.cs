@@ -417,7 +417,7 @@ namespace App.Resources
 
         /// <summary>
         /// Writes grid values back into the ConfigSetting kept in each property's Tag. Only values
-        /// that differ from the setting's default are copied.
+        /// that differ from the setting's current value are copied.
         /// </summary>
         private void ResetPropertyGridChangedItems()
         {
@@ -436,7 +436,7 @@ namespace App.Resources
                     switch (o.Type)
                     {
                         case Placement.Zero:
-                            if (child.Value.ToString() != o.DefaultValue)
+                            if (child.Value.ToString() != o.Value)
                             {
                                 // The grid shows localized true and false texts, which are turned
                                 // back into bool.ToString() form, "True" or "False", for the
@@ -453,7 +453,7 @@ namespace App.Resources
                             break;
 
                         default:
-                            if (child.Value.ToString() != o.DefaultValue)
+                            if (child.Value.ToString() != o.Value)
                             {
                                 o.Value = child.Value.ToString();
                             }
