@@ -117,6 +117,11 @@ namespace App.Resources
 		        ErrorReporter.ReportMethodError( e12, strValue, originalValue, (object) nEditorType, strAvailableValues, formStylePropertyEditor, (object) i, (object) k );
 		        throw ;
 		    }
+		    finally
+		    {
+		        if (formStylePropertyEditor != null)
+		            formStylePropertyEditor.Dispose();
+		    }
 		}
 
 		#endregion
