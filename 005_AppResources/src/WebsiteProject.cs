@@ -642,16 +642,19 @@ namespace App.Resources {
                     // buffered output.
                     xmlTextWriter.Close();
 
-                    treeXml = Encoding.UTF8.GetString(memoryStream.GetBuffer());
+                    treeXml = Encoding.UTF8.GetString(memoryStream.ToArray());
                     treeXmlNode.InnerXml = treeXml;
                     document.AppendChild(projectNode);
 
                     // Nothing touches the project file before this point, so a failure while the
                     // document is being built leaves the existing file as it was.
                     writer = new XmlTextWriter(projectFilePath, Encoding.UTF8);
-                    writer.Formatting = Formatting.Indented;
-                    document.Save(writer);
-                    writer.Close();
+                    try {
+                        writer.Formatting = Formatting.Indented;
+                        document.Save(writer);
+                    } finally {
+                        writer.Close();
+                    }
 
                     // State returns to Anchor.One only after a successful write.
                     State = Anchor.One;
@@ -1500,8 +1503,11 @@ namespace App.Resources {
                                     // A failing page is logged and skipped, and the run continues
                                     // with the next node.
                                     try {
+                                        lastGeneratedFile = null;
                                         GeneratePage(node.DataKey as WebPage, pageDirectory, targetDirectory, true, true);
-                                        generatedFiles.Add(lastGeneratedFile);
+                                        if (lastGeneratedFile != null) {
+                                            generatedFiles.Add(lastGeneratedFile);
+                                        }
                                         continue;
                                     } catch (Exception pageException) {
                                         pageError = pageException;
@@ -1553,7 +1559,7 @@ namespace App.Resources {
                 try {
                     // When the target holds any file, the user must agree; the whole directory
                     // tree is then deleted and created again.
-                    existingFiles = Directory.GetFiles(targetDirectory, StringTable.ReadString(51024), SearchOption.AllDirectories);
+                    existingFiles = Directory.Exists(targetDirectory) ? Directory.GetFiles(targetDirectory, StringTable.ReadString(51024), SearchOption.AllDirectories) : new string[0];
                     if (existingFiles.Length > 0) {
                         if (TaskDialog.MessageBox(mainForm, Application.ProductName,
                         ImageResources.strTargetDirectoryIsNotEmpty, ImageResources.strTargetDirectoryIsNotEmptyDescription,
@@ -1569,6 +1575,9 @@ namespace App.Resources {
                     createError = createException;
                     TaskDialog.MessageBox(mainForm, Application.ProductName, ImageResources.strErrorWhileCreatingProject,
                     createError.Message, eTaskDialogButtons.OK, eSysIcons.Error);
+                    if (!Directory.Exists(targetDirectory)) {
+                        return false;
+                    }
                 }
                 return WorkerDialog.ShowDialog(ImageResources.strGeneratingWebsiteProject, ImageResources.strPleaseWait, true, true,
                 new DoWorkEventHandler(GenerateWorker_DoWork), targetDirectory);
@@ -2003,7 +2012,7 @@ namespace App.Resources {
                                     sourceChild = child;
                                     if (Path.Combine(ProjectDirectory, GetNodePath(sourceChild)) == (editor as SourceEditorForm).FilePath) {
                                         form.Close();
-                                        allClosed = form.IsDisposed;
+                                        allClosed &= form.IsDisposed;
                                     }
                                 }
                                 continue;
@@ -2013,7 +2022,7 @@ namespace App.Resources {
                                     pageChild = child;
                                     if (pageChild == (editor as ContentElementEditorForm).CurrentNode) {
                                         form.Close();
-                                        allClosed = form.IsDisposed;
+                                        allClosed &= form.IsDisposed;
                                     }
                                 }
                             }
