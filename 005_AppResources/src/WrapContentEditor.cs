@@ -52,9 +52,9 @@ namespace App.Resources
                     if (ContentElement.GetProperty("Alt") != string.Empty)
                         alt = " " + ContentElement.GetProperty("Alt");
                     // The element type is lower-cased to form part of the header path.
-                    strHTML = strHTML + @"<img src=""{Common:Path=/Fabrikam/Basecore/PublishedData/CorporateSiteSkeleton/header/" + elementType.ToLower() + alt + @"""/>";
+                    strHTML = strHTML + @"<img src=""{Common:Path=/Fabrikam/Basecore/PublishedData/CorporateSiteSkeleton/header/" + elementType.ToLower() + alt + @"}""/>";
                     strHTML += ContentElement.GetProperty("Intro");
-                    strHTML = strHTML + @"<h1 class=""blue_gfont_text big_font""><img src=""{Common:Path=/Fabrikam/Basecore/PublishedData/core/img/icons/article_icon.png}"" alt=""" + elementType.ToLower() + "</h1>";
+                    strHTML = strHTML + @"<h1 class=""blue_gfont_text big_font""><img src=""{Common:Path=/Fabrikam/Basecore/PublishedData/core/img/icons/article_icon.png}"" alt=""" + elementType.ToLower() + @"""/></h1>";
                 }
             }
 
