@@ -16,7 +16,7 @@ namespace branolix.Webarchitect.Shapes
         public PointColor Clone()
 		{
 			try {
-				return new PointColor (X, Y);
+				return new PointColor (X, Y) { col = col };
 			} catch (Exception Error) {
 				global::Diagnostics2.ErrorReporter.Report(Error, this);
 				// Rethrow after reporting so callers still get the original exception with its
