@@ -354,7 +354,7 @@ namespace branolix.Webarchitect.Shapes
         {
             try
             {
-                int index = points.Add(p);
+                int index = points.Add(new PointWr(p.X, p.Y));
             }
             catch (Exception ex)
             {
@@ -840,6 +840,7 @@ namespace branolix.Webarchitect.Shapes
                 );
 
                 gp.Transform(m);
+                m.Dispose();
 
                 if (filled)
                 {
