@@ -77,6 +77,7 @@ namespace branolix.Webarchitect.Shapes
                 var p1 = new Pen(Color.White);
                 graph.DrawRectangle(p, (X + xx) * w, (Y + yy) * w, (X1 - X) * w, (Y1 - Y) * w);
                 p.Dispose();
+                p1.Dispose();
                 b.Dispose();
             }
             catch (Exception ex) { ErrorReporter.ReportWith6(ex, this, graph, xx, yy, w, b, p); throw; }
