@@ -552,6 +552,7 @@ namespace branolix.Webarchitect.SyntaxLanguages
 						// The count stops before "]", so the bracket itself is kept. For example,
 						// with the marker at index 3 and "]" at 7, indices 3 to 6 are removed.
 						filterString = filterString.Remove(idxK1, idxEnd1 - idxK1);
+						idxK2 = filterString.IndexOf(StringTable.ReadString(125714));
 					}
 				}
 				if (idxK2 != -1) {
