@@ -47,7 +47,7 @@ namespace App.Resources
                     }
                     else
                     {
-                        btnElement.Text = "<pre>" + btnElement.Text + "</pre>";
+                        btnElement.Text = "<pre>" + HttpUtility.HtmlEncode(btnElement.Text) + "</pre>";
                     }
                 }
                 this.gallery.Refresh();
