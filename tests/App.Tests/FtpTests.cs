@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using branolix.Common.Ftp;
 using WeOnlyDo.Client;
 using Xunit;
@@ -97,6 +99,38 @@ namespace App.Tests
                 client.Disconnect();
             }
             Assert.Equal(States.Disconnected, client.State);
+        }
+
+        [Fact]
+        public void TheBrowserRenamesTheSelectedFileToTheTypedName()
+        {
+            FtpClient client = new FtpClient();
+            Assert.True(client.Connect(Profile(Protocols.FTP, 2121)), client.ErrorMessage);
+            string remote = client.WodFtpDLX.RemotePath.TrimEnd('/') + "/rename-" + Guid.NewGuid().ToString("N");
+            BrowserControl browser = new BrowserControl();
+            Ui.Dialogs dialogs = new Ui.Dialogs();
+            try
+            {
+                client.WodFtpDLX.MakeDir(remote);
+                client.WodFtpDLX.PutFile(LocalFile("about.html", "about"), remote + "/about.html");
+                browser.SetFtpClient(client);
+                // Mono's ListView lists its selected rows only once it has a window handle.
+                Assert.NotEqual(IntPtr.Zero, browser.Handle);
+                browser.SelectedPath = remote;
+                ListView list = (ListView)typeof(BrowserControl).GetField("fileList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(browser);
+                list.Items.Cast<ListViewItem>().Single(i => i.Text == "about.html").Selected = true;
+
+                dialogs.Press<branolix.Common.Gui.InputForm>("OK", input => Ui.FindAll<TextBox>(input)[0].Text = "contact.html");
+                typeof(BrowserControl).GetMethod("OnRenameClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(browser, new object[] { null, EventArgs.Empty });
+                Assert.Equal(new[] { "contact.html" }, Names(client, remote));
+            }
+            finally
+            {
+                dialogs.Dispose();
+                browser.Dispose();
+                client.WodFtpDLX.DeleteDirectory(remote);
+                client.Disconnect();
+            }
         }
 
         [Fact]
