@@ -40,7 +40,7 @@ namespace App.Tests
             Assert.Equal("Article", element.GetProperty("ElementType"));
             Assert.Equal("<p>Welcome</p>", element.GetProperty("Intro"));
             string html = editor.Generate(false);
-            Assert.StartsWith("<div class=\"c\"><img src=\"{Common:Path=/Fabrikam/Basecore/PublishedData/CorporateSiteSkeleton/header/article\"/><p>Welcome</p>", html);
+            Assert.StartsWith("<div class=\"c\"><img src=\"{Common:Path=/Fabrikam/Basecore/PublishedData/CorporateSiteSkeleton/header/article}\"/><p>Welcome</p>", html);
             Assert.EndsWith("</div>", html);
 
             Find<ComboBox>(editor, "cbElementType").SelectedIndex = 1;
