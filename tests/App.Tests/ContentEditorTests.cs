@@ -41,7 +41,7 @@ namespace App.Tests
             Assert.Equal("<p>Welcome</p>", element.GetProperty("Intro"));
             string html = editor.Generate(false);
             Assert.StartsWith("<div class=\"c\"><img src=\"{Common:Path=/Fabrikam/Basecore/PublishedData/CorporateSiteSkeleton/header/article}\"/><p>Welcome</p>", html);
-            Assert.EndsWith("</div>", html);
+            Assert.EndsWith("alt=\"article\"/></h1></div>", html);
 
             Find<ComboBox>(editor, "cbElementType").SelectedIndex = 1;
             Assert.Equal("<div class=\"c\"></div>", editor.Generate(false));
