@@ -100,6 +100,11 @@ namespace App.Tests
 
             Assert.Equal("<p>Welcome</p>", element.GetProperty("htmldisplay"));
             Assert.Equal("<div class=\"box\"><p>Welcome</p></div><script type=\"text/javascript\">if(o)o.rng();</script>", editor.Generate(false));
+
+            // Code typed on the HTML tab is saved while that tab is open.
+            Field<System.Windows.Forms.TabControl>(editor, "tbcGeneral").SelectedTab = Field<TabPage>(editor, "tpgHTMLEditor");
+            Field<SyntaxEditor>(editor, "txtGeneratedCode").Text = "<p>Typed</p>";
+            Assert.Equal("<p>Typed</p>", element.GetProperty("htmldisplay"));
         }
 
         [Fact]
