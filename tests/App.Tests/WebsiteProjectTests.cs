@@ -149,6 +149,27 @@ namespace App.Tests
 			Assert.Contains("<page ", File.ReadAllText(Path.Combine(folder, "about_us")));
 		}
 
+		[Fact]
+		public void AnElementDraggedUpBetweenTwoOthersKeepsThatPlaceInThePage()
+		{
+			ProjectWithPage("About Us");
+			ContentElementEditorForm editor = form.MdiChildren.OfType<ContentElementEditorForm>().Single();
+			AdvTree tree = Field<AdvTree>(editor, "contentTree");
+			var elements = Field<WebPage>(editor, "page").Elements;
+			foreach (string name in new[] { "A", "B", "C" })
+				elements.Add(new branolix.Webarchitect.Content.ContentElement { Name = name });
+			Call(editor, "RebuildTree", false);
+			Node unassigned = tree.Nodes.Cast<Node>().Single();
+			Node dragged = unassigned.Nodes[2];
+
+			// The tree moves the dropped node, then raises AfterNodeDrop.
+			unassigned.Nodes.Remove(dragged);
+			unassigned.Nodes.Insert(1, dragged);
+			Call(editor, "HandleDragDrop", tree, new TreeDragDropEventArgs(eTreeAction.Mouse, dragged, unassigned, unassigned));
+
+			Assert.Equal(new[] { "A", "C", "B" }, elements.Select(e => e.Name));
+		}
+
 		/// <summary>Adds one more page to the open project through the New page command.</summary>
 		private Node ProjectPage(string title)
 		{
