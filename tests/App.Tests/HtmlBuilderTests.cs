@@ -151,6 +151,23 @@ namespace App.Tests
         }
 
         [Fact]
+        public void LinkDialogWritesSpacesInAMailSubjectAndBodyAsPercent20()
+        {
+            ItemRecord mail = new ItemRecord();
+            dialogs.WhenShown<LinkDialog>(form =>
+            {
+                Field<DevComponents.DotNetBar.TabControl>(form, "tabStrip").SelectedPanel = Field<TabControlPanel>(form, "tabMailTo");
+                Field<TextBoxX>(form, "txtEmail").Text = "me@example.org";
+                Field<TextBoxX>(form, "txtSubject").Text = "Hello there";
+                Field<TextBoxX>(form, "txtBody").Text = "See you";
+                Field<ButtonX>(form, "btnOk").PerformClick();
+            });
+            Assert.True(LinkDialog.ShowLinkDialog(ref mail, null, true));
+            // The scheme and the subject and body keys are hidden strings and read as empty.
+            Assert.Equal("me@example.orgHello%20thereSee%20you", mail.Description);
+        }
+
+        [Fact]
         public void GoToLineMovesTheCaretAndRefusesALineOutOfRangeOrNotANumber()
         {
             SyntaxEditor editor = new SyntaxEditor();
