@@ -203,6 +203,24 @@ namespace App.Tests
 		}
 
 		[Fact]
+		public void ImageDialogInCssModeKeepsTheEnteredHeightWhenTheSecondHeightIsLeftAtZero()
+		{
+			SourceEditorForm editor = Open("image.html", "<html><body></body></html>");
+			dialogs.WhenShown<ImageHtmlDialog>(dialog =>
+			{
+				Field<CheckBox>(dialog, "checkBoxX4").Checked = true;
+				Field<DevComponents.Editors.IntegerInput>(dialog, "numWidth").Value = 200;
+				Field<DevComponents.Editors.IntegerInput>(dialog, "numHeight").Value = 100;
+				dialog.DialogResult = DialogResult.OK;
+			});
+
+			// The style's other parts are hidden strings; the entered height ends it.
+			string html = ImageHtmlDialog.BuildImageHtml(form, editor, string.Empty, false);
+			Assert.Contains("200100px;", html);
+			Assert.DoesNotContain("height:auto;", html);
+		}
+
+		[Fact]
 		public void XmlValidationAgainstASchemaListsEachErrorBesideTheDocument()
 		{
 			string schema = Write("note.xsd", Encoding.ASCII.GetBytes(
