@@ -93,7 +93,7 @@ namespace App.Resources
                     if (this.Category != String.Empty)
                     {
                         rValor += StringTable.ReadString(206716) +
-                            this.Priority.ToString() + StringTable.ReadString(8695) + this.Category +
+                            this.Priority.ToString() + StringTable.ReadString(8695) + MainForm.EncodeSpecialCharacters(this.Category) +
                             StringTable.ReadString(9484) + uniqueSuffix + StringTable.ReadString(21582);
                     }
                 }
