@@ -43,6 +43,10 @@ namespace App.Tests
                     string inserted = null;
                     history.TextSelected += (s, e) => inserted = e.Text;
                     list.SelectedIndex = 1;
+                    // Nothing is handed on until the host allows pasting, as the main window does with an editor open.
+                    Field<DevComponents.DotNetBar.ButtonItem>(history, "buttonItemInsert").RaiseClick();
+                    Assert.Null(inserted);
+                    history.PasteEnabled = true;
                     Field<DevComponents.DotNetBar.ButtonItem>(history, "buttonItemInsert").RaiseClick();
                     Assert.Equal("<p>first</p>", inserted);
 
