@@ -102,6 +102,26 @@ namespace App.Tests
 		}
 
 		[Fact]
+		public void ALinkWhoseAddressHoldsTheLettersOfTheUntouchedMarkerIsAdded()
+		{
+			// "new" is the text the address prompt starts with; "news" in an address is not that marker.
+			Queue<string> typed = new Queue<string>(new[] { "http://news.example.org/", "Example" });
+			using (Ui.Dialogs dialogs = new Ui.Dialogs())
+			{
+				dialogs.EachShown(typeof(branolix.Common.Gui.InputForm), input =>
+				{
+					Ui.FindAll<TextBox>(input).Single().Text = typed.Dequeue();
+					Ui.FindAll<Button>(input).Single(b => b.Text == "OK").PerformClick();
+				});
+				Call("AddLinkButton_Click");
+			}
+
+			ListView pages = (ListView)typeof(DictionarySettingsControl).GetField("pageList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form.Browser);
+			ListViewItem added = pages.Items.Cast<ListViewItem>().Last();
+			Assert.Equal(new[] { "Example", "http://news.example.org/" }, new[] { added.Text, added.SubItems[1].Text });
+		}
+
+		[Fact]
 		public void TheCssItemEditsTheCssStylesAndOkStoresThem()
 		{
 			List<string> placed = new List<string>();
