@@ -282,7 +282,7 @@ namespace App.Resources {
                 // This method has no inner catch, so scanning errors are reported and rethrown.
                 if (iStart >= 0) {
                     if (includeLineBreak) {
-                        if ((txt[txt.IndexOf(StringTable.ReadString(9340), iStart) + 1] == '\n')) {
+                        if ((txt.IndexOf(StringTable.ReadString(9340), iStart) + 1 < txt.Length && txt[txt.IndexOf(StringTable.ReadString(9340), iStart) + 1] == '\n')) {
                             iLength = txt.IndexOf(StringTable.ReadString(9340), iStart) + 2;
                         } else {
                             iLength = txt.IndexOf(StringTable.ReadString(9340), iStart) + 1;
