@@ -165,6 +165,19 @@ namespace App.Tests
 		}
 
 		[Fact]
+		public void OnlyAnAnsiFileThatIsNoHtmlPageAsksBeforeItOpens()
+		{
+			// Not UTF-8 (a lone 0xE9), so read as ANSI: a page opens at once, other bytes ask first.
+			byte[] page = Encoding.ASCII.GetBytes("<!DOCTYPE html><html><body>caf?</body></html>");
+			page[Array.IndexOf(page, (byte)'?')] = 0xE9;
+			Assert.NotNull(form.ActivateOrOpenDocument(Write("latin.html", page)));
+			Assert.Empty(messages);
+
+			Assert.Null(form.ActivateOrOpenDocument(Write("data.bin", new byte[] { 0, 1, 2, 0xE9, 0xFF, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18 })));
+			Assert.Single(messages);
+		}
+
+		[Fact]
 		public void AFileThatCannotBeWrittenOpensReadOnlyAndSaysSo()
 		{
 			string file = Write("locked.xml", Encoding.ASCII.GetBytes("<a></a>"));
@@ -184,6 +197,7 @@ namespace App.Tests
 			Assert.Equal(Phase.Four, Open("default.aspx", "\r\n<!DOCTYPE html><html></html>").CaseMode);
 			Assert.Equal(Phase.Two, Open("page.html", "\r\n<!DOCTYPE html><html></html>").CaseMode);
 			Assert.Equal(Phase.One, Open("page2.html", "<html>\r\n<body></body></html>").CaseMode);
+			Assert.Equal(Phase.Two, Open("page.tpl", "<!DOCTYPE html><html></html>").CaseMode);
 		}
 
 		[Fact]
