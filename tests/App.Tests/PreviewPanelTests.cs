@@ -144,6 +144,15 @@ namespace App.Tests
 		}
 
 		[Fact]
+		public void AnUnsavedPageIsPreviewedFromATempFileWithItsExtension()
+		{
+			panel.InitializeEngine(form, PreviewBrowserEngine.MozillaGecko);
+			panel.NavigateWithEncoding("<p>x</p>", System.Text.Encoding.UTF8, "html", folder, Point.Empty, true);
+
+			Assert.Equal("<p>x</p>", File.ReadAllText(Path.Combine(folder, "tmp.html")));
+		}
+
+		[Fact]
 		public void SizeButtonsFrameThePageAndResetFillsThePanel()
 		{
 			FramePanel frame = Field<FramePanel>(panel, "browserPane");
