@@ -46,7 +46,7 @@ namespace App.Resources
             }
             else
             {
-                command = "java.exe -jar " + optionsFile + " " + inputFile + StringTable.ReadString(9484);
+                command = "java.exe -jar \"" + optionsFile + "\" \"" + inputFile + "\"" + StringTable.ReadString(9484);
             }
             try
             {
