@@ -103,6 +103,22 @@ namespace App.Tests
 		}
 
 		[Fact]
+		public void RenamingAPageToTheNameOfAnExistingFileKeepsItsOldName()
+		{
+			Node page = ProjectWithPage("About Us");
+			File.WriteAllText(Path.Combine(folder, "about_us"), "<html></html>");
+			File.WriteAllText(Path.Combine(folder, "contact"), "other");
+			Type("contact");
+			// The copy onto the existing file fails; a message says so.
+			Answer("OK");
+
+			Assert.False((bool)Call(form, "RenameNode", page, true));
+			Assert.Equal("about_us", ((WebPage)page.DataKey).Label);
+			Assert.Equal("About Us", page.Text);
+			Assert.Equal("other", File.ReadAllText(Path.Combine(folder, "contact")));
+		}
+
+		[Fact]
 		public void VerifyCommandDisablesPagesWithoutAFileAndDeleteRemovesThem()
 		{
 			Node page = ProjectWithPage("About Us");
