@@ -63,6 +63,15 @@ namespace App.Tests
 		}
 
 		[Fact]
+		public void ABrowserSettingIsSplitIntoItsPathAndItsQuotedArguments()
+		{
+			MainForm form = (MainForm)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(MainForm));
+			string[] command = (string[])typeof(MainForm).GetMethod("SplitCommandLine", BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(form, new object[] { "\"/opt/b/browser\" \"{0}\" --profile /opt/b/browser" });
+			Assert.Equal(new[] { "/opt/b/browser", "\"{0}\" --profile /opt/b/browser" }, command);
+		}
+
+		[Fact]
 		public void AboutPageShowsTheTrial()
 		{
 			LicenseManager license = new LicenseManager(Path.Combine(folder, "license.dat"), "http://localhost:1/", () => DateTime.Now);
