@@ -200,10 +200,14 @@ namespace App.Resources
 				// is not moved.
 				if (strValue.IndexOf('|') > 0)
 				{
-					strValue = strValue.Replace("|", string.Empty);												//cut cursor placeholder
 					translationOfTheSelectionIntoTheNewlyCreatedClassAttribute=true;
 				}
 				strValue = ActiveDocument.IndentLines(strValue);
+				if (translationOfTheSelectionIntoTheNewlyCreatedClassAttribute)
+				{
+					cursorPosition = strValue.IndexOf('|');
+					strValue = strValue.Replace("|", string.Empty);												//cut cursor placeholder
+				}
 				Editor.SelectedView.ReplaceSelectedText(DocumentModificationType.Custom, strValue);
 
 				if (translationOfTheSelectionIntoTheNewlyCreatedClassAttribute)										//place caret where the placeholder was
