@@ -38,5 +38,16 @@ namespace App.Tests
             Assert.DoesNotContain("vertical-space", exported);
             Assert.DoesNotContain("indent-spaces", exported);
         }
+
+        [Fact]
+        public void AnExportedConfigurationImportsBackUnchanged()
+        {
+            // The tidy dialog saves ExportText's "name:value;" lines and loads them with ImportText.
+            ResourceCompiler tidy = HtmlTidy();
+            tidy.ImportText("wrap: 72\ndoctype: html5");
+            string exported = tidy.ExportText();
+            tidy.ImportText(exported);
+            Assert.Equal(exported, tidy.ExportText());
+        }
     }
 }
