@@ -428,6 +428,7 @@ namespace App.Resources
 			ASCIIEncoding encoding = new ASCIIEncoding();
 			byte[] bytes = encoding.GetBytes(sTmp);
 			byte[] result = md5.ComputeHash(bytes);
+			md5.Dispose();
 			StringBuilder sb = new StringBuilder();
 
 			//Build the string.
@@ -469,6 +470,7 @@ namespace App.Resources
 
 				//compute hash from file.
 				byte[] result = md5.ComputeHash(file);
+				md5.Dispose();
 				file.Close();
 				StringBuilder sb = new StringBuilder();
 				for (int i = 0; i < result.Length; i++)
