@@ -11,8 +11,8 @@ namespace App.Tests
     /// <summary>
     /// The project area's own classes that run without MainForm: the snippet file browser, the
     /// shell file operation, the recent-files lists and the style value split. Tests through
-    /// WebsiteProject need MainForm, ContentElement and SharedTypes in the build (see the report
-    /// for issue 11: SaveProject also stops on hidden strings).
+    /// WebsiteProject need MainForm, ContentElement and SharedTypes in the build (SaveProject also
+    /// stops on hidden strings).
     /// </summary>
     public class ProjectTests : IDisposable
     {
