@@ -40,7 +40,7 @@ namespace branolix.Common.Ftp
                             }
                             catch (Exception ex)
                             {
-                                DialogResult dResult = MessageBox.Show(this, ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                MessageBox.Show(this, ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
 
                             this.btn_Refresh_Click();
@@ -169,7 +169,7 @@ namespace branolix.Common.Ftp
             }
             catch (Exception ex)
             {
-                DialogResult dResult = MessageBox.Show(this, ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -189,7 +189,7 @@ namespace branolix.Common.Ftp
                     }
                     catch (Exception ex)
                     {
-                        DialogResult dResult = MessageBox.Show(this, ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(this, ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
@@ -264,7 +264,7 @@ namespace branolix.Common.Ftp
             if (client.ConnectionState != States.Disconnected)
                 client.Disconnect();
 
-            bool bResult = client.Connect(true, true);
+            client.Connect(true, true);
         }
     }
 }

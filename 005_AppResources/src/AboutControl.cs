@@ -308,7 +308,7 @@ namespace App.Resources
                             // Only the exact value "true" starts a new group; "True" does not.
                             buttonItem.BeginGroup = node.Attributes[ "barrier" ] != null && node.Attributes[ "barrier" ].Value == "true";
                             buttonItem.Click += new EventHandler( ( ParentForm as MainForm ).AddNewTab );
-                            int n = itemContainer.SubItems.Add( buttonItem );
+                            itemContainer.SubItems.Add( buttonItem );
                         }
                     }
                 }

@@ -455,7 +455,7 @@ namespace App.Resources
                         tmpFilename = tmpFilename.Substring(0, tmpFilename.Length - 4);
 
                         comboItem2Add = new DevComponents.Editors.ComboItem(tmpFilename);
-                        int dummy = this.cboPalettes.Items.Add(comboItem2Add);
+                        this.cboPalettes.Items.Add(comboItem2Add);
                     }
 
                     // Setting the index raises SelectedIndexChanged, which loads that palette's
@@ -465,7 +465,7 @@ namespace App.Resources
                 else
                 {
                     comboItem2Add = new DevComponents.Editors.ComboItem(ImageResources.strNoColorPalettesAvailable);
-                    int dummy = this.cboPalettes.Items.Add(comboItem2Add);
+                    this.cboPalettes.Items.Add(comboItem2Add);
 
                     cboPalettes.SelectedItem = comboItem2Add;
                     cboPalettes.Enabled = false;
@@ -577,7 +577,7 @@ namespace App.Resources
 
                     comboItem2Add = new DevComponents.Editors.ComboItem(newDefinition.paletteName);
                     comboItem2Add.Tag = newDefinition;
-                    int dummy = this.cboColorWheelProperties.Items.Add(comboItem2Add);
+                    this.cboColorWheelProperties.Items.Add(comboItem2Add);
                 }
             }
             catch
@@ -676,7 +676,7 @@ namespace App.Resources
                 tmpColorItem.Color = HsvColor.ToColor(new HsvColor((m_CurrentColorWithoutAlpha.GetHue() + hueOffset) % 360, saturationOffset * 3.6, m_CurrentColorWithoutAlpha.GetBrightness() * 360f));
                 tmpColorItem.Click += new EventHandler(ColorPickerForm_ColorItemClick);
                 tmpColorItem.Border = eColorItemBorder.None;
-                int dummy = this.colorWheel_panelItemContainer_original.SubItems.Add(tmpColorItem);
+                this.colorWheel_panelItemContainer_original.SubItems.Add(tmpColorItem);
 
                 tmpContainer = new ItemContainer();
                 tmpContainer.LayoutOrientation = eOrientation.Vertical;
@@ -693,11 +693,11 @@ namespace App.Resources
                     // 60, 120, 180, 240 and 300, so neither the 0 nor the 360 end of the scale is
                     // produced.
                     tmpColorItemVariation.Color = HsvColor.ToColor(new HsvColor(tmpColorItem.Color.GetHue(), tmpColorItem.Color.GetSaturation() * 360, i * 60));
-                    int dummy1 = tmpContainer.SubItems.Add(tmpColorItemVariation);
+                    tmpContainer.SubItems.Add(tmpColorItemVariation);
                 }
 
                 tmpContainer.Refresh();
-                int dummy2 = colorWheel_panelItemContainer_colorWheel.SubItems.Add(tmpContainer);
+                colorWheel_panelItemContainer_colorWheel.SubItems.Add(tmpContainer);
             }
             catch
             {
@@ -915,7 +915,7 @@ namespace App.Resources
 
                 CustomColorItem = new ButtonItem(StringTable.ReadString(28087), ImageResources.strUseSelectedColor);
                 CustomColorItem.Click += new EventHandler(CustomColorItem_Click);
-                int dummy = colorPickerForm_ForeColorButton.SubItems.Add(CustomColorItem);
+                colorPickerForm_ForeColorButton.SubItems.Add(CustomColorItem);
             }
             catch
             {

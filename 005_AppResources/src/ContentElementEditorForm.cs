@@ -275,7 +275,7 @@ namespace App.Resources
 
             (MdiParent as MainForm).UpdateCommandStates(this);
 
-            bool val = Focus();
+            Focus();
 
             isLoading = false;
         }

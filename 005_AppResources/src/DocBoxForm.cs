@@ -115,7 +115,7 @@ namespace App.Resources {
                             oldCopy = m;
                             ChangeText();
                             // Whenever the content of the Clipboard changes, pass this message to the next window in the clipboardchain
-                            int resss = SendMessage(nextClipboardViewer, m.Msg, m.WParam, m.LParam);
+                            SendMessage(nextClipboardViewer, m.Msg, m.WParam, m.LParam);
                             oldCopy = default(System.Windows.Forms.Message);
 
                         }
@@ -136,7 +136,7 @@ namespace App.Resources {
                         else {
 
                             // Passes the message on to the next viewer.
-                            int res = SendMessage(nextClipboardViewer, m.Msg, m.WParam, m.LParam);
+                            SendMessage(nextClipboardViewer, m.Msg, m.WParam, m.LParam);
 
                         }
                         break;

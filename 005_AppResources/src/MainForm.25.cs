@@ -481,7 +481,7 @@ namespace App.Resources
 
                     _end = _token.Path.Split(new string[1] { StringTable.ReadString(20269) }, StringSplitOptions.None)[1];
 
-                    bool _r = Editor.SelectedView.InsertSurroundingText(DocumentModificationType.Custom, _begin, _end, true);
+                    Editor.SelectedView.InsertSurroundingText(DocumentModificationType.Custom, _begin, _end, true);
 
                     return;
 

@@ -140,7 +140,7 @@ namespace App.Resources
                     bi.OptionGroup = StringTable.ReadString(216116);
                     bi.Click += LoadWorkspaceOnClick;
                     
-                    int n = workspacesMenuItem.SubItems.Add(bi);
+                    workspacesMenuItem.SubItems.Add(bi);
                 }
                 
                 workspacesMenuItem.Enabled = arr.Length > 0;

@@ -264,7 +264,7 @@ namespace App.Resources
                     bi.Tag = n.InnerText.Trim();
                     bi.Click += new EventHandler(this.OnMenuItemClick);
 
-                    int l = this.historyMenu.SubItems.Add(bi);
+                    this.historyMenu.SubItems.Add(bi);
 
                     // Only the first bookmark starts a group, which puts one separator between the
                     // bookmarks and any items already in the menu.

@@ -334,7 +334,7 @@ namespace App.Resources
                 sResult = (MdiParent as MainForm).ExpandFrameworkTokens(sResult, true, false, false);
 
             // Insert the text
-            bool bResult = Editor.SelectedView.ReplaceSelectedText(DocumentModificationType.Insert, sResult);
+            Editor.SelectedView.ReplaceSelectedText(DocumentModificationType.Insert, sResult);
         }
 
         /// <summary>
@@ -461,7 +461,7 @@ namespace App.Resources
                     // extension from it.
                     remotePath = sFile;
                     folderPath = csProfileName;
-                    bool bResult = LoadFile(TempFile);
+                    LoadFile(TempFile);
                 }
                 else
                 {

@@ -57,7 +57,7 @@ namespace App.Resources {
                             e.Cancel = true;
                             // The whole token goes as one Typing modification, and the Backspace
                             // itself is cancelled.
-                            bool val = this.Editor.Document.DeleteText(DocumentModificationType.Typing, textStream.Token.TextRange);
+                            this.Editor.Document.DeleteText(DocumentModificationType.Typing, textStream.Token.TextRange);
                         } //end if
                     } //end if
                 } else {
@@ -70,7 +70,7 @@ namespace App.Resources {
                                         || (this.contentKind == Phase.One)) && textStream.TokenText.StartsWith(StringTable.ReadString(10474)) 
                                         && textStream.TokenText.EndsWith(StringTable.ReadString(10477)))) {
                                 e.Cancel = true;
-                                bool val1 = this.Editor.Document.DeleteText(DocumentModificationType.Typing, textStream.Token.TextRange);
+                                this.Editor.Document.DeleteText(DocumentModificationType.Typing, textStream.Token.TextRange);
                             } //end if
                         } //end if
                     } else {
@@ -84,11 +84,11 @@ namespace App.Resources {
                             if (this.Editor.SelectedView.Selection.IsZeroLength) {
                                 // With no selection, only the opening markup plus separator is
                                 // inserted at the caret.
-                                bool val2 = this.Editor.Document.InsertText(DocumentModificationType.Custom, this.Editor.SelectedView.Selection.EndOffset, (entity + StringTable.ReadString(8965)));
+                                this.Editor.Document.InsertText(DocumentModificationType.Custom, this.Editor.SelectedView.Selection.EndOffset, (entity + StringTable.ReadString(8965)));
                             } else {
                                 // With a selection, the selected text is wrapped between opening
                                 // and closing markup.
-                                bool val3 = this.Editor.SelectedView.ReplaceSelectedText(DocumentModificationType.Custom, (entity + (this.Editor.SelectedView.SelectedText + entityEnd)));
+                                this.Editor.SelectedView.ReplaceSelectedText(DocumentModificationType.Custom, (entity + (this.Editor.SelectedView.SelectedText + entityEnd)));
                             } //end if
                         } else {
                             // Shift+Enter, by the same enum arithmetic.
@@ -98,23 +98,23 @@ namespace App.Resources {
                                     entity1 = MainForm.FormatTagMarkup(StringTable.ReadString(10483), string.Empty, 0, (this.contentKind == Phase.Two), (branolix.Webarchitect.Properties.Settings.Default.UpperCaseHtmlTags && (this.contentKind != Phase.Two)), false, false);
                                     // Cancel is not set here, so the keystroke is still typed
                                     // after the inserted markup.
-                                    bool val4 = this.Editor.Document.InsertText(DocumentModificationType.Custom, this.Editor.SelectedView.Selection.EndOffset, entity1);
+                                    this.Editor.Document.InsertText(DocumentModificationType.Custom, this.Editor.SelectedView.Selection.EndOffset, entity1);
                                 } else {
                                     e.Cancel = true;
                                     // A one-character selection passes true to
                                     // ExpandFrameworkTokens; longer selections pass false. Either
                                     // way the result stays selected.
                                     if ((this.Editor.SelectedView.Selection.Length == 1)) {
-                                        bool val5 = this.Editor.SelectedView.ReplaceSelectedText(DocumentModificationType.Replace, ((MainForm)(MdiParent)).ExpandFrameworkTokens(this.Editor.SelectedView.SelectedText, true, ((MainForm)(MdiParent)).ButtonItem009.Checked, true), DocumentModificationOptions.SelectInsertedText);
+                                        this.Editor.SelectedView.ReplaceSelectedText(DocumentModificationType.Replace, ((MainForm)(MdiParent)).ExpandFrameworkTokens(this.Editor.SelectedView.SelectedText, true, ((MainForm)(MdiParent)).ButtonItem009.Checked, true), DocumentModificationOptions.SelectInsertedText);
                                     } else {
-                                        bool val6 = this.Editor.SelectedView.ReplaceSelectedText(DocumentModificationType.Replace, ((MainForm)(MdiParent)).ExpandFrameworkTokens(this.Editor.SelectedView.SelectedText, false, ((MainForm)(MdiParent)).ButtonItem009.Checked, true), DocumentModificationOptions.SelectInsertedText);
+                                        this.Editor.SelectedView.ReplaceSelectedText(DocumentModificationType.Replace, ((MainForm)(MdiParent)).ExpandFrameworkTokens(this.Editor.SelectedView.SelectedText, false, ((MainForm)(MdiParent)).ButtonItem009.Checked, true), DocumentModificationOptions.SelectInsertedText);
                                     } //end if
                                 } //end if
                             } else {
                                 // Ctrl+Shift+Space inserts a fixed string at the selection end
                                 // instead of a space.
                                 if ((e.KeyData == (Keys.Space | (Keys.Shift | Keys.Control)))) {
-                                    bool val7 = this.Editor.Document.InsertText(DocumentModificationType.Custom, this.Editor.SelectedView.Selection.EndOffset, StringTable.ReadString(10488));
+                                    this.Editor.Document.InsertText(DocumentModificationType.Custom, this.Editor.SelectedView.Selection.EndOffset, StringTable.ReadString(10488));
                                     e.Cancel = true;
                                 } else {
                                     // Non-character keys, and content kinds other than One or Two,
@@ -132,7 +132,7 @@ namespace App.Resources {
                                         // and is typed normally.
                                         if ((entity2 != string.Empty)) {
                                             e.Cancel = true;
-                                            bool val8 = this.Editor.SelectedView.ReplaceSelectedText(DocumentModificationType.Typing, entity2);
+                                            this.Editor.SelectedView.ReplaceSelectedText(DocumentModificationType.Typing, entity2);
                                         } //end if
                                     } //end if
                                 } //end if
@@ -211,7 +211,7 @@ namespace App.Resources {
                                             text = branolix.Common.Helper.CorrectSlashes(text, true);
                                         } //end if
                                         
-                                        bool val9 = this.InsertIntoHead(MainForm.FormatTagMarkup(StringTable.ReadString(10559), ((StringTable.ReadString(10568) + text) + StringTable.ReadString(9484)), 0, (this.contentKind == Phase.Two), (branolix.Webarchitect.Properties.Settings.Default.UpperCaseHtmlTags && (this.contentKind != Phase.Two)), false, false), false);
+                                        this.InsertIntoHead(MainForm.FormatTagMarkup(StringTable.ReadString(10559), ((StringTable.ReadString(10568) + text) + StringTable.ReadString(9484)), 0, (this.contentKind == Phase.Two), (branolix.Webarchitect.Properties.Settings.Default.UpperCaseHtmlTags && (this.contentKind != Phase.Two)), false, false), false);
                                         // The markup goes into the head, so nothing is inserted at
                                         // the drop point.
                                         e.Text = string.Empty;
@@ -222,7 +222,7 @@ namespace App.Resources {
                                             // and closing tags, each on its own separator.
                                             css1 = (css1 + (StringTable.ReadString(8965) 
                                                         + (System.IO.File.ReadAllText(text).Trim() + (StringTable.ReadString(8965) + MainForm.FormatTagMarkup(StringTable.ReadString(10647), string.Empty, 1, (this.contentKind == Phase.Two), (branolix.Webarchitect.Properties.Settings.Default.UpperCaseHtmlTags && (this.contentKind != Phase.Two)), true, true)))));
-                                            bool val10 = this.InsertIntoHead(css1, false);
+                                            this.InsertIntoHead(css1, false);
                                             e.Text = string.Empty;
                                         } //end if
                                     } //end if
@@ -258,7 +258,7 @@ namespace App.Resources {
                                     
                                     // These two extensions use the same head tag as a linked
                                     // stylesheet, but with a different attribute prefix.
-                                    bool val11 = this.InsertIntoHead(MainForm.FormatTagMarkup(StringTable.ReadString(10559), ((StringTable.ReadString(10736) + text) + StringTable.ReadString(9484)), 0, (this.contentKind == Phase.Two), (branolix.Webarchitect.Properties.Settings.Default.UpperCaseHtmlTags && (this.contentKind != Phase.Two)), false, false), false);
+                                    this.InsertIntoHead(MainForm.FormatTagMarkup(StringTable.ReadString(10559), ((StringTable.ReadString(10736) + text) + StringTable.ReadString(9484)), 0, (this.contentKind == Phase.Two), (branolix.Webarchitect.Properties.Settings.Default.UpperCaseHtmlTags && (this.contentKind != Phase.Two)), false, false), false);
                                     e.Text = string.Empty;
                                 } else {
                                     if (System.IO.File.Exists(this.filePath)) {

@@ -95,10 +95,10 @@ namespace App.Resources
                 //
                 // ScrollBarTopButtons
                 //
-                int _temp_0 = this.Editor.ScrollBarTopButtons.Add(m_edWordWrapButton);
-                int _temp_1 = this.Editor.ScrollBarTopButtons.Add(m_crWordWrapButton);
-                int _temp_2 = this.Editor.ScrollBarTopButtons.Add(m_3WordWrapButton);
-                int _temp_3 = this.Editor.ScrollBarTopButtons.Add(m_ccWordWrapButton);
+                this.Editor.ScrollBarTopButtons.Add(m_edWordWrapButton);
+                this.Editor.ScrollBarTopButtons.Add(m_crWordWrapButton);
+                this.Editor.ScrollBarTopButtons.Add(m_3WordWrapButton);
+                this.Editor.ScrollBarTopButtons.Add(m_ccWordWrapButton);
                 this.Editor.VerticalScrollBarHintEnabled = true;
                 this.Editor.WordWrapGlyphVisible = true;                
                 this.Editor.DocumentSemanticParseDataChanged += new System.EventHandler(this.HandleSmartTagUpdate);
