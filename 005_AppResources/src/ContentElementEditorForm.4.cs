@@ -132,7 +132,7 @@ namespace App.Resources {
                 }
                 base.Dispose(disposing);
             } catch (Exception e) {
-                ErrorReporter.ReportDisposeError(e, this, (object)disposing);
+                ErrorReporter.ReportDisposeError(e, this, disposing);
                 throw;
             }
         }

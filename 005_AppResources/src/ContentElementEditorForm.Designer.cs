@@ -124,7 +124,7 @@ namespace App.Resources {
 				// 
 				// pictureBox
 				// 
-				e.ApplyResources((object)(this.pictureBox), StringTable.ReadString(16817));
+				e.ApplyResources(this.pictureBox, StringTable.ReadString(16817));
 				this.pictureBox.Image = ((System.Drawing.Image)(ImageResources.document1));
 				this.pictureBox.Name = StringTable.ReadString(16817);
 				this.pictureBox.TabStop = false;
@@ -138,7 +138,7 @@ namespace App.Resources {
 				this.titlePanel.Controls.Add(this.groupComboBox);
 				this.titlePanel.Controls.Add(this.pictureBox);
 				this.titlePanel.DisabledBackColor = System.Drawing.Color.Empty;
-				e.ApplyResources((object)(this.titlePanel), StringTable.ReadString(16838));
+				e.ApplyResources(this.titlePanel, StringTable.ReadString(16838));
 				this.titlePanel.Name = StringTable.ReadString(16838);
 				this.titlePanel.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.DockSiteBackColor;
 				this.titlePanel.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.DockSiteBackColor2;
@@ -150,7 +150,7 @@ namespace App.Resources {
 				// 
 				// hintPictureBox
 				// 
-				e.ApplyResources((object)(this.hintPictureBox), StringTable.ReadString(16863));
+				e.ApplyResources(this.hintPictureBox, StringTable.ReadString(16863));
 				this.balloonTip.SetBalloonCaption(this.hintPictureBox, e.GetString(StringTable.ReadString(16894)));
 				this.balloonTip.SetBalloonText(this.hintPictureBox, e.GetString(StringTable.ReadString(16955)));
 				this.hintPictureBox.Image = ((System.Drawing.Image)(ImageResources.warning));
@@ -159,13 +159,13 @@ namespace App.Resources {
 				// 
 				// linkLabel
 				// 
-				e.ApplyResources((object)(this.linkLabel), StringTable.ReadString(17010));
+				e.ApplyResources(this.linkLabel, StringTable.ReadString(17010));
 				this.linkLabel.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 				this.linkLabel.Name = StringTable.ReadString(17010);
 				// 
 				// groupComboBox
 				// 
-				e.ApplyResources((object)(this.groupComboBox), StringTable.ReadString(17033));
+				e.ApplyResources(this.groupComboBox, StringTable.ReadString(17033));
 				this.groupComboBox.DisplayMember = StringTable.ReadString(17070);
 				this.groupComboBox.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
 				this.groupComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -187,7 +187,7 @@ namespace App.Resources {
 				this.tabControl.Controls.Add(this.generalTabPanel);
 				this.tabControl.Controls.Add(this.detailsTabPanel);
 				this.tabControl.Controls.Add(this.linksTabPanel);
-				e.ApplyResources((object)(this.tabControl), StringTable.ReadString(17079));
+				e.ApplyResources(this.tabControl, StringTable.ReadString(17079));
 				this.tabControl.FixedTabSize = new System.Drawing.Size(120, 0);
 				this.tabControl.Name = StringTable.ReadString(17079);
 				this.tabControl.ReorderTabsEnabled = false;
@@ -204,7 +204,7 @@ namespace App.Resources {
 				this.generalTabPanel.Controls.Add(this.backPanel);
 				this.generalTabPanel.Controls.Add(this.splitter);
 				this.generalTabPanel.Controls.Add(this.treePanel);
-				e.ApplyResources((object)(this.generalTabPanel), StringTable.ReadString(17124));
+				e.ApplyResources(this.generalTabPanel, StringTable.ReadString(17124));
 				this.generalTabPanel.Name = StringTable.ReadString(17124);
 				this.generalTabPanel.TabItem = this.generalTab;
 				// 
@@ -212,18 +212,18 @@ namespace App.Resources {
 				// 
 				this.backPanel.Controls.Add(this.bottomPanel);
 				this.backPanel.Controls.Add(this.contentPanel);
-				e.ApplyResources((object)(this.backPanel), StringTable.ReadString(17179));
+				e.ApplyResources(this.backPanel, StringTable.ReadString(17179));
 				this.backPanel.Name = StringTable.ReadString(17179);
 				// 
 				// bottomPanel
 				// 
 				this.bottomPanel.Controls.Add(this.emptyLabel);
-				e.ApplyResources((object)(this.bottomPanel), StringTable.ReadString(17240));
+				e.ApplyResources(this.bottomPanel, StringTable.ReadString(17240));
 				this.bottomPanel.Name = StringTable.ReadString(17240);
 				// 
 				// emptyLabel
 				// 
-				e.ApplyResources((object)(this.emptyLabel), StringTable.ReadString(17289));
+				e.ApplyResources(this.emptyLabel, StringTable.ReadString(17289));
 				this.emptyLabel.Name = StringTable.ReadString(17289);
 				// 
 				// contentPanel
@@ -231,7 +231,7 @@ namespace App.Resources {
 				this.contentPanel.CanvasColor = System.Drawing.SystemColors.Control;
 				this.contentPanel.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
 				this.contentPanel.DisabledBackColor = System.Drawing.Color.Empty;
-				e.ApplyResources((object)(this.contentPanel), StringTable.ReadString(17328));
+				e.ApplyResources(this.contentPanel, StringTable.ReadString(17328));
 				this.contentPanel.Name = StringTable.ReadString(17328);
 				this.contentPanel.Style.Alignment = System.Drawing.StringAlignment.Center;
 				this.contentPanel.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
@@ -267,7 +267,7 @@ namespace App.Resources {
 				this.splitter.HotGripDarkColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
 				this.splitter.HotGripLightColor = System.Drawing.Color.FromArgb(((int)(((byte)(227)))), ((int)(((byte)(239)))), ((int)(((byte)(255)))));
 				this.splitter.HotGripLightColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.BarBackground;
-				e.ApplyResources((object)(this.splitter), StringTable.ReadString(17391));
+				e.ApplyResources(this.splitter, StringTable.ReadString(17391));
 				this.splitter.Name = StringTable.ReadString(17391);
 				this.splitter.Style = DevComponents.DotNetBar.eSplitterStyle.Office2007;
 				this.splitter.TabStop = false;
@@ -279,7 +279,7 @@ namespace App.Resources {
 				this.treePanel.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
 				this.treePanel.Controls.Add(this.contentTree);
 				this.treePanel.DisabledBackColor = System.Drawing.Color.Empty;
-				e.ApplyResources((object)(this.treePanel), StringTable.ReadString(17426));
+				e.ApplyResources(this.treePanel, StringTable.ReadString(17426));
 				this.treePanel.Name = StringTable.ReadString(17426);
 				this.treePanel.Style.Alignment = System.Drawing.StringAlignment.Center;
 				this.treePanel.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
@@ -305,7 +305,7 @@ namespace App.Resources {
 				this.contentTree.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 				this.balloonTip.SetBalloonCaption(this.contentTree, e.GetString(StringTable.ReadString(17471)));
 				this.balloonTip.SetBalloonText(this.contentTree, e.GetString(StringTable.ReadString(17540)));
-				e.ApplyResources((object)(this.contentTree), StringTable.ReadString(17603));
+				e.ApplyResources(this.contentTree, StringTable.ReadString(17603));
 				this.contentTree.DragDropNodeCopyEnabled = false;
 				this.contentTree.ExpandButtonType = DevComponents.AdvTree.eExpandButtonType.Triangle;
 				this.contentTree.ImageList = this.imageList;
@@ -343,19 +343,19 @@ namespace App.Resources {
 				this.generalTab.GlobalItem = false;
 				this.generalTab.Image = ((System.Drawing.Image)(ImageResources.component1));
 				this.generalTab.Name = StringTable.ReadString(17817);
-				e.ApplyResources((object)(this.generalTab), StringTable.ReadString(17817));
+				e.ApplyResources(this.generalTab, StringTable.ReadString(17817));
 				// 
 				// detailsTabPanel
 				// 
 				this.detailsTabPanel.Controls.Add(this.treeFlowPanel);
 				this.detailsTabPanel.Controls.Add(this.footerPanel);
-				e.ApplyResources((object)(this.detailsTabPanel), StringTable.ReadString(17856));
+				e.ApplyResources(this.detailsTabPanel, StringTable.ReadString(17856));
 				this.detailsTabPanel.Name = StringTable.ReadString(17856);
 				this.detailsTabPanel.TabItem = this.detailsTab;
 				// 
 				// treeFlowPanel
 				// 
-				e.ApplyResources((object)(this.treeFlowPanel), StringTable.ReadString(17913));
+				e.ApplyResources(this.treeFlowPanel, StringTable.ReadString(17913));
 				this.treeFlowPanel.BackColor = System.Drawing.SystemColors.Window;
 				this.treeFlowPanel.Controls.Add(this.editorPanel);
 				this.treeFlowPanel.Controls.Add(this.optionsPanel);
@@ -381,7 +381,7 @@ namespace App.Resources {
 				this.editorPanel.Controls.Add(this.sortLabel);
 				this.editorPanel.Controls.Add(this.parentCombo);
 				this.editorPanel.DisabledBackColor = System.Drawing.Color.Empty;
-				e.ApplyResources((object)(this.editorPanel), StringTable.ReadString(17950));
+				e.ApplyResources(this.editorPanel, StringTable.ReadString(17950));
 				this.editorPanel.Name = StringTable.ReadString(17950);
 				this.editorPanel.Style.Alignment = System.Drawing.StringAlignment.Center;
 				this.editorPanel.Style.BackColor1.Alpha = ((byte)(0));
@@ -398,7 +398,7 @@ namespace App.Resources {
 				this.dateInput.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 				this.dateInput.ButtonDropDown.Shortcut = DevComponents.DotNetBar.eShortcut.AltDown;
 				this.dateInput.ButtonDropDown.Visible = true;
-				e.ApplyResources((object)(this.dateInput), StringTable.ReadString(17977));
+				e.ApplyResources(this.dateInput, StringTable.ReadString(17977));
 				this.dateInput.Format = DevComponents.Editors.eDateTimePickerFormat.Long;
 				this.dateInput.IsPopupCalendarOpen = false;
 				this.dateInput.MonthCalendar.AnnuallyMarkedDates = ((System.DateTime[])(e.GetObject(StringTable.ReadString(17996))));
@@ -434,15 +434,15 @@ namespace App.Resources {
 				this.typeCombo.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
 				this.typeCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 				this.typeCombo.FormattingEnabled = true;
-				e.ApplyResources((object)(this.typeCombo), StringTable.ReadString(18456));
+				e.ApplyResources(this.typeCombo, StringTable.ReadString(18456));
 				this.typeCombo.Items.AddRange(new object[] {
 							this.modeItemA,
 							this.typeItemA,
 							this.typeItemB});
 				this.typeCombo.Name = StringTable.ReadString(18456);
 				this.typeCombo.SelectedIndexChanged += new System.EventHandler(this.HandleStateReset);
-				e.ApplyResources((object)(this.typeItemA), StringTable.ReadString(18495));
-				e.ApplyResources((object)(this.typeItemB), StringTable.ReadString(18524));
+				e.ApplyResources(this.typeItemA, StringTable.ReadString(18495));
+				e.ApplyResources(this.typeItemB, StringTable.ReadString(18524));
 				// 
 				// orderInput
 				// 
@@ -450,7 +450,7 @@ namespace App.Resources {
 				this.orderInput.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 				this.orderInput.ButtonClear.Visible = true;
 				this.orderInput.ButtonFreeText.Shortcut = DevComponents.DotNetBar.eShortcut.F2;
-				e.ApplyResources((object)(this.orderInput), StringTable.ReadString(18555));
+				e.ApplyResources(this.orderInput, StringTable.ReadString(18555));
 				this.orderInput.Name = StringTable.ReadString(18555);
 				this.orderInput.ShowUpDown = true;
 				this.orderInput.ValueChanged += new System.EventHandler(this.HandleStateReset);
@@ -461,7 +461,7 @@ namespace App.Resources {
 				this.layoutCombo.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
 				this.layoutCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 				this.layoutCombo.FormattingEnabled = true;
-				e.ApplyResources((object)(this.layoutCombo), StringTable.ReadString(18584));
+				e.ApplyResources(this.layoutCombo, StringTable.ReadString(18584));
 				this.layoutCombo.Items.AddRange(new object[] {
 							this.modeItemB,
 							this.layoutItemA,
@@ -470,29 +470,29 @@ namespace App.Resources {
 							this.layoutItemD});
 				this.layoutCombo.Name = StringTable.ReadString(18584);
 				this.layoutCombo.SelectedIndexChanged += new System.EventHandler(this.HandleStateReset);
-				e.ApplyResources((object)(this.layoutItemA), StringTable.ReadString(18603));
-				e.ApplyResources((object)(this.layoutItemB), StringTable.ReadString(18628));
-				e.ApplyResources((object)(this.layoutItemC), StringTable.ReadString(18661));
-				e.ApplyResources((object)(this.layoutItemD), StringTable.ReadString(18706));
+				e.ApplyResources(this.layoutItemA, StringTable.ReadString(18603));
+				e.ApplyResources(this.layoutItemB, StringTable.ReadString(18628));
+				e.ApplyResources(this.layoutItemC, StringTable.ReadString(18661));
+				e.ApplyResources(this.layoutItemD, StringTable.ReadString(18706));
 				// 
 				// templateCombo
 				// 
 				this.templateCombo.DisplayMember = StringTable.ReadString(17070);
 				this.templateCombo.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
 				this.templateCombo.FormattingEnabled = true;
-				e.ApplyResources((object)(this.templateCombo), StringTable.ReadString(18751));
+				e.ApplyResources(this.templateCombo, StringTable.ReadString(18751));
 				this.templateCombo.Items.AddRange(new object[] {
 							this.templateItemA,
 							this.templateItemB});
 				this.templateCombo.Name = StringTable.ReadString(18751);
 				this.templateCombo.SelectedIndexChanged += new System.EventHandler(this.HandleStateReset);
 				this.templateCombo.TextChanged += new System.EventHandler(this.HandleStateReset);
-				e.ApplyResources((object)(this.templateItemA), StringTable.ReadString(18774));
-				e.ApplyResources((object)(this.templateItemB), StringTable.ReadString(18801));
+				e.ApplyResources(this.templateItemA, StringTable.ReadString(18774));
+				e.ApplyResources(this.templateItemB, StringTable.ReadString(18801));
 				// 
 				// titleBox
 				// 
-				e.ApplyResources((object)(this.titleBox), StringTable.ReadString(18830));
+				e.ApplyResources(this.titleBox, StringTable.ReadString(18830));
 				this.titleBox.Border.Class = StringTable.ReadString(13930);
 				this.titleBox.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 				this.titleBox.ButtonCustom.Visible = true;
@@ -502,37 +502,37 @@ namespace App.Resources {
 				// 
 				// titleLabel
 				// 
-				e.ApplyResources((object)(this.titleLabel), StringTable.ReadString(18851));
+				e.ApplyResources(this.titleLabel, StringTable.ReadString(18851));
 				this.titleLabel.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 				this.titleLabel.Name = StringTable.ReadString(18851);
 				// 
 				// keyLabel
 				// 
-				e.ApplyResources((object)(this.keyLabel), StringTable.ReadString(18882));
+				e.ApplyResources(this.keyLabel, StringTable.ReadString(18882));
 				this.keyLabel.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 				this.keyLabel.Name = StringTable.ReadString(18882);
 				// 
 				// nameLabel
 				// 
-				e.ApplyResources((object)(this.nameLabel), StringTable.ReadString(18903));
+				e.ApplyResources(this.nameLabel, StringTable.ReadString(18903));
 				this.nameLabel.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 				this.nameLabel.Name = StringTable.ReadString(18903);
 				// 
 				// typeLabel
 				// 
-				e.ApplyResources((object)(this.typeLabel), StringTable.ReadString(18922));
+				e.ApplyResources(this.typeLabel, StringTable.ReadString(18922));
 				this.typeLabel.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 				this.typeLabel.Name = StringTable.ReadString(18922);
 				// 
 				// orderLabel
 				// 
-				e.ApplyResources((object)(this.orderLabel), StringTable.ReadString(18945));
+				e.ApplyResources(this.orderLabel, StringTable.ReadString(18945));
 				this.orderLabel.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 				this.orderLabel.Name = StringTable.ReadString(18945);
 				// 
 				// keyBox
 				// 
-				e.ApplyResources((object)(this.keyBox), StringTable.ReadString(18968));
+				e.ApplyResources(this.keyBox, StringTable.ReadString(18968));
 				this.keyBox.Border.Class = StringTable.ReadString(13930);
 				this.keyBox.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 				this.keyBox.ButtonCustom.Visible = true;
@@ -542,13 +542,13 @@ namespace App.Resources {
 				// 
 				// containerLabel
 				// 
-				e.ApplyResources((object)(this.containerLabel), StringTable.ReadString(18995));
+				e.ApplyResources(this.containerLabel, StringTable.ReadString(18995));
 				this.containerLabel.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 				this.containerLabel.Name = StringTable.ReadString(18995);
 				// 
 				// sortLabel
 				// 
-				e.ApplyResources((object)(this.sortLabel), StringTable.ReadString(19024));
+				e.ApplyResources(this.sortLabel, StringTable.ReadString(19024));
 				this.sortLabel.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 				this.sortLabel.Name = StringTable.ReadString(19024);
 				// 
@@ -557,15 +557,15 @@ namespace App.Resources {
 				this.parentCombo.DisplayMember = StringTable.ReadString(17070);
 				this.parentCombo.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
 				this.parentCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-				e.ApplyResources((object)(this.parentCombo), StringTable.ReadString(19045));
+				e.ApplyResources(this.parentCombo, StringTable.ReadString(19045));
 				this.parentCombo.FormattingEnabled = true;
 				this.parentCombo.Items.AddRange(new object[] {
 							this.parentItemA,
 							this.parentItemB});
 				this.parentCombo.Name = StringTable.ReadString(19045);
 				this.parentCombo.SelectedIndexChanged += new System.EventHandler(this.HandleStateReset);
-				e.ApplyResources((object)(this.parentItemA), StringTable.ReadString(19066));
-				e.ApplyResources((object)(this.parentItemB), StringTable.ReadString(19095));
+				e.ApplyResources(this.parentItemA, StringTable.ReadString(19066));
+				e.ApplyResources(this.parentItemB, StringTable.ReadString(19095));
 				// 
 				// optionsPanel
 				// 
@@ -585,7 +585,7 @@ namespace App.Resources {
 				this.optionsPanel.Controls.Add(this.hostLabel);
 				this.optionsPanel.Controls.Add(this.extensionLabel);
 				this.optionsPanel.DisabledBackColor = System.Drawing.Color.Empty;
-				e.ApplyResources((object)(this.optionsPanel), StringTable.ReadString(19124));
+				e.ApplyResources(this.optionsPanel, StringTable.ReadString(19124));
 				this.optionsPanel.Name = StringTable.ReadString(19124);
 				this.optionsPanel.Style.Alignment = System.Drawing.StringAlignment.Center;
 				this.optionsPanel.Style.BackColor1.Alpha = ((byte)(0));
@@ -602,7 +602,7 @@ namespace App.Resources {
 				this.statusCombo.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
 				this.statusCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 				this.statusCombo.FormattingEnabled = true;
-				e.ApplyResources((object)(this.statusCombo), StringTable.ReadString(19153));
+				e.ApplyResources(this.statusCombo, StringTable.ReadString(19153));
 				this.statusCombo.Items.AddRange(new object[] {
 							this.statusItemA,
 							this.statusItemB,
@@ -610,15 +610,15 @@ namespace App.Resources {
 							this.statusItemD});
 				this.statusCombo.Name = StringTable.ReadString(19153);
 				this.statusCombo.SelectedIndexChanged += new System.EventHandler(this.HandleStateReset);
-				e.ApplyResources((object)(this.statusItemB), StringTable.ReadString(19184));
-				e.ApplyResources((object)(this.statusItemC), StringTable.ReadString(19211));
-				e.ApplyResources((object)(this.statusItemD), StringTable.ReadString(19236));
+				e.ApplyResources(this.statusItemB, StringTable.ReadString(19184));
+				e.ApplyResources(this.statusItemC, StringTable.ReadString(19211));
+				e.ApplyResources(this.statusItemD, StringTable.ReadString(19236));
 				// 
 				// urlBox
 				// 
 				this.urlBox.Border.Class = StringTable.ReadString(13930);
 				this.urlBox.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-				e.ApplyResources((object)(this.urlBox), StringTable.ReadString(19273));
+				e.ApplyResources(this.urlBox, StringTable.ReadString(19273));
 				this.urlBox.Name = StringTable.ReadString(19273);
 				this.urlBox.TextChanged += new System.EventHandler(this.HandleStateReset);
 				// 
@@ -626,7 +626,7 @@ namespace App.Resources {
 				// 
 				this.aliasBox.Border.Class = StringTable.ReadString(13930);
 				this.aliasBox.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-				e.ApplyResources((object)(this.aliasBox), StringTable.ReadString(19294));
+				e.ApplyResources(this.aliasBox, StringTable.ReadString(19294));
 				this.aliasBox.Name = StringTable.ReadString(19294);
 				this.aliasBox.TextChanged += new System.EventHandler(this.HandleStateReset);
 				// 
@@ -634,7 +634,7 @@ namespace App.Resources {
 				// 
 				this.pathBox.Border.Class = StringTable.ReadString(13930);
 				this.pathBox.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-				e.ApplyResources((object)(this.pathBox), StringTable.ReadString(19317));
+				e.ApplyResources(this.pathBox, StringTable.ReadString(19317));
 				this.pathBox.Name = StringTable.ReadString(19317);
 				this.pathBox.TextChanged += new System.EventHandler(this.HandleStateReset);
 				// 
@@ -642,13 +642,13 @@ namespace App.Resources {
 				// 
 				this.hostBox.Border.Class = StringTable.ReadString(13930);
 				this.hostBox.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-				e.ApplyResources((object)(this.hostBox), StringTable.ReadString(19340));
+				e.ApplyResources(this.hostBox, StringTable.ReadString(19340));
 				this.hostBox.Name = StringTable.ReadString(19340);
 				this.hostBox.TextChanged += new System.EventHandler(this.HandleStateReset);
 				// 
 				// publishedCheck
 				// 
-				e.ApplyResources((object)(this.publishedCheck), StringTable.ReadString(19357));
+				e.ApplyResources(this.publishedCheck, StringTable.ReadString(19357));
 				this.publishedCheck.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 				this.publishedCheck.Name = StringTable.ReadString(19357);
 				this.publishedCheck.CheckedChanged += new System.EventHandler(this.HandleStateReset);
@@ -657,43 +657,43 @@ namespace App.Resources {
 				// 
 				this.fileNameBox.Border.Class = StringTable.ReadString(13930);
 				this.fileNameBox.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-				e.ApplyResources((object)(this.fileNameBox), StringTable.ReadString(19380));
+				e.ApplyResources(this.fileNameBox, StringTable.ReadString(19380));
 				this.fileNameBox.Name = StringTable.ReadString(19380);
 				this.fileNameBox.TextChanged += new System.EventHandler(this.HandleStateReset);
 				// 
 				// fileNameLabel
 				// 
-				e.ApplyResources((object)(this.fileNameLabel), StringTable.ReadString(19401));
+				e.ApplyResources(this.fileNameLabel, StringTable.ReadString(19401));
 				this.fileNameLabel.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 				this.fileNameLabel.Name = StringTable.ReadString(19401);
 				// 
 				// urlLabel
 				// 
-				e.ApplyResources((object)(this.urlLabel), StringTable.ReadString(19432));
+				e.ApplyResources(this.urlLabel, StringTable.ReadString(19432));
 				this.urlLabel.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 				this.urlLabel.Name = StringTable.ReadString(19432);
 				// 
 				// aliasLabel
 				// 
-				e.ApplyResources((object)(this.aliasLabel), StringTable.ReadString(19457));
+				e.ApplyResources(this.aliasLabel, StringTable.ReadString(19457));
 				this.aliasLabel.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 				this.aliasLabel.Name = StringTable.ReadString(19457);
 				// 
 				// pathLabel
 				// 
-				e.ApplyResources((object)(this.pathLabel), StringTable.ReadString(19480));
+				e.ApplyResources(this.pathLabel, StringTable.ReadString(19480));
 				this.pathLabel.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 				this.pathLabel.Name = StringTable.ReadString(19480);
 				// 
 				// hostLabel
 				// 
-				e.ApplyResources((object)(this.hostLabel), StringTable.ReadString(19505));
+				e.ApplyResources(this.hostLabel, StringTable.ReadString(19505));
 				this.hostLabel.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 				this.hostLabel.Name = StringTable.ReadString(19505);
 				// 
 				// extensionLabel
 				// 
-				e.ApplyResources((object)(this.extensionLabel), StringTable.ReadString(19528));
+				e.ApplyResources(this.extensionLabel, StringTable.ReadString(19528));
 				this.extensionLabel.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 				this.extensionLabel.Name = StringTable.ReadString(19528);
 				// 
@@ -704,7 +704,7 @@ namespace App.Resources {
 				this.footerPanel.Controls.Add(this.okButton);
 				this.footerPanel.Controls.Add(this.cancelButton);
 				this.footerPanel.DisabledBackColor = System.Drawing.Color.Empty;
-				e.ApplyResources((object)(this.footerPanel), StringTable.ReadString(19547));
+				e.ApplyResources(this.footerPanel, StringTable.ReadString(19547));
 				this.footerPanel.Name = StringTable.ReadString(19547);
 				this.footerPanel.Style.Alignment = System.Drawing.StringAlignment.Center;
 				this.footerPanel.Style.BackColor1.Color = System.Drawing.SystemColors.Window;
@@ -717,7 +717,7 @@ namespace App.Resources {
 				// 
 				this.okButton.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
 				this.okButton.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-				e.ApplyResources((object)(this.okButton), StringTable.ReadString(19574));
+				e.ApplyResources(this.okButton, StringTable.ReadString(19574));
 				this.okButton.Name = StringTable.ReadString(19574);
 				this.okButton.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
 				this.okButton.Click += new System.EventHandler(this.LoadDefaultState);
@@ -726,7 +726,7 @@ namespace App.Resources {
 				// 
 				this.cancelButton.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
 				this.cancelButton.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-				e.ApplyResources((object)(this.cancelButton), StringTable.ReadString(19605));
+				e.ApplyResources(this.cancelButton, StringTable.ReadString(19605));
 				this.cancelButton.Name = StringTable.ReadString(19605);
 				this.cancelButton.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
 				this.cancelButton.Click += new System.EventHandler(this.SaveDefaultState);
@@ -737,18 +737,18 @@ namespace App.Resources {
 				this.detailsTab.GlobalItem = false;
 				this.detailsTab.Image = ((System.Drawing.Image)(ImageResources.meta));
 				this.detailsTab.Name = StringTable.ReadString(19636);
-				e.ApplyResources((object)(this.detailsTab), StringTable.ReadString(19636));
+				e.ApplyResources(this.detailsTab, StringTable.ReadString(19636));
 				// 
 				// linksTabPanel
 				// 
 				this.linksTabPanel.Controls.Add(this.linkFlowPanel);
-				e.ApplyResources((object)(this.linksTabPanel), StringTable.ReadString(19677));
+				e.ApplyResources(this.linksTabPanel, StringTable.ReadString(19677));
 				this.linksTabPanel.Name = StringTable.ReadString(19677);
 				this.linksTabPanel.TabItem = this.linksTab;
 				// 
 				// linkFlowPanel
 				// 
-				e.ApplyResources((object)(this.linkFlowPanel), StringTable.ReadString(19738));
+				e.ApplyResources(this.linkFlowPanel, StringTable.ReadString(19738));
 				this.linkFlowPanel.BackColor = System.Drawing.SystemColors.Window;
 				this.linkFlowPanel.Controls.Add(this.linkPanelA);
 				this.linkFlowPanel.Controls.Add(this.linkPanelB);
@@ -767,7 +767,7 @@ namespace App.Resources {
 				this.linkPanelA.Controls.Add(this.cacheCheck);
 				this.linkPanelA.Controls.Add(this.commentBox);
 				this.linkPanelA.DisabledBackColor = System.Drawing.Color.Empty;
-				e.ApplyResources((object)(this.linkPanelA), StringTable.ReadString(19779));
+				e.ApplyResources(this.linkPanelA, StringTable.ReadString(19779));
 				this.linkPanelA.Name = StringTable.ReadString(19779);
 				this.linkPanelA.Style.Alignment = System.Drawing.StringAlignment.Center;
 				this.linkPanelA.Style.BackColor1.Color = System.Drawing.SystemColors.Window;
@@ -778,7 +778,7 @@ namespace App.Resources {
 				// 
 				// hintLabel
 				// 
-				e.ApplyResources((object)(this.hintLabel), StringTable.ReadString(19812));
+				e.ApplyResources(this.hintLabel, StringTable.ReadString(19812));
 				this.hintLabel.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 				this.hintLabel.Name = StringTable.ReadString(19812);
 				// 
@@ -787,7 +787,7 @@ namespace App.Resources {
 				this.fileNameTextBox.Border.Class = StringTable.ReadString(13930);
 				this.fileNameTextBox.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 				this.fileNameTextBox.ButtonCustom.Visible = true;
-				e.ApplyResources((object)(this.fileNameTextBox), StringTable.ReadString(19835));
+				e.ApplyResources(this.fileNameTextBox, StringTable.ReadString(19835));
 				this.fileNameTextBox.Name = StringTable.ReadString(19835);
 				this.fileNameTextBox.ReadOnly = true;
 				this.fileNameTextBox.ButtonCustomClick += new System.EventHandler(this.HandleFileSelected);
@@ -797,19 +797,19 @@ namespace App.Resources {
 				// 
 				this.filterBox.Border.Class = StringTable.ReadString(13930);
 				this.filterBox.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-				e.ApplyResources((object)(this.filterBox), StringTable.ReadString(19856));
+				e.ApplyResources(this.filterBox, StringTable.ReadString(19856));
 				this.filterBox.Name = StringTable.ReadString(19856);
 				this.filterBox.TextChanged += new System.EventHandler(this.HandleNameChanged);
 				// 
 				// filterLabel
 				// 
-				e.ApplyResources((object)(this.filterLabel), StringTable.ReadString(19883));
+				e.ApplyResources(this.filterLabel, StringTable.ReadString(19883));
 				this.filterLabel.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 				this.filterLabel.Name = StringTable.ReadString(19883);
 				// 
 				// firstCheckBox
 				// 
-				e.ApplyResources((object)(this.firstCheckBox), StringTable.ReadString(19912));
+				e.ApplyResources(this.firstCheckBox, StringTable.ReadString(19912));
 				this.firstCheckBox.BackColor = System.Drawing.Color.Transparent;
 				this.firstCheckBox.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 				this.firstCheckBox.Name = StringTable.ReadString(19912);
@@ -817,14 +817,14 @@ namespace App.Resources {
 				// 
 				// noteLabel
 				// 
-				e.ApplyResources((object)(this.noteLabel), StringTable.ReadString(19945));
+				e.ApplyResources(this.noteLabel, StringTable.ReadString(19945));
 				this.noteLabel.BackColor = System.Drawing.Color.Transparent;
 				this.noteLabel.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 				this.noteLabel.Name = StringTable.ReadString(19945);
 				// 
 				// cacheCheck
 				// 
-				e.ApplyResources((object)(this.cacheCheck), StringTable.ReadString(19970));
+				e.ApplyResources(this.cacheCheck, StringTable.ReadString(19970));
 				this.cacheCheck.BackColor = System.Drawing.Color.Transparent;
 				this.cacheCheck.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 				this.cacheCheck.Name = StringTable.ReadString(19970);
@@ -834,7 +834,7 @@ namespace App.Resources {
 				// 
 				this.commentBox.Border.Class = StringTable.ReadString(13930);
 				this.commentBox.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-				e.ApplyResources((object)(this.commentBox), StringTable.ReadString(19993));
+				e.ApplyResources(this.commentBox, StringTable.ReadString(19993));
 				this.commentBox.Name = StringTable.ReadString(19993);
 				this.commentBox.TextChanged += new System.EventHandler(this.HandleStateReset);
 				// 
@@ -845,7 +845,7 @@ namespace App.Resources {
 				this.linkPanelB.Controls.Add(this.linkBox);
 				this.linkPanelB.Controls.Add(this.linkHeaderLabel);
 				this.linkPanelB.DisabledBackColor = System.Drawing.Color.Empty;
-				e.ApplyResources((object)(this.linkPanelB), StringTable.ReadString(20016));
+				e.ApplyResources(this.linkPanelB, StringTable.ReadString(20016));
 				this.linkPanelB.Name = StringTable.ReadString(20016);
 				this.linkPanelB.Style.Alignment = System.Drawing.StringAlignment.Center;
 				this.linkPanelB.Style.BackColor1.Color = System.Drawing.SystemColors.Window;
@@ -858,13 +858,13 @@ namespace App.Resources {
 				// 
 				this.linkBox.Border.Class = StringTable.ReadString(13930);
 				this.linkBox.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-				e.ApplyResources((object)(this.linkBox), StringTable.ReadString(20049));
+				e.ApplyResources(this.linkBox, StringTable.ReadString(20049));
 				this.linkBox.Name = StringTable.ReadString(20049);
 				this.linkBox.TextChanged += new System.EventHandler(this.HandleStateReset);
 				// 
 				// linkHeaderLabel
 				// 
-				e.ApplyResources((object)(this.linkHeaderLabel), StringTable.ReadString(20090));
+				e.ApplyResources(this.linkHeaderLabel, StringTable.ReadString(20090));
 				this.linkHeaderLabel.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 				this.linkHeaderLabel.Name = StringTable.ReadString(20090);
 				// 
@@ -874,7 +874,7 @@ namespace App.Resources {
 				this.linksTab.GlobalItem = false;
 				this.linksTab.Image = ((System.Drawing.Image)(ImageResources.document_edit));
 				this.linksTab.Name = StringTable.ReadString(20133);
-				e.ApplyResources((object)(this.linksTab), StringTable.ReadString(20133));
+				e.ApplyResources(this.linksTab, StringTable.ReadString(20133));
 				// 
 				// balloonTip
 				// 
@@ -884,7 +884,7 @@ namespace App.Resources {
 				// 
 				// ContentElementEditorForm
 				// 
-				e.ApplyResources((object)(this), StringTable.ReadString(12588));
+				e.ApplyResources(this, StringTable.ReadString(12588));
 				this.ControlBox = false;
 				this.Controls.Add(this.tabControl);
 				this.Controls.Add(this.titlePanel);

@@ -111,7 +111,7 @@ namespace App.Resources{
 			catch (System.Exception ex){
 				// Reports the language, editor, dialog and current language, then rethrows so the
 				// caller's handler sees the error as well.
-				ErrorReporter.ReportMethodError(ex, this, (object)language, editor, dialog, currentLanguage);
+				ErrorReporter.ReportMethodError(ex, this, language, editor, dialog, currentLanguage);
 				throw;
 			}
 			finally{
@@ -465,7 +465,7 @@ namespace App.Resources{
 				base.Dispose(disposing);
 			}
 			catch (System.Exception ex){
-				ErrorReporter.ReportDisposeError(ex, this, (object)disposing);
+				ErrorReporter.ReportDisposeError(ex, this, disposing);
 				throw;
 			}
 		}

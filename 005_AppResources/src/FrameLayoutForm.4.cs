@@ -434,13 +434,13 @@ namespace App.Resources
                     if (currentDocument != null)
                     {
                         // Check if the document is a source editor
-                        if (((object)currentDocument as SourceEditorForm) is SourceEditorForm)
+                        if ((currentDocument as SourceEditorForm) is SourceEditorForm)
                         {
                             // Check if the document has a non-empty base directory
-                            if(((object)currentDocument as SourceEditorForm).BaseDirectory != string.Empty)
+                            if((currentDocument as SourceEditorForm).BaseDirectory != string.Empty)
                             {
                                 // Get a relative file name
-                                _fileName = Helper.EvaluateRelativePath(((object)currentDocument as SourceEditorForm).BaseDirectory, _fileName);
+                                _fileName = Helper.EvaluateRelativePath((currentDocument as SourceEditorForm).BaseDirectory, _fileName);
                             }
                         }
                     }

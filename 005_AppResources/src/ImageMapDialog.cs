@@ -146,7 +146,7 @@ namespace App.Resources
 			}
 			catch (Exception ex)
 			{
-				ErrorReporter.ReportDisposeError(ex, this, (object)enabled);
+				ErrorReporter.ReportDisposeError(ex, this, enabled);
 				throw;
 			}
 		}
@@ -294,7 +294,7 @@ namespace App.Resources
 			}
 			catch (Exception ex)
 			{
-				ErrorReporter.ReportHandlerError(ex, this, sender, e, (object)y, (object)position);
+				ErrorReporter.ReportHandlerError(ex, this, sender, e, y, position);
 				throw;
 			}
 		}
@@ -331,7 +331,7 @@ namespace App.Resources
 			}
 			catch (Exception ex)
 			{
-				ErrorReporter.ReportHandlerError(ex, this, sender, e, (object)x, (object)position);
+				ErrorReporter.ReportHandlerError(ex, this, sender, e, x, position);
 				throw;
 			}
 		}
@@ -568,7 +568,7 @@ namespace App.Resources
 			}
 			catch (Exception ex)
 			{
-				ErrorReporter.ReportMethodError(ex, this, image, (object)height, (object)width, (object)targetWidth, (object)targetHeight, bitmap, graphics);
+				ErrorReporter.ReportMethodError(ex, this, image, height, width, targetWidth, targetHeight, bitmap, graphics);
 				throw;
 			}
 		}
@@ -590,7 +590,7 @@ namespace App.Resources
 			}
 			catch (Exception ex)
 			{
-				ErrorReporter.ReportDisposeError(ex, this, (object)disposing);
+				ErrorReporter.ReportDisposeError(ex, this, disposing);
 				throw;
 			}
 		}

@@ -204,7 +204,7 @@ namespace App.Resources
                 }
             }
             catch (Exception ex) {
-                ErrorReporter.ReportError4(ex, this, sender, e, (object)i, strFilename);
+                ErrorReporter.ReportError4(ex, this, sender, e, i, strFilename);
                 throw;
             }
         }

@@ -70,7 +70,7 @@ namespace App.Resources {
 			set {
 				try {
 					SetTopCaption(value);
-				} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) value);throw;}
+				} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, value);throw;}
 			}
 		}
 		public string RightCaption {
@@ -82,7 +82,7 @@ namespace App.Resources {
 			set {
 				try {
 					SetRightCaption(value);
-				} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) value);throw;}
+				} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, value);throw;}
 			}
 		}
 		public string BottomCaption {
@@ -94,7 +94,7 @@ namespace App.Resources {
 			set {
 				try {
 					SetBottomCaption(value);
-				} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) value);throw;}
+				} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, value);throw;}
 			}
 		}
 		public string LeftCaption {
@@ -106,7 +106,7 @@ namespace App.Resources {
 			set {
 				try {
 					SetLeftCaption(value);
-				} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) value);throw;}
+				} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, value);throw;}
 			}
 		}
 		public string MiddleTopCaption {
@@ -118,7 +118,7 @@ namespace App.Resources {
 			set {
 				try {
 					SetMiddleTopCaption(value);
-				} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) value);throw;}
+				} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, value);throw;}
 			}
 		}
 		public string MiddleRightCaption {
@@ -130,7 +130,7 @@ namespace App.Resources {
 			set {
 				try {
 					SetMiddleRightCaption(value);
-				} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) value);throw;}
+				} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, value);throw;}
 			}
 		}
 		public string MiddleBottomCaption {
@@ -142,7 +142,7 @@ namespace App.Resources {
 			set {
 				try {
 					SetMiddleBottomCaption(value);
-				} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) value);throw;}
+				} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, value);throw;}
 			}
 		}
 		public string MiddleLeftCaption {
@@ -154,7 +154,7 @@ namespace App.Resources {
 			set {
 				try {
 					SetMiddleLeftCaption(value);
-				} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) value);throw;}
+				} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, value);throw;}
 			}
 		}
 		public string InnerTopCaption {
@@ -166,7 +166,7 @@ namespace App.Resources {
 			set {
 				try {
 					SetInnerTopCaption(value);
-				} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) value);throw;}
+				} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, value);throw;}
 			}
 		}
 		public string InnerRightCaption {
@@ -178,7 +178,7 @@ namespace App.Resources {
 			set {
 				try {
 					SetInnerRightCaption(value);
-				} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) value);throw;}
+				} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, value);throw;}
 			}
 		}
 		public string InnerBottomCaption {
@@ -190,7 +190,7 @@ namespace App.Resources {
 			set {
 				try {
 					SetInnerBottomCaption(value);
-				} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) value);throw;}
+				} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, value);throw;}
 			}
 		}
 		public string InnerLeftCaption {
@@ -202,7 +202,7 @@ namespace App.Resources {
 			set {
 				try {
 					SetInnerLeftCaption(value);
-				} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) value);throw;}
+				} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, value);throw;}
 			}
 		}
 		public string ContentBottomCaption {
@@ -214,7 +214,7 @@ namespace App.Resources {
 			set {
 				try {
 					SetContentBottomCaption(value);
-				} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) value);throw;}
+				} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, value);throw;}
 			}
 		}
 		public string ContentRightCaption {
@@ -226,7 +226,7 @@ namespace App.Resources {
 			set {
 				try {
 					SetContentRightCaption(value);
-				} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) value);throw;}
+				} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, value);throw;}
 			}
 		}
 		/// <summary>
@@ -250,7 +250,7 @@ namespace App.Resources {
         ((System.Windows.Forms.Control)topLabel).Text=StringTable.ReadString(246916);
         ((System.Windows.Forms.Control)topLabel).Font= new System.Drawing.Font(((System.Windows.Forms.Control)topLabel).Font, System.Drawing.FontStyle.Regular);
       }
-    } catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) text);throw;}
+    } catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, text);throw;}
 		}
 		private void SetRightCaption(string text){
 			try {
@@ -262,7 +262,7 @@ namespace App.Resources {
         ((System.Windows.Forms.Control)rightLabel).Text=StringTable.ReadString(246964);
         ((System.Windows.Forms.Control)rightLabel).Font= new System.Drawing.Font(((System.Windows.Forms.Control)rightLabel).Font, System.Drawing.FontStyle.Regular);
       }
-    } catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) text);throw;}
+    } catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, text);throw;}
 		}
 		private void SetBottomCaption(string text){
 			try {
@@ -274,7 +274,7 @@ namespace App.Resources {
         ((System.Windows.Forms.Control)bottomLabel).Text=StringTable.ReadString(247018);
         ((System.Windows.Forms.Control)bottomLabel).Font= new System.Drawing.Font(((System.Windows.Forms.Control)bottomLabel).Font, System.Drawing.FontStyle.Regular);
       }
-    } catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) text);throw;}
+    } catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, text);throw;}
 		}
 		private void SetLeftCaption(string text){
 			try {
@@ -286,7 +286,7 @@ namespace App.Resources {
         ((System.Windows.Forms.Control)leftLabel).Text=StringTable.ReadString(247070);
         ((System.Windows.Forms.Control)leftLabel).Font= new System.Drawing.Font(((System.Windows.Forms.Control)leftLabel).Font, System.Drawing.FontStyle.Regular);
       }
-    } catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) text);throw;}
+    } catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, text);throw;}
 		}
 		private void SetMiddleTopCaption(string text){
 			try {
@@ -298,7 +298,7 @@ namespace App.Resources {
         ((System.Windows.Forms.Control)middleTopLabel).Text=StringTable.ReadString(247116);
         ((System.Windows.Forms.Control)middleTopLabel).Font= new System.Drawing.Font(((System.Windows.Forms.Control)middleTopLabel).Font, System.Drawing.FontStyle.Regular);
       }
-    } catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) text);throw;}
+    } catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, text);throw;}
 		}
 		private void SetMiddleRightCaption(string text){
 			try {
@@ -310,7 +310,7 @@ namespace App.Resources {
         ((System.Windows.Forms.Control)middleRightLabel).Text=StringTable.ReadString(247164);
         ((System.Windows.Forms.Control)middleRightLabel).Font= new System.Drawing.Font(((System.Windows.Forms.Control)middleRightLabel).Font, System.Drawing.FontStyle.Regular);
       }
-    } catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) text);throw;}
+    } catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, text);throw;}
 		}
 		private void SetMiddleBottomCaption(string text){
 			try {
@@ -322,7 +322,7 @@ namespace App.Resources {
         ((System.Windows.Forms.Control)middleBottomLabel).Text=StringTable.ReadString(247218);
         ((System.Windows.Forms.Control)middleBottomLabel).Font= new System.Drawing.Font(((System.Windows.Forms.Control)middleBottomLabel).Font, System.Drawing.FontStyle.Regular);
       }
-    } catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) text);throw;}
+    } catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, text);throw;}
 		}
 		private void SetMiddleLeftCaption(string text){
 			try {
@@ -334,7 +334,7 @@ namespace App.Resources {
         ((System.Windows.Forms.Control)middleLeftLabel).Text=StringTable.ReadString(247270);
         ((System.Windows.Forms.Control)middleLeftLabel).Font= new System.Drawing.Font(((System.Windows.Forms.Control)middleLeftLabel).Font, System.Drawing.FontStyle.Regular);
       }
-    } catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) text);throw;}
+    } catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, text);throw;}
 		}
 		private void SetInnerTopCaption(string text){
 			try {
@@ -346,7 +346,7 @@ namespace App.Resources {
         ((System.Windows.Forms.Control)innerTopLabel).Text=StringTable.ReadString(247318);
         ((System.Windows.Forms.Control)innerTopLabel).Font= new System.Drawing.Font(((System.Windows.Forms.Control)innerTopLabel).Font, System.Drawing.FontStyle.Regular);
       }
-    } catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) text);throw;}
+    } catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, text);throw;}
 		}
 		private void SetInnerRightCaption(string text){
 			try {
@@ -358,7 +358,7 @@ namespace App.Resources {
         ((System.Windows.Forms.Control)innerRightLabel).Text=StringTable.ReadString(247370);
         ((System.Windows.Forms.Control)innerRightLabel).Font= new System.Drawing.Font(((System.Windows.Forms.Control)innerRightLabel).Font, System.Drawing.FontStyle.Regular);
       }
-    } catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) text);throw;}
+    } catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, text);throw;}
 		}
 		private void SetInnerBottomCaption(string text){
 			try {
@@ -370,7 +370,7 @@ namespace App.Resources {
         ((System.Windows.Forms.Control)innerBottomLabel).Text=StringTable.ReadString(247428);
         ((System.Windows.Forms.Control)innerBottomLabel).Font= new System.Drawing.Font(((System.Windows.Forms.Control)innerBottomLabel).Font, System.Drawing.FontStyle.Regular);
       }
-    } catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) text);throw;}
+    } catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, text);throw;}
 		}
 		private void SetInnerLeftCaption(string text){
 			try {
@@ -382,7 +382,7 @@ namespace App.Resources {
         ((System.Windows.Forms.Control)innerLeftLabel).Text=StringTable.ReadString(247484);
         ((System.Windows.Forms.Control)innerLeftLabel).Font= new System.Drawing.Font(((System.Windows.Forms.Control)innerLeftLabel).Font, System.Drawing.FontStyle.Regular);
       }
-    } catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) text);throw;}
+    } catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, text);throw;}
 		}
 		/// <summary>
 		/// The plain key 247509 here is shared with InitializeComponent and
@@ -399,7 +399,7 @@ namespace App.Resources {
         ((System.Windows.Forms.Control)contentBottomLabel).Text=StringTable.ReadString(247509);
         ((System.Windows.Forms.Control)contentBottomLabel).Font= new System.Drawing.Font(((System.Windows.Forms.Control)contentBottomLabel).Font, System.Drawing.FontStyle.Regular);
       }
-    } catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) text);throw;}
+    } catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, text);throw;}
 		}
 		private void SetContentRightCaption(string text){
 			try {
@@ -411,7 +411,7 @@ namespace App.Resources {
         ((System.Windows.Forms.Control)contentRightLabel).Text=StringTable.ReadString(247535);
         ((System.Windows.Forms.Control)contentRightLabel).Font= new System.Drawing.Font(((System.Windows.Forms.Control)contentRightLabel).Font, System.Drawing.FontStyle.Regular);
       }
-    } catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) text);throw;}
+    } catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, text);throw;}
 		}
 		/// <summary>
 		/// Every click handler has this shape. It opens the dialog titled with the side's plain
@@ -427,98 +427,98 @@ namespace App.Resources {
 			try {
 				picked=ValuePickerDialog.PickValue(StringTable.ReadString(246916), topCaption, ErrorKind.Zero, CodecKeys.Units);
 				TopCaption=picked;
-			} catch (System.Exception ex) {ErrorReporter.ReportHandlerError(ex, this, (object) sender, (object) args, (object) picked);throw;}
+			} catch (System.Exception ex) {ErrorReporter.ReportHandlerError(ex, this, sender, args, picked);throw;}
 		}
 		private void RightLabel_Click(object sender, System.EventArgs args){
 			string picked=default(string);
 			try {
 				picked=ValuePickerDialog.PickValue(StringTable.ReadString(246964), rightCaption, ErrorKind.Zero, CodecKeys.Units);
 				RightCaption=picked;
-			} catch (System.Exception ex) {ErrorReporter.ReportHandlerError(ex, this, (object) sender, (object) args, (object) picked);throw;}
+			} catch (System.Exception ex) {ErrorReporter.ReportHandlerError(ex, this, sender, args, picked);throw;}
 		}
 		private void BottomLabel_Click(object sender, System.EventArgs args){
 			string picked=default(string);
 			try {
 				picked=ValuePickerDialog.PickValue(StringTable.ReadString(247018), bottomCaption, ErrorKind.Zero, CodecKeys.Units);
 				BottomCaption=picked;
-			} catch (System.Exception ex) {ErrorReporter.ReportHandlerError(ex, this, (object) sender, (object) args, (object) picked);throw;}
+			} catch (System.Exception ex) {ErrorReporter.ReportHandlerError(ex, this, sender, args, picked);throw;}
 		}
 		private void LeftLabel_Click(object sender, System.EventArgs args){
 			string picked=default(string);
 			try {
 				picked=ValuePickerDialog.PickValue(StringTable.ReadString(247070), leftCaption, ErrorKind.Zero, CodecKeys.Units);
 				LeftCaption=picked;
-			} catch (System.Exception ex) {ErrorReporter.ReportHandlerError(ex, this, (object) sender, (object) args, (object) picked);throw;}
+			} catch (System.Exception ex) {ErrorReporter.ReportHandlerError(ex, this, sender, args, picked);throw;}
 		}
 		private void MiddleTopLabel_Click(object sender, System.EventArgs args){
 			string picked=default(string);
 			try {
 				picked=ValuePickerDialog.PickValue(StringTable.ReadString(247116), middleTopCaption, ErrorKind.Zero, CodecKeys.Units);
 				MiddleTopCaption=picked;
-			} catch (System.Exception ex) {ErrorReporter.ReportHandlerError(ex, this, (object) sender, (object) args, (object) picked);throw;}
+			} catch (System.Exception ex) {ErrorReporter.ReportHandlerError(ex, this, sender, args, picked);throw;}
 		}
 		private void MiddleRightLabel_Click(object sender, System.EventArgs args){
 			string picked=default(string);
 			try {
 				picked=ValuePickerDialog.PickValue(StringTable.ReadString(247164), middleRightCaption, ErrorKind.Zero, CodecKeys.Units);
 				MiddleRightCaption=picked;
-			} catch (System.Exception ex) {ErrorReporter.ReportHandlerError(ex, this, (object) sender, (object) args, (object) picked);throw;}
+			} catch (System.Exception ex) {ErrorReporter.ReportHandlerError(ex, this, sender, args, picked);throw;}
 		}
 		private void MiddleBottomLabel_Click(object sender, System.EventArgs args){
 			string picked=default(string);
 			try {
 				picked=ValuePickerDialog.PickValue(StringTable.ReadString(247218), middleBottomCaption, ErrorKind.Zero, CodecKeys.Units);
 				MiddleBottomCaption=picked;
-			} catch (System.Exception ex) {ErrorReporter.ReportHandlerError(ex, this, (object) sender, (object) args, (object) picked);throw;}
+			} catch (System.Exception ex) {ErrorReporter.ReportHandlerError(ex, this, sender, args, picked);throw;}
 		}
 		private void MiddleLeftLabel_Click(object sender, System.EventArgs args){
 			string picked=default(string);
 			try {
 				picked=ValuePickerDialog.PickValue(StringTable.ReadString(247270), middleLeftCaption, ErrorKind.Zero, CodecKeys.Units);
 				MiddleLeftCaption=picked;
-			} catch (System.Exception ex) {ErrorReporter.ReportHandlerError(ex, this, (object) sender, (object) args, (object) picked);throw;}
+			} catch (System.Exception ex) {ErrorReporter.ReportHandlerError(ex, this, sender, args, picked);throw;}
 		}
 		private void InnerTopLabel_Click(object sender, System.EventArgs args){
 			string picked=default(string);
 			try {
 				picked=ValuePickerDialog.PickValue(StringTable.ReadString(247318), innerTopCaption, ErrorKind.Zero, CodecKeys.Units);
 				InnerTopCaption=picked;
-			} catch (System.Exception ex) {ErrorReporter.ReportHandlerError(ex, this, (object) sender, (object) args, (object) picked);throw;}
+			} catch (System.Exception ex) {ErrorReporter.ReportHandlerError(ex, this, sender, args, picked);throw;}
 		}
 		private void InnerRightLabel_Click(object sender, System.EventArgs args){
 			string picked=default(string);
 			try {
 				picked=ValuePickerDialog.PickValue(StringTable.ReadString(247370), innerRightCaption, ErrorKind.Zero, CodecKeys.Units);
 				InnerRightCaption=picked;
-			} catch (System.Exception ex) {ErrorReporter.ReportHandlerError(ex, this, (object) sender, (object) args, (object) picked);throw;}
+			} catch (System.Exception ex) {ErrorReporter.ReportHandlerError(ex, this, sender, args, picked);throw;}
 		}
 		private void InnerBottomLabel_Click(object sender, System.EventArgs args){
 			string picked=default(string);
 			try {
 				picked=ValuePickerDialog.PickValue(StringTable.ReadString(247428), innerBottomCaption, ErrorKind.Zero, CodecKeys.Units);
 				InnerBottomCaption=picked;
-			} catch (System.Exception ex) {ErrorReporter.ReportHandlerError(ex, this, (object) sender, (object) args, (object) picked);throw;}
+			} catch (System.Exception ex) {ErrorReporter.ReportHandlerError(ex, this, sender, args, picked);throw;}
 		}
 		private void InnerLeftLabel_Click(object sender, System.EventArgs args){
 			string picked=default(string);
 			try {
 				picked=ValuePickerDialog.PickValue(StringTable.ReadString(247484), innerLeftCaption, ErrorKind.Zero, CodecKeys.Units);
 				InnerLeftCaption=picked;
-			} catch (System.Exception ex) {ErrorReporter.ReportHandlerError(ex, this, (object) sender, (object) args, (object) picked);throw;}
+			} catch (System.Exception ex) {ErrorReporter.ReportHandlerError(ex, this, sender, args, picked);throw;}
 		}
 		private void ContentBottomLabel_Click(object sender, System.EventArgs args){
 			string picked=default(string);
 			try {
 				picked=ValuePickerDialog.PickValue(StringTable.ReadString(247509), contentBottomCaption, ErrorKind.Zero, CodecKeys.Units);
 				ContentBottomCaption=picked;
-			} catch (System.Exception ex) {ErrorReporter.ReportHandlerError(ex, this, (object) sender, (object) args, (object) picked);throw;}
+			} catch (System.Exception ex) {ErrorReporter.ReportHandlerError(ex, this, sender, args, picked);throw;}
 		}
 		private void ContentRightLabel_Click(object sender, System.EventArgs args){
 			string picked=default(string);
 			try {
 				picked=ValuePickerDialog.PickValue(StringTable.ReadString(247535), contentRightCaption, ErrorKind.Zero, CodecKeys.Units);
 				ContentRightCaption=picked;
-			} catch (System.Exception ex) {ErrorReporter.ReportHandlerError(ex, this, (object) sender, (object) args, (object) picked);throw;}
+			} catch (System.Exception ex) {ErrorReporter.ReportHandlerError(ex, this, sender, args, picked);throw;}
 		}
 		/// <summary>
 		/// The container is released only on an explicit Dispose, not when called from a finalizer.
@@ -533,7 +533,7 @@ namespace App.Resources {
 					}
 				}
 				base.Dispose(disposing);
-			} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, (object) disposing);throw;}
+			} catch (System.Exception ex) {ErrorReporter.ReportDisposeError(ex, this, disposing);throw;}
 		}
 		private void InitializeComponent() {
 			try {this.outerPanel=new System.Windows.Forms.Panel();

@@ -48,13 +48,13 @@ namespace App.Resources
 					{
 						if (!(((Form) mainForm).ActiveMdiChild is BrowserForm))
 						{
-							((BaseItem) followDocumentItem).Tag = (object) ((Form) mainForm).ActiveMdiChild;
+							((BaseItem) followDocumentItem).Tag = ((Form) mainForm).ActiveMdiChild;
 							DevComponents.DotNetBar.ButtonItem item = followDocumentItem;
 							((BaseItem) item).Tooltip = ((BaseItem) item).Tooltip + StringTable.ReadString(263024) + ((Form) mainForm).ActiveMdiChild.Text;
 							return;
 						}
 					}
-					((BaseItem) followDocumentItem).Tag = (object) null;
+					((BaseItem) followDocumentItem).Tag = null;
 					followDocumentItem.Checked = false;
 					if (((BaseItem) followDocumentItem).Tooltip.IndexOf(StringTable.ReadString(263024)) >= 0)
 					{
@@ -63,7 +63,7 @@ namespace App.Resources
 				}
 				else
 				{
-					((BaseItem) followDocumentItem).Tag = (object) null;
+					((BaseItem) followDocumentItem).Tag = null;
 					if (((BaseItem) followDocumentItem).Tooltip.IndexOf(StringTable.ReadString(263024)) >= 0)
 					{
 						((BaseItem) followDocumentItem).Tooltip = ((BaseItem) followDocumentItem).Tooltip.Remove(((BaseItem) followDocumentItem).Tooltip.IndexOf(StringTable.ReadString(263024)));
@@ -144,20 +144,20 @@ namespace App.Resources
 						// Read the Win32 error straight after LoadLibraryEx, before any other call
 						// can overwrite the thread's last-error value.
 						errorCode = Marshal.GetLastWin32Error();
-						throw new ApplicationException(string.Format(ImageResources.strDllLoadError, (object)fileName, (object)errorCode));
+						throw new ApplicationException(string.Format(ImageResources.strDllLoadError, fileName, errorCode));
 					}
 					result = handle;
 				}
 				catch (Exception loadError)
 				{
 					innerError = loadError;
-					throw new Exception(string.Format(ImageResources.strCouldNotLoadLibrary, (object)fileName, (object)System.Environment.NewLine, (object)innerError.Message), innerError);
+					throw new Exception(string.Format(ImageResources.strCouldNotLoadLibrary, fileName, System.Environment.NewLine, innerError.Message), innerError);
 				}
 				return result;
 			}
 			catch (Exception ex)
 			{
-				ErrorReporter.ReportLibraryError(ex, fileName, (object) handle, (object) errorCode, innerError);
+				ErrorReporter.ReportLibraryError(ex, fileName, handle, errorCode, innerError);
 				throw;
 			}
 		}
@@ -199,7 +199,7 @@ namespace App.Resources
 				}
 				catch (Exception ex)
 				{
-					ErrorReporter.ReportPropertyError(ex, (object) deviceContext);
+					ErrorReporter.ReportPropertyError(ex, deviceContext);
 					throw;
 				}
 			}
@@ -324,7 +324,7 @@ namespace App.Resources
 				}
 				if (!found)
 				{
-					engineSelector.Items.Insert(0, (object)url);
+					engineSelector.Items.Insert(0, url);
 				}
 				history = string.Empty;
 				System.Collections.IEnumerator entryEnumerator = engineSelector.Items.GetEnumerator();
@@ -354,7 +354,7 @@ namespace App.Resources
 			}
 			catch (Exception ex)
 			{
-				ErrorReporter.ReportMethodError(ex, this, url, (object) found, existingUrl, history, entry);
+				ErrorReporter.ReportMethodError(ex, this, url, found, existingUrl, history, entry);
 				throw;
 			}
 		}
@@ -467,7 +467,7 @@ namespace App.Resources
 			}
 			catch (Exception ex)
 			{
-				ErrorReporter.ReportMethodError(ex, this, sender, e, (object) height, (object) width, (object) temp);
+				ErrorReporter.ReportMethodError(ex, this, sender, e, height, width, temp);
 				throw;
 			}
 		}
@@ -561,7 +561,7 @@ namespace App.Resources
 			}
 			catch (Exception ex)
 			{
-				ErrorReporter.ReportDisposeError(ex, this, (object) disposing);
+				ErrorReporter.ReportDisposeError(ex, this, disposing);
 				throw;
 			}
 		}

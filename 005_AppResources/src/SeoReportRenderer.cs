@@ -82,7 +82,7 @@ namespace App.Resources
                 document.LoadHtml(htmlCode);
                 titleText = StringTable.ReadString(197484) + ImageResources.strNoTitleDefined;
                 titleNode = document.DocumentNode.SelectSingleNode(StringTable.ReadString(197493));
-                if ((object)titleNode != null)
+                if (titleNode != null)
                 {
                     if (titleNode.InnerText.Trim() != string.Empty)
                     {
@@ -110,16 +110,16 @@ namespace App.Resources
                 descriptionLength = 0;
                 otherMetaTags = string.Empty;
                 metaNodes = document.DocumentNode.SelectNodes(StringTable.ReadString(197613));
-                if ((object)metaNodes != null)
+                if (metaNodes != null)
                 {
                     foreach (HtmlNode currentMeta in metaNodes)
                     {
                         metaNode = currentMeta;
-                        if ((object)metaNode.Attributes[StringTable.ReadString(20590)] != null)
+                        if (metaNode.Attributes[StringTable.ReadString(20590)] != null)
                         {
                             if (metaNode.Attributes[StringTable.ReadString(20590)].Value.ToLower() == StringTable.ReadString(73593))
                             {
-                                if ((object)metaNode.Attributes[StringTable.ReadString(197626)] != null)
+                                if (metaNode.Attributes[StringTable.ReadString(197626)] != null)
                                 {
                                     description = metaNode.Attributes[StringTable.ReadString(197626)].Value;
                                     descriptionLength = description.Length;
@@ -128,11 +128,11 @@ namespace App.Resources
                             else
                             {
                                 metaName = string.Empty;
-                                if ((object)metaNode.Attributes[StringTable.ReadString(20590)] != null)
+                                if (metaNode.Attributes[StringTable.ReadString(20590)] != null)
                                 {
                                     metaName = metaNode.Attributes[StringTable.ReadString(20590)].Value.Trim();
                                     metaContent = string.Empty;
-                                    if ((object)metaNode.Attributes[StringTable.ReadString(197626)] != null)
+                                    if (metaNode.Attributes[StringTable.ReadString(197626)] != null)
                                     {
                                         metaContent = metaNode.Attributes[StringTable.ReadString(197626)].Value.Trim();
                                     }
@@ -154,7 +154,7 @@ namespace App.Resources
                 report = report.Replace(StringTable.ReadString(197805), otherMetaTags);
                 imageNodes = document.DocumentNode.SelectNodes(StringTable.ReadString(197834));
                 imageCount = 0;
-                if ((object)imageNodes != null)
+                if (imageNodes != null)
                 {
                     imageCount = imageNodes.Count;
                 }
@@ -167,12 +167,12 @@ namespace App.Resources
                         imageNode = currentImage;
                         imageSource = StringTable.ReadString(197484) + ImageResources.strNoURL;
                         imageAlt = StringTable.ReadString(197484) + ImageResources.strNoAltAttributeFound;
-                        if ((object)imageNode.Attributes[StringTable.ReadString(26936)] != null)
+                        if (imageNode.Attributes[StringTable.ReadString(26936)] != null)
                         {
                             if (imageNode.Attributes[StringTable.ReadString(26936)].Value.Trim() != string.Empty)
                                 imageSource = imageNode.Attributes[StringTable.ReadString(26936)].Value;
                         }
-                        if ((object)imageNode.Attributes[StringTable.ReadString(70980)] != null)
+                        if (imageNode.Attributes[StringTable.ReadString(70980)] != null)
                         {
                             if (imageNode.Attributes[StringTable.ReadString(70980)].Value.Trim() != string.Empty)
                                 imageAlt = imageNode.Attributes[StringTable.ReadString(70980)].Value;
@@ -190,12 +190,12 @@ namespace App.Resources
                 internalLinks = 0;
                 wwwLinks = 0;
                 linkRows = string.Empty;
-                if ((object)linkNodes != null)
+                if (linkNodes != null)
                 {
                     foreach (HtmlNode currentLink in linkNodes)
                     {
                         linkNode = currentLink;
-                        if ((object)linkNode.Attributes[StringTable.ReadString(26927)] != null)
+                        if (linkNode.Attributes[StringTable.ReadString(26927)] != null)
                         {
                             if (linkNode.Attributes[StringTable.ReadString(26927)].Value.StartsWith(StringTable.ReadString(69520)))
                                 externalLinks++;
@@ -214,7 +214,7 @@ namespace App.Resources
                 report = report.Replace(StringTable.ReadString(198095), wwwLinks.ToString());
                 report = report.Replace(StringTable.ReadString(198126), StringTable.ReadString(197970) + linkRows + StringTable.ReadString(23487));
                 headingNodes = document.DocumentNode.SelectNodes(StringTable.ReadString(198161));
-                if ((object)headingNodes != null)
+                if (headingNodes != null)
                 {
                     h1Text = string.Empty;
                     foreach (HtmlNode currentHeading in headingNodes)
@@ -229,7 +229,7 @@ namespace App.Resources
                     report = report.Replace(StringTable.ReadString(198185), ImageResources.strColorNameNone);
                 }
                 headingNodes = document.DocumentNode.SelectNodes(StringTable.ReadString(198216));
-                if ((object)headingNodes != null)
+                if (headingNodes != null)
                 {
                     h2Text = string.Empty;
                     foreach (HtmlNode currentHeading in headingNodes)
@@ -244,7 +244,7 @@ namespace App.Resources
                     report = report.Replace(StringTable.ReadString(198225), ImageResources.strColorNameNone);
                 }
                 headingNodes = document.DocumentNode.SelectNodes(StringTable.ReadString(198256));
-                if ((object)headingNodes != null)
+                if (headingNodes != null)
                 {
                     h3Text = string.Empty;
                     foreach (HtmlNode currentHeading in headingNodes)
@@ -261,7 +261,7 @@ namespace App.Resources
                 emphasisNodes = document.DocumentNode.SelectNodes(StringTable.ReadString(198296));
                 emphasisText = string.Empty;
                 plainText = string.Empty;
-                if ((object)emphasisNodes != null)
+                if (emphasisNodes != null)
                 {
                     foreach (HtmlNode currentEmphasis in emphasisNodes)
                     {
@@ -269,7 +269,7 @@ namespace App.Resources
                         if (emphasisNode.Name.ToLower() == StringTable.ReadString(198303))
                         {
                             imageAltText = string.Empty;
-                            if ((object)emphasisNode.Attributes[StringTable.ReadString(70980)] != null)
+                            if (emphasisNode.Attributes[StringTable.ReadString(70980)] != null)
                             {
                                 imageAltText = emphasisNode.Attributes[StringTable.ReadString(70980)].Value.Trim();
                             }
@@ -279,7 +279,7 @@ namespace App.Resources
                         {
                             if (emphasisNode.Name.ToLower() == StringTable.ReadString(36574))
                             {
-                                if ((object)emphasisNode.Attributes[StringTable.ReadString(26927)] != null)
+                                if (emphasisNode.Attributes[StringTable.ReadString(26927)] != null)
                                 {
                                     emphasisText = emphasisText + StringTable.ReadString(198310) + emphasisNode.InnerText + StringTable.ReadString(198316) + emphasisNode.Attributes[StringTable.ReadString(26927)].Value + StringTable.ReadString(198313);
                                     plainText = plainText + emphasisNode.InnerText + StringTable.ReadString(8695);
@@ -414,7 +414,7 @@ namespace App.Resources
             }
             catch (System.Exception ex)
             {
-                ErrorReporter.Report(ex, (object)value, (object)minValue, (object)maxValue, (object)scale);
+                ErrorReporter.Report(ex, value, minValue, maxValue, scale);
                 throw;
             }
         }
@@ -436,7 +436,7 @@ namespace App.Resources
             }
             catch (System.Exception ex)
             {
-                ErrorReporter.ReportDetailed(ex, (object)value, (object)minValue, (object)maxValue, (object)minResult, (object)maxResult, (object)range, (object)step, (object)index);
+                ErrorReporter.ReportDetailed(ex, value, minValue, maxValue, minResult, maxResult, range, step, index);
                 throw;
             }
         }

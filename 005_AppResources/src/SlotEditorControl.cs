@@ -952,7 +952,7 @@ namespace App.Resources
 				}
 				catch ( System.Exception ex )
 				{
-                    ErrorReporter.ReportDisposeError( ex, this, (object)value );
+                    ErrorReporter.ReportDisposeError( ex, this, value );
 					throw;
 				}
 			}
@@ -985,7 +985,7 @@ namespace App.Resources
 				}
 				catch ( System.Exception ex )
 				{
-                    ErrorReporter.ReportDisposeError( ex, this, (object)value );
+                    ErrorReporter.ReportDisposeError( ex, this, value );
 					throw;
 				}
 			}
@@ -1085,7 +1085,7 @@ namespace App.Resources
 			}
 			catch ( System.Exception ex )
 			{
-                ErrorReporter.ReportDisposeError( ex, this, (object)disposing );
+                ErrorReporter.ReportDisposeError( ex, this, disposing );
 				throw;
 			}
 		}
@@ -1682,7 +1682,7 @@ namespace App.Resources
 			}
 			catch ( System.Exception ex )
 			{
-                ErrorReporter.ReportDisposeError( ex, this, (object)resources );
+                ErrorReporter.ReportDisposeError( ex, this, resources );
 				throw;
 			}
 		}

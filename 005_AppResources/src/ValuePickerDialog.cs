@@ -114,7 +114,7 @@ namespace App.Resources
 		    }
 		    catch ( System.Exception e12 )
 		    {
-		        ErrorReporter.ReportMethodError( e12, strValue, originalValue, (object) nEditorType, strAvailableValues, formStylePropertyEditor, (object) i, (object) k );
+		        ErrorReporter.ReportMethodError( e12, strValue, originalValue, nEditorType, strAvailableValues, formStylePropertyEditor, i, k );
 		        throw ;
 		    }
 		    finally
@@ -205,7 +205,7 @@ namespace App.Resources
             }
             catch (System.Exception e16)
             {
-                ErrorReporter.ReportDisposeError(e16, this, (object)disposing);
+                ErrorReporter.ReportDisposeError(e16, this, disposing);
                 throw;
             }
         }
