@@ -109,8 +109,8 @@ namespace branolix.Common.Ftp
 
         public bool ShowConnectButton
         {
-            get { return caead87068a1846fdeaa4dcde0b2277e0.Visible; }
-            set { caead87068a1846fdeaa4dcde0b2277e0.Visible = value; }
+            get { return connectItem.Visible; }
+            set { connectItem.Visible = value; }
         }
 
         public bool ShowProfileButton
@@ -312,7 +312,7 @@ namespace branolix.Common.Ftp
                     LaunchFtpClientClicked(this, e);
                 return;
             }
-            if (sender == c20553aadd4a8c2cb6553d2b62f43a642)
+            if (sender == upItem)
             {
                 Navigate(ParentOf(CurrentPath));
                 return;
@@ -320,9 +320,9 @@ namespace branolix.Common.Ftp
             DirItem item = fileList.SelectedItems.Count == 1 ? fileList.SelectedItems[0].Tag as DirItem : null;
             if (item == null)
                 return;
-            if (sender == cf5785e0b0ea1e055aa4c2427a9babd65 && item.Type == DirItemTypes.File)
+            if (sender == openItem && item.Type == DirItemTypes.File)
                 OpenFile(item);
-            else if (sender == c7f15b7ea1d723e7950d0d0b199a62b1c && item.Type == DirItemTypes.Directory)
+            else if (sender == openFolderItem && item.Type == DirItemTypes.Directory)
                 Navigate(CurrentPath + item.Name);
         }
     }

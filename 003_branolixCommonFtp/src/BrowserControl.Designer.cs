@@ -4,18 +4,18 @@ namespace branolix.Common.Ftp
     {
         private System.ComponentModel.IContainer components;
         private DevComponents.DotNetBar.Bar toolBar;
-        private DevComponents.DotNetBar.ButtonItem caead87068a1846fdeaa4dcde0b2277e0;
+        private DevComponents.DotNetBar.ButtonItem connectItem;
         private DevComponents.DotNetBar.ButtonItem profilesMenu;
-        private DevComponents.DotNetBar.ButtonItem cf836aa8db65fc2dedce8e3d741adc900;
-        private DevComponents.DotNetBar.ButtonItem c20553aadd4a8c2cb6553d2b62f43a642;
-        private DevComponents.DotNetBar.ButtonItem cb7400202ee2d50355e4c76adec0c024f;
-        private DevComponents.DotNetBar.ButtonItem c8881b7e1db9ab3bd5007d1c83036a990;
-        private DevComponents.DotNetBar.ButtonItem c77b297b7379035c6af51afd0dd020606;
-        private DevComponents.DotNetBar.ButtonItem c051ad9abb46438af4d8195fe6167adf6;
-        private DevComponents.DotNetBar.ButtonItem cf5785e0b0ea1e055aa4c2427a9babd65;
-        private DevComponents.DotNetBar.ButtonItem c7f15b7ea1d723e7950d0d0b199a62b1c;
-        private DevComponents.DotNetBar.ButtonItem cc685d61366ac25b0cc850ff4c6c2a4c2;
-        private DevComponents.DotNetBar.ButtonItem c82dcf99a48419cb4a23f0a291275b4f4;
+        private DevComponents.DotNetBar.ButtonItem refreshItem;
+        private DevComponents.DotNetBar.ButtonItem upItem;
+        private DevComponents.DotNetBar.ButtonItem newFolderItem;
+        private DevComponents.DotNetBar.ButtonItem uploadItem;
+        private DevComponents.DotNetBar.ButtonItem downloadItem;
+        private DevComponents.DotNetBar.ButtonItem deleteItem;
+        private DevComponents.DotNetBar.ButtonItem openItem;
+        private DevComponents.DotNetBar.ButtonItem openFolderItem;
+        private DevComponents.DotNetBar.ButtonItem renameItem;
+        private DevComponents.DotNetBar.ButtonItem propertiesItem;
         private DevComponents.DotNetBar.ButtonItem launchItem;
         private System.Windows.Forms.Label panel;
         private System.Windows.Forms.ListView fileList;
@@ -32,18 +32,18 @@ namespace branolix.Common.Ftp
         {
             this.components = new System.ComponentModel.Container();
             this.toolBar = new DevComponents.DotNetBar.Bar();
-            this.caead87068a1846fdeaa4dcde0b2277e0 = new DevComponents.DotNetBar.ButtonItem();
+            this.connectItem = new DevComponents.DotNetBar.ButtonItem();
             this.profilesMenu = new DevComponents.DotNetBar.ButtonItem();
-            this.cf836aa8db65fc2dedce8e3d741adc900 = new DevComponents.DotNetBar.ButtonItem();
-            this.c20553aadd4a8c2cb6553d2b62f43a642 = new DevComponents.DotNetBar.ButtonItem();
-            this.cb7400202ee2d50355e4c76adec0c024f = new DevComponents.DotNetBar.ButtonItem();
-            this.c8881b7e1db9ab3bd5007d1c83036a990 = new DevComponents.DotNetBar.ButtonItem();
-            this.c77b297b7379035c6af51afd0dd020606 = new DevComponents.DotNetBar.ButtonItem();
-            this.c051ad9abb46438af4d8195fe6167adf6 = new DevComponents.DotNetBar.ButtonItem();
-            this.cf5785e0b0ea1e055aa4c2427a9babd65 = new DevComponents.DotNetBar.ButtonItem();
-            this.c7f15b7ea1d723e7950d0d0b199a62b1c = new DevComponents.DotNetBar.ButtonItem();
-            this.cc685d61366ac25b0cc850ff4c6c2a4c2 = new DevComponents.DotNetBar.ButtonItem();
-            this.c82dcf99a48419cb4a23f0a291275b4f4 = new DevComponents.DotNetBar.ButtonItem();
+            this.refreshItem = new DevComponents.DotNetBar.ButtonItem();
+            this.upItem = new DevComponents.DotNetBar.ButtonItem();
+            this.newFolderItem = new DevComponents.DotNetBar.ButtonItem();
+            this.uploadItem = new DevComponents.DotNetBar.ButtonItem();
+            this.downloadItem = new DevComponents.DotNetBar.ButtonItem();
+            this.deleteItem = new DevComponents.DotNetBar.ButtonItem();
+            this.openItem = new DevComponents.DotNetBar.ButtonItem();
+            this.openFolderItem = new DevComponents.DotNetBar.ButtonItem();
+            this.renameItem = new DevComponents.DotNetBar.ButtonItem();
+            this.propertiesItem = new DevComponents.DotNetBar.ButtonItem();
             this.launchItem = new DevComponents.DotNetBar.ButtonItem();
             this.panel = new System.Windows.Forms.Label();
             this.fileList = new System.Windows.Forms.ListView();
@@ -63,46 +63,46 @@ namespace branolix.Common.Ftp
             this.toolBar.Height = 27;
             this.toolBar.Name = "toolBar";
             this.toolBar.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.caead87068a1846fdeaa4dcde0b2277e0,
+            this.connectItem,
             this.profilesMenu,
-            this.cf836aa8db65fc2dedce8e3d741adc900,
-            this.c20553aadd4a8c2cb6553d2b62f43a642,
-            this.cb7400202ee2d50355e4c76adec0c024f,
-            this.c8881b7e1db9ab3bd5007d1c83036a990,
-            this.c77b297b7379035c6af51afd0dd020606,
-            this.c051ad9abb46438af4d8195fe6167adf6,
-            this.cf5785e0b0ea1e055aa4c2427a9babd65,
-            this.c7f15b7ea1d723e7950d0d0b199a62b1c,
-            this.cc685d61366ac25b0cc850ff4c6c2a4c2,
-            this.c82dcf99a48419cb4a23f0a291275b4f4,
+            this.refreshItem,
+            this.upItem,
+            this.newFolderItem,
+            this.uploadItem,
+            this.downloadItem,
+            this.deleteItem,
+            this.openItem,
+            this.openFolderItem,
+            this.renameItem,
+            this.propertiesItem,
             this.launchItem});
             // 
             // toolbar items
             // 
-            this.caead87068a1846fdeaa4dcde0b2277e0.Text = "Connect";
-            this.caead87068a1846fdeaa4dcde0b2277e0.Click += new System.EventHandler(this.OnConnectClick);
+            this.connectItem.Text = "Connect";
+            this.connectItem.Click += new System.EventHandler(this.OnConnectClick);
             this.profilesMenu.Text = "Profiles";
             this.profilesMenu.PopupOpen += new DevComponents.DotNetBar.PopupOpenEventHandler(this.OnTooltipPopupOpen);
-            this.cf836aa8db65fc2dedce8e3d741adc900.Text = "Refresh";
-            this.cf836aa8db65fc2dedce8e3d741adc900.Click += new System.EventHandler(this.btn_Refresh_Click);
-            this.c20553aadd4a8c2cb6553d2b62f43a642.Text = "Up";
-            this.c20553aadd4a8c2cb6553d2b62f43a642.Click += new System.EventHandler(this.OnToolbarClick);
-            this.cb7400202ee2d50355e4c76adec0c024f.Text = "New Folder";
-            this.cb7400202ee2d50355e4c76adec0c024f.Click += new System.EventHandler(this.OnNewFolderClick);
-            this.c8881b7e1db9ab3bd5007d1c83036a990.Text = "Upload";
-            this.c8881b7e1db9ab3bd5007d1c83036a990.Click += new System.EventHandler(this.UploadFiles);
-            this.c77b297b7379035c6af51afd0dd020606.Text = "Download";
-            this.c77b297b7379035c6af51afd0dd020606.Click += new System.EventHandler(this.DownloadToFolder);
-            this.c051ad9abb46438af4d8195fe6167adf6.Text = "Delete";
-            this.c051ad9abb46438af4d8195fe6167adf6.Click += new System.EventHandler(this.OnDeleteClick);
-            this.cf5785e0b0ea1e055aa4c2427a9babd65.Text = "Open";
-            this.cf5785e0b0ea1e055aa4c2427a9babd65.Click += new System.EventHandler(this.OnToolbarClick);
-            this.c7f15b7ea1d723e7950d0d0b199a62b1c.Text = "Open Folder";
-            this.c7f15b7ea1d723e7950d0d0b199a62b1c.Click += new System.EventHandler(this.OnToolbarClick);
-            this.cc685d61366ac25b0cc850ff4c6c2a4c2.Text = "Rename";
-            this.cc685d61366ac25b0cc850ff4c6c2a4c2.Click += new System.EventHandler(this.OnRenameClick);
-            this.c82dcf99a48419cb4a23f0a291275b4f4.Text = "Properties";
-            this.c82dcf99a48419cb4a23f0a291275b4f4.Click += new System.EventHandler(this.ShowPropertiesClick);
+            this.refreshItem.Text = "Refresh";
+            this.refreshItem.Click += new System.EventHandler(this.btn_Refresh_Click);
+            this.upItem.Text = "Up";
+            this.upItem.Click += new System.EventHandler(this.OnToolbarClick);
+            this.newFolderItem.Text = "New Folder";
+            this.newFolderItem.Click += new System.EventHandler(this.OnNewFolderClick);
+            this.uploadItem.Text = "Upload";
+            this.uploadItem.Click += new System.EventHandler(this.UploadFiles);
+            this.downloadItem.Text = "Download";
+            this.downloadItem.Click += new System.EventHandler(this.DownloadToFolder);
+            this.deleteItem.Text = "Delete";
+            this.deleteItem.Click += new System.EventHandler(this.OnDeleteClick);
+            this.openItem.Text = "Open";
+            this.openItem.Click += new System.EventHandler(this.OnToolbarClick);
+            this.openFolderItem.Text = "Open Folder";
+            this.openFolderItem.Click += new System.EventHandler(this.OnToolbarClick);
+            this.renameItem.Text = "Rename";
+            this.renameItem.Click += new System.EventHandler(this.OnRenameClick);
+            this.propertiesItem.Text = "Properties";
+            this.propertiesItem.Click += new System.EventHandler(this.ShowPropertiesClick);
             this.launchItem.Text = "FTP Client";
             this.launchItem.Click += new System.EventHandler(this.OnToolbarClick);
             // 

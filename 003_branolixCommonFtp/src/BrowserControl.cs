@@ -71,42 +71,42 @@ namespace branolix.Common.Ftp
                 {
                     selectionText = string.Empty;
 
-                    bool bEnabled = this.cf836aa8db65fc2dedce8e3d741adc900.Enabled = false;
-                    this.c8881b7e1db9ab3bd5007d1c83036a990.Enabled = bEnabled;
-                    this.cb7400202ee2d50355e4c76adec0c024f.Enabled = bEnabled;
-                    this.c20553aadd4a8c2cb6553d2b62f43a642.Enabled = bEnabled;
-                    this.c82dcf99a48419cb4a23f0a291275b4f4.Enabled = bEnabled;
-                    this.cc685d61366ac25b0cc850ff4c6c2a4c2.Enabled = bEnabled;
-                    this.cf5785e0b0ea1e055aa4c2427a9babd65.Enabled = bEnabled;
-                    this.c7f15b7ea1d723e7950d0d0b199a62b1c.Enabled = bEnabled;
-                    this.c051ad9abb46438af4d8195fe6167adf6.Enabled = bEnabled;
-                    this.c77b297b7379035c6af51afd0dd020606.Enabled = bEnabled;
+                    bool bEnabled = this.refreshItem.Enabled = false;
+                    this.uploadItem.Enabled = bEnabled;
+                    this.newFolderItem.Enabled = bEnabled;
+                    this.upItem.Enabled = bEnabled;
+                    this.propertiesItem.Enabled = bEnabled;
+                    this.renameItem.Enabled = bEnabled;
+                    this.openItem.Enabled = bEnabled;
+                    this.openFolderItem.Enabled = bEnabled;
+                    this.deleteItem.Enabled = bEnabled;
+                    this.downloadItem.Enabled = bEnabled;
 
                     if (client.ConnectionState == States.Disconnected)
                     {
                         fileList.Items.Clear();
                     }
 
-                    caead87068a1846fdeaa4dcde0b2277e0.Enabled = (client.ConnectionState == States.Disconnected);
+                    connectItem.Enabled = (client.ConnectionState == States.Disconnected);
                 }
                 else
                 {
                     bool bEnabled = true;
-                    this.cf836aa8db65fc2dedce8e3d741adc900.Enabled = bEnabled;
-                    this.c8881b7e1db9ab3bd5007d1c83036a990.Enabled = bEnabled;
-                    this.cb7400202ee2d50355e4c76adec0c024f.Enabled = bEnabled;
-                    this.c20553aadd4a8c2cb6553d2b62f43a642.Enabled = bEnabled;
+                    this.refreshItem.Enabled = bEnabled;
+                    this.uploadItem.Enabled = bEnabled;
+                    this.newFolderItem.Enabled = bEnabled;
+                    this.upItem.Enabled = bEnabled;
 
                     bool bEnableable1 = fileList.SelectedItems.Count == 1;
                     bool bEnableable = fileList.SelectedItems.Count >= 1;
 
-                    this.c051ad9abb46438af4d8195fe6167adf6.Enabled = bEnableable;
-                    this.c77b297b7379035c6af51afd0dd020606.Enabled = bEnableable;
+                    this.deleteItem.Enabled = bEnableable;
+                    this.downloadItem.Enabled = bEnableable;
 
-                    this.cc685d61366ac25b0cc850ff4c6c2a4c2.Enabled = bEnableable1;
-                    this.c82dcf99a48419cb4a23f0a291275b4f4.Enabled = bEnableable1;
-                    this.cf5785e0b0ea1e055aa4c2427a9babd65.Enabled = bEnableable1;
-                    this.c7f15b7ea1d723e7950d0d0b199a62b1c.Enabled = bEnableable1;
+                    this.renameItem.Enabled = bEnableable1;
+                    this.propertiesItem.Enabled = bEnableable1;
+                    this.openItem.Enabled = bEnableable1;
+                    this.openFolderItem.Enabled = bEnableable1;
 
                     string strFiles = string.Empty;
                     if (fileList.SelectedItems.Count > 1)
@@ -127,7 +127,7 @@ namespace branolix.Common.Ftp
                     }
                     selectionText = selectionText.Trim();
 
-                    this.caead87068a1846fdeaa4dcde0b2277e0.Enabled = false;
+                    this.connectItem.Enabled = false;
                 }
 
                 toolBar.RecalcLayout();
@@ -236,11 +236,11 @@ namespace branolix.Common.Ftp
             {
                 if (this.fileList.SelectedItems[0].Tag != null)
                 {
-                    string series, par2 = series = (this.fileList.SelectedItems[0].Tag as DirItem).Name;
+                    string oldName, newName = oldName = (this.fileList.SelectedItems[0].Tag as DirItem).Name;
 
-                    if (branolix.Common.Types.StringHelper.ShowInputBox(Localization.RenameCaption, Localization.RenameText, ref par2))
+                    if (branolix.Common.Types.StringHelper.ShowInputBox(Localization.RenameCaption, Localization.RenameText, ref newName))
                     {
-                        ftpConnection.Rename(panel.Text + series, panel.Text + par2);
+                        ftpConnection.Rename(panel.Text + oldName, panel.Text + newName);
 
                         this.btn_Refresh_Click();
                     }
