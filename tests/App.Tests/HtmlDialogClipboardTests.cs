@@ -7,7 +7,7 @@ using Xunit;
 
 namespace App.Tests
 {
-    /// <summary>The clipboard history (DocBoxForm's ClipboardHistoryControl), through its own list and buttons.</summary>
+    /// <summary>The clipboard history (ClipboardHistoryControl), through its own list and buttons.</summary>
     public class HtmlDialogClipboardTests
     {
         static T Field<T>(object owner, string name)
