@@ -153,10 +153,10 @@ namespace App.Tests
             placed.Add(target);
         }
 
-        /// <summary>Places every data file the program ships (005_AppResources/app) beside the running program, as it is installed; notes each in placed.</summary>
+        /// <summary>Places every data file the program ships (app) beside the running program, as it is installed; notes each in placed.</summary>
         internal static void ShipAll(System.Collections.Generic.List<string> placed)
         {
-            string app = System.IO.Path.GetFullPath(System.IO.Path.Combine(Ui.TestFolder, "../../../../../005_AppResources/app"));
+            string app = System.IO.Path.GetFullPath(System.IO.Path.Combine(Ui.TestFolder, "../../../../../app"));
             foreach (string file in System.IO.Directory.GetFiles(app, "*", System.IO.SearchOption.AllDirectories).Where(f => !f.EndsWith(".dll")))
                 Ship(placed, file.Substring(app.Length + 1));
         }
