@@ -105,7 +105,7 @@ namespace App.Resources
 
               // With no original name, the extension is appended with a dot, e.g. "tmp.html".
               if (strOriginalFilePath == string.Empty)
-                lastMessage = System.IO.Path.Combine(relativeOutputFilePath, "tmp" + (fileExtension.StartsWith(".") ? "" : ".") + fileExtension);
+                lastMessage = System.IO.Path.Combine(relativeOutputFilePath, System.IO.Path.ChangeExtension("tmp", fileExtension));
               else
                 lastMessage = System.IO.Path.Combine(relativeOutputFilePath, strOriginalFilePath);
 
