@@ -79,6 +79,7 @@ namespace App.Tests
         {
             Assert.Null(Read("<html><body/></html>"));
             Assert.Throws<System.NotSupportedException>(() => Read("<rss version=\"2.0\"><channel>"));
+            Assert.Throws<System.NotSupportedException>(() => new FeedParser().CreateFeed(FeedType.RDF));
         }
 
         [Theory]

@@ -40,9 +40,9 @@ namespace branolix.FeedParser
 					NewFeed = new AtomParser();
 					break;
 				case FeedType.RDF:
-					break;
+					throw new NotSupportedException();
 				case FeedType.xtUnknown:
-					break;
+					throw new NotSupportedException();
 				default:
 					NewFeed = new RSS20Parser();
 					break;
