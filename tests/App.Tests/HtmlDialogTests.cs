@@ -32,5 +32,35 @@ namespace App.Tests
                 Assert.Equal("<ul><li>one</li></ul>", PastebinApi.PostRequest(url.Substring(service.Address.Length), string.Empty));
             }
         }
+
+        [Fact]
+        public void ASavedAccountPasswordIsEncryptedForTheUserAndAnOldOneStillReads()
+        {
+            BlankStringTable.Hook();
+            var settings = branolix.Webarchitect.Properties.Settings.Default;
+            settings.UsePasteBinAccount = true;
+            settings.PasteBinPassword = branolix.Common.Helper.Encrypt("old", StringTable.ReadString(79607), StringTable.ReadString(79624));
+            try
+            {
+                using (var form = new PasteBinForm())
+                {
+                    form.Show();
+                    Assert.Equal("old", Field<Control>(form, "txtPasteBINPassword").Text);
+                    Field<Control>(form, "txtPasteBINPassword").Text = "s3cret!";
+                    form.Close();
+                }
+                Assert.Equal("s3cret!", System.Text.Encoding.UTF8.GetString(System.Security.Cryptography.ProtectedData.Unprotect(System.Convert.FromBase64String(settings.PasteBinPassword), null, System.Security.Cryptography.DataProtectionScope.CurrentUser)));
+                using (var form = new PasteBinForm())
+                {
+                    form.Show();
+                    Assert.Equal("s3cret!", Field<Control>(form, "txtPasteBINPassword").Text);
+                }
+            }
+            finally
+            {
+                // The other paste test sends without an account.
+                settings.UsePasteBinAccount = false;
+            }
+        }
     }
 }

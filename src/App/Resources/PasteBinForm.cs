@@ -36,9 +36,16 @@ namespace App.Resources
 			{
 				this.chkSavePasteBINSettings.Checked = true;
 				this.txtPasteBINUser.Text = branolix.Webarchitect.Properties.Settings.Default.PasteBinUser;
-				// Uses the same two key strings as Encrypt on closing. Both sides must change
-				// together, or stored passwords will no longer decrypt.
-				this.txtPasteBINPassword.Text = branolix.Common.Helper.Decrypt(branolix.Webarchitect.Properties.Settings.Default.PasteBinPassword, StringTable.ReadString(79607), StringTable.ReadString(79624));
+				// The password is stored encrypted for the current user on closing. One stored
+				// before under the two key strings still reads, and is stored anew on closing.
+				try
+				{
+					this.txtPasteBINPassword.Text = System.Text.Encoding.UTF8.GetString(System.Security.Cryptography.ProtectedData.Unprotect(System.Convert.FromBase64String(branolix.Webarchitect.Properties.Settings.Default.PasteBinPassword), null, System.Security.Cryptography.DataProtectionScope.CurrentUser));
+				}
+				catch (System.Security.Cryptography.CryptographicException)
+				{
+					this.txtPasteBINPassword.Text = branolix.Common.Helper.Decrypt(branolix.Webarchitect.Properties.Settings.Default.PasteBinPassword, StringTable.ReadString(79607), StringTable.ReadString(79624));
+				}
 			}
 		}
 
@@ -152,7 +159,7 @@ namespace App.Resources
 
 			branolix.Webarchitect.Properties.Settings.Default.UsePasteBinAccount = true;
 			branolix.Webarchitect.Properties.Settings.Default.PasteBinUser = this.txtPasteBINUser.Text;
-			branolix.Webarchitect.Properties.Settings.Default.PasteBinPassword = branolix.Common.Helper.Encrypt(this.txtPasteBINPassword.Text, StringTable.ReadString(79607), StringTable.ReadString(79624));
+			branolix.Webarchitect.Properties.Settings.Default.PasteBinPassword = System.Convert.ToBase64String(System.Security.Cryptography.ProtectedData.Protect(System.Text.Encoding.UTF8.GetBytes(this.txtPasteBINPassword.Text), null, System.Security.Cryptography.DataProtectionScope.CurrentUser));
 		}
 
 		/// <summary>
