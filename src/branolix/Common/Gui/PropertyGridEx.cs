@@ -83,8 +83,12 @@ namespace branolix.Common.Gui
         /// <summary>Shows the rows again, after Item has changed.</summary>
         public override void Refresh()
         {
+            // Mono's grid ignores the object it already shows, so it is cleared first.
             if (showCustomProperties)
+            {
+                grid.SelectedObject = null;
                 grid.SelectedObject = items;
+            }
             base.Refresh();
         }
 
