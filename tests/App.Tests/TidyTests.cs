@@ -42,11 +42,18 @@ namespace App.Tests
         [Fact]
         public void AnExportedConfigurationImportsBackUnchanged()
         {
-            // The tidy dialog saves ExportText's "name:value;" lines and loads them with ImportText.
+            // The tidy dialog keeps its profile as ExportText's "name:value;" lines and loads them
+            // with ImportText; its Save and Open buttons do the same through a file.
             ResourceCompiler tidy = HtmlTidy();
             tidy.ImportText("wrap: 72\ndoctype: html5");
             string exported = tidy.ExportText();
             tidy.ImportText(exported);
+            Assert.Equal(exported, tidy.ExportText());
+
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".conf");
+            tidy.ExportFile(file);
+            tidy.ImportFile(file);
+            File.Delete(file);
             Assert.Equal(exported, tidy.ExportText());
         }
     }

@@ -166,7 +166,7 @@ namespace App.Resources
         }
         /// <summary>
         /// All values are reset first, so settings missing from the file end up at their defaults.
-        /// Only lines containing "//wa:" are read, and unknown keys are ignored.
+        /// Only lines containing a colon are read, and unknown keys are ignored.
         /// </summary>
         public void ImportFile(string path)
         {
@@ -182,12 +182,12 @@ namespace App.Resources
                 string lLine = line;
                 if (lLine != string.Empty)
                 {
-                    if (lLine.Contains("//wa:"))
+                    if (lLine.Contains(":"))
                     {
                         // The key is the trimmed text before the first colon and the value is
-                        // everything after it.
+                        // everything after it, without the ";" that ExportFile ends each line with.
                         string CeKey = lLine.Substring(0, lLine.IndexOf(':')).Trim();
-                        string CeValue = lLine.Substring(lLine.IndexOf(':') + 1).Trim();
+                        string CeValue = lLine.Substring(lLine.IndexOf(':') + 1).Trim().TrimEnd(';');
 
                         foreach (ConfigSetting setting in Entries.Items)
                         {
