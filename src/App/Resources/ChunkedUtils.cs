@@ -50,10 +50,11 @@ namespace App.Resources
             foreach (HtmlAgilityPack.HtmlNode node in nodes)
             {
                 // Only the first of href, src, class or template-url found on a node is recorded;
-                // the others on that node are ignored.
+                // the others on that node are ignored. StreamPosition is where the attribute's name
+                // starts, so its value starts after the name, "=" and the quote.
                 if (node.Attributes["href"] != null)
                 {
-                    int position = node.Attributes["href"].StreamPosition + 5;
+                    int position = node.Attributes["href"].StreamPosition + 6;
                     string value_ = node.Attributes["href"].Value;
                     // Values starting with "#" are left as they are.
                     if (!value_.StartsWith("#"))
@@ -64,7 +65,7 @@ namespace App.Resources
                 }
                 else if (node.Attributes["src"] != null)
                 {
-                    int position = node.Attributes["src"].StreamPosition + 12;
+                    int position = node.Attributes["src"].StreamPosition + 5;
                     string value_ = node.Attributes["src"].Value;
                     if (!value_.StartsWith("#"))
                     {
@@ -73,7 +74,7 @@ namespace App.Resources
                 }
                 else if (node.Attributes["class"] != null)
                 {
-                    int position = node.Attributes["class"].StreamPosition + 8;
+                    int position = node.Attributes["class"].StreamPosition + 7;
                     string value_ = node.Attributes["class"].Value;
                     if (!value_.StartsWith("#"))
                     {
@@ -87,7 +88,7 @@ namespace App.Resources
                     {
                         if (node.ParentNode.Name.ToLower() == "head")
                         {
-                            int position = node.Attributes["template-url"].StreamPosition + 6;
+                            int position = node.Attributes["template-url"].StreamPosition + 14;
                             string value_ = node.Attributes["template-url"].Value;
                             if (!value_.StartsWith("#"))
                             {
